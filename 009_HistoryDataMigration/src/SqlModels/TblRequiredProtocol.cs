@@ -1,0 +1,13 @@
+namespace HistoryDataMigration.SqlModels;
+
+/// <summary>
+/// Protocol that a device type requires.
+/// </summary>
+public class TblRequiredProtocol
+{
+    public string ProtocolId { get; set; } = null!;
+
+    public int DeviceTypeId { get; set; }
+
+    public virtual TblDeviceType DeviceType { get; set; } = null!;
+}

@@ -1,0 +1,10 @@
+namespace CommonServices
+{
+	/// <summary>
+	/// Records a formatted warning.
+	/// </summary>
+	public interface IWarningLog
+	{
+		void Warning(string StringFormat, params object[] args);
+	}
+}

@@ -1,0 +1,5 @@
+namespace CommonServices.InteropServices
+{
+	// delegate declarations
+	public delegate void ConnectedChangedEventHandler(object sender, CancelableEventArgs e);
+}

@@ -1,0 +1,36 @@
+using System.IO;
+using System.Runtime.InteropServices;
+
+namespace CommonServices.ProjectServices
+{
+    /// <summary>
+    /// Interface for data element to be saved in project repository stream.
+    /// </summary>
+    public interface IPersistentData
+    {
+        /// <summary>
+        /// Setting this from the slot lets the project tell whether this element still needs
+        /// writing.
+        /// </summary>
+        bool IsDirty { get; set; }
+        /// <summary>
+        /// fClearDirty true resets IsDirty after a successful write; false leaves it set, for
+        /// example when saving a copy.
+        /// </summary>
+        bool Save(UCOMIStream pstm, bool fClearDirty);
+     }
+    /// <summary>
+    /// Interface for Persisted Data Stream
+    /// </summary>
+    public interface IPersistentDataSlot : System.Runtime.InteropServices.UCOMIStream
+    {
+        /// <summary>
+        /// The property name Lenght is part of the contract and must stay spelled this way for
+        /// implementers.
+        /// </summary>
+        bool IsDirty { get; set; }
+        long Lenght { get; }
+        IPersistentData PersistentData { get; set; }
+    }
+
+}

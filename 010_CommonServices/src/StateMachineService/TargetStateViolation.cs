@@ -1,0 +1,13 @@
+using System;
+
+namespace CommonServices.StateMachineService
+{
+    public class TargetStateViolation : Exception
+    {
+        public TargetStateViolation(string message) :
+            base(message)
+        { 
+        }
+
+    }
+}

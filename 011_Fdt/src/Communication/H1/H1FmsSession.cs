@@ -1,0 +1,27 @@
+namespace Fdt.Communication.H1
+{
+	using System.Runtime.InteropServices;
+	using Fdt.Communication;
+	using Jigfdt.Fdt100;
+	using CommonServices;
+	using CommonServices.Diagnostics;
+    using Xml.FdtFFH1CommunicationSchema;
+
+	/// <summary>
+    /// This class implements the fdt communication session for a device for H1.
+	/// </summary>
+    [ComVisible(false)]
+    public class H1FmsSession : FdtSession
+    {
+
+        /// <summary>
+	    /// Constructor
+	    /// </summary>
+		public H1FmsSession(IFdtCommunicationEvents recipient)
+			: base(recipient, false)
+        {
+				
+		}
+
+    }
+}

@@ -1,0 +1,170 @@
+namespace Fdt.Xml.FdtFFDataTypesSchema
+{
+	using System.Xml.Serialization;
+	using System.Xml.Schema;
+	using System;
+
+	[System.CodeDom.Compiler.GeneratedCodeAttribute("xsd", "2.0.1127.0")]
+	[System.SerializableAttribute()]
+	[System.Diagnostics.DebuggerStepThroughAttribute()]
+	[System.ComponentModel.DesignerCategoryAttribute("code")]
+	[System.Xml.Serialization.XmlTypeAttribute(Namespace="x-schema:FdtFFDataTypesSchema.xml")]
+	public class VfdRef : CommonServices.Xml.XmlSettingsBase
+	{
+		[System.Xml.Serialization.XmlAttributeAttribute("nodeId", Namespace="x-schema:FDTDataTypesSchema.xml")]
+		public string nodeId
+		{
+			get
+			{
+				return this.m_nodeId;
+			}
+			set
+			{
+				this.m_nodeId = value;
+				this.nodeIdSpecified = true;
+			}
+		}
+		
+		[System.Xml.Serialization.XmlAttributeAttribute("readAccess", Namespace="x-schema:FDTDataTypesSchema.xml")]
+		[System.ComponentModel.DefaultValueAttribute(typeof(bool), "true")]
+		public bool readAccess
+		{
+			get
+			{
+				return this.m_readAccess;
+			}
+			set
+			{
+				this.m_readAccess = value;
+				this.readAccessSpecified = true;
+			}
+		}
+		
+		[System.Xml.Serialization.XmlAttributeAttribute("writeAccess", Namespace="x-schema:FDTDataTypesSchema.xml")]
+		[System.ComponentModel.DefaultValueAttribute(typeof(bool), "false")]
+		public bool writeAccess
+		{
+			get
+			{
+				return this.m_writeAccess;
+			}
+			set
+			{
+				this.m_writeAccess = value;
+				this.writeAccessSpecified = true;
+			}
+		}
+		
+		[System.Xml.Serialization.XmlAttributeAttribute("vfdRef", Namespace="x-schema:FdtFFDataTypesSchema.xml")]
+		public uint vfdRef
+		{
+			get
+			{
+				return this.m_vfdRef;
+			}
+			set
+			{
+				this.m_vfdRef = value;
+			}
+		}
+		
+		string m_nodeId;
+		
+		[System.Xml.Serialization.XmlIgnoreAttribute()]
+		public bool nodeIdSpecified;
+		
+		[System.Xml.Serialization.XmlIgnoreAttribute()]
+		public bool readAccessSpecified;
+		
+		[System.Xml.Serialization.XmlIgnoreAttribute()]
+		public bool writeAccessSpecified;
+		
+		uint m_vfdRef;
+		
+		bool m_readAccess = ((bool) Convert.ChangeType("true", typeof(bool)));
+		
+		bool m_writeAccess = ((bool) Convert.ChangeType("false", typeof(bool)));
+	}
+	
+	[System.CodeDom.Compiler.GeneratedCodeAttribute("xsd", "2.0.1127.0")]
+	[System.SerializableAttribute()]
+	[System.Diagnostics.DebuggerStepThroughAttribute()]
+	[System.ComponentModel.DesignerCategoryAttribute("code")]
+	[System.Xml.Serialization.XmlTypeAttribute(Namespace="x-schema:FdtFFDataTypesSchema.xml")]
+	public class Index : CommonServices.Xml.XmlSettingsBase
+	{
+		[System.Xml.Serialization.XmlAttributeAttribute("nodeId", Namespace="x-schema:FDTDataTypesSchema.xml")]
+		public string nodeId
+		{
+			get
+			{
+				return this.m_nodeId;
+			}
+			set
+			{
+				this.m_nodeId = value;
+				this.nodeIdSpecified = true;
+			}
+		}
+		
+		[System.Xml.Serialization.XmlAttributeAttribute("readAccess", Namespace="x-schema:FDTDataTypesSchema.xml")]
+		[System.ComponentModel.DefaultValueAttribute(typeof(bool), "true")]
+		public bool readAccess
+		{
+			get
+			{
+				return this.m_readAccess;
+			}
+			set
+			{
+				this.m_readAccess = value;
+				this.readAccessSpecified = true;
+			}
+		}
+		
+		[System.Xml.Serialization.XmlAttributeAttribute("writeAccess", Namespace="x-schema:FDTDataTypesSchema.xml")]
+		[System.ComponentModel.DefaultValueAttribute(typeof(bool), "false")]
+		public bool writeAccess
+		{
+			get
+			{
+				return this.m_writeAccess;
+			}
+			set
+			{
+				this.m_writeAccess = value;
+				this.writeAccessSpecified = true;
+			}
+		}
+		
+		[System.Xml.Serialization.XmlAttributeAttribute("index", Namespace="x-schema:FDTDataTypesSchema.xml")]
+		public uint index
+		{
+			get
+			{
+				return this.m_index;
+			}
+			set
+			{
+				this.m_index = value;
+			}
+		}
+		
+		string m_nodeId;
+		
+		[System.Xml.Serialization.XmlIgnoreAttribute()]
+		public bool nodeIdSpecified;
+		
+		[System.Xml.Serialization.XmlIgnoreAttribute()]
+		public bool readAccessSpecified;
+		
+		[System.Xml.Serialization.XmlIgnoreAttribute()]
+		public bool writeAccessSpecified;
+		
+		uint m_index;
+		
+		bool m_readAccess = ((bool) Convert.ChangeType("true", typeof(bool)));
+		
+		bool m_writeAccess = ((bool) Convert.ChangeType("false", typeof(bool)));
+	}
+}

@@ -1,0 +1,61 @@
+using System.Data.Common;
+using System.Data.Entity;
+using SydaRio.FdtContainer.DbAdapter.Database;
+using Npgsql;
+
+namespace SydaRio.FdtContainer.DbAdapter.Infrastructure.Context
+{
+    public class FDTContext: DbContext
+    {
+        static FDTContext()
+        {
+        }
+        
+        /// <summary>
+        /// 以连接字符串连接数据库
+        /// </summary>
+        /// <param name="connectionString"></param> 
+        public FDTContext(string connectionString)
+            : base(connectionString)
+        {
+            // A null initializer stops Entity Framework from creating or migrating the schema. The
+            // tables must already exist in the database.
+            System.Data.Entity.Database.SetInitializer<FDTContext>(null);
+        }
+
+        /// <summary>
+        /// Create entity field mappings with database
+        /// </summary>
+        /// <param name="modelBuilder"></param>
+        protected override void OnModelCreating(DbModelBuilder modelBuilder)
+        { 
+            // Without this, Entity Framework maps the tables to the "dbo" schema, which PostgreSQL
+            // databases normally do not have.
+            modelBuilder.HasDefaultSchema("public");
+
+            // Every decimal property is stored with precision 18 and scale 3, for example
+            // 123456789012345.678.
+            modelBuilder.Properties<decimal>()
+                .Configure(config => {
+                    config.HasPrecision(18, 3);
+                }
+             );
+        }
+
+
+        public DbSet<BinaryData> BinaryDatas { get; set; }
+
+        public DbSet<DTM> DTMs { get; set; }
+
+        public DbSet<DTMInstanceData> DTMInstanceDatas { get; set; }
+
+        public DbSet<Project> Projects { get; set; }
+
+        public DbSet<Topology> Topologys { get; set; }
+
+        public DbSet<XmlData> XmlDatas { get; set; }
+        
+
+
+    }
+}

@@ -1,0 +1,13 @@
+namespace DataAnalysisModule
+{
+    /// <summary>
+    /// Holds no members.
+    /// </summary>
+    public class TestResult
+    {
+        public TestResult()
+        {
+
+        }
+    }
+}

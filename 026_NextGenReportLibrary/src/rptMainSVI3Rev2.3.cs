@@ -1,0 +1,614 @@
+using System;
+using System.Windows.Forms;
+using GrapeCity.ActiveReports;
+using GrapeCity.ActiveReports.Document.Section;
+using GrapeCity.ActiveReports.SectionReportModel;
+
+namespace NextGenReportLibrary
+{
+    public partial class rptMainSVI3Rev2 : GrapeCity.ActiveReports.SectionReport
+    {
+        /// <summary>
+        /// Lays out report cells; each row's Top adds the previous Height, e.g. 5.707 + 0.24 =
+        /// 5.947.
+        /// </summary>
+        private void InitializeComponentPart3()
+        {
+            ((GrapeCity.ActiveReports.SectionReportModel.ARControl)(this.LABEL_DOSWITCH2)).Tag = "RPT_CI_SW2";
+            this.LABEL_DOSWITCH2.Text = "SW #2";
+            ((GrapeCity.ActiveReports.SectionReportModel.ARControl)(this.LABEL_DOSWITCH2)).Top = 5.227F;
+            ((GrapeCity.ActiveReports.SectionReportModel.ARControl)(this.LABEL_DOSWITCH2)).Width = 1F;
+            ((GrapeCity.ActiveReports.SectionReportModel.ARControl)(this.LABEL_D2_FUNCTION)).Border.LeftStyle = GrapeCity.ActiveReports.BorderLineStyle.Solid;
+            ((GrapeCity.ActiveReports.SectionReportModel.ARControl)(this.LABEL_D2_FUNCTION)).Border.TopStyle = GrapeCity.ActiveReports.BorderLineStyle.Solid;
+            ((GrapeCity.ActiveReports.SectionReportModel.ARControl)(this.LABEL_D2_FUNCTION)).Height = 0.48F;
+            this.LABEL_D2_FUNCTION.HyperLink = null;
+            ((GrapeCity.ActiveReports.SectionReportModel.ARControl)(this.LABEL_D2_FUNCTION)).Left = 1F;
+            ((GrapeCity.ActiveReports.SectionReportModel.ARControl)(this.LABEL_D2_FUNCTION)).Name = "LABEL_D2_FUNCTION";
+            this.LABEL_D2_FUNCTION.Padding = new GrapeCity.ActiveReports.PaddingEx(2, 0, 2, 0);
+            this.LABEL_D2_FUNCTION.Style = "font-family: Times New Roman; font-size: 9.75pt; font-weight: bold; text-align: le" +
+    "ft; vertical-align: middle; ddo-char-set: 1";
+            ((GrapeCity.ActiveReports.SectionReportModel.ARControl)(this.LABEL_D2_FUNCTION)).Tag = "RPT_CI_SW1_FUNCTION";
+            this.LABEL_D2_FUNCTION.Text = "Function";
+            ((GrapeCity.ActiveReports.SectionReportModel.ARControl)(this.LABEL_D2_FUNCTION)).Top = 5.227F;
+            ((GrapeCity.ActiveReports.SectionReportModel.ARControl)(this.LABEL_D2_FUNCTION)).Width = 1F;
+            ((GrapeCity.ActiveReports.SectionReportModel.ARControl)(this.LABEL_D2_VALUE)).Border.LeftStyle = GrapeCity.ActiveReports.BorderLineStyle.Solid;
+            ((GrapeCity.ActiveReports.SectionReportModel.ARControl)(this.LABEL_D2_VALUE)).Border.TopStyle = GrapeCity.ActiveReports.BorderLineStyle.Solid;
+            ((GrapeCity.ActiveReports.SectionReportModel.ARControl)(this.LABEL_D2_VALUE)).Height = 0.48F;
+            this.LABEL_D2_VALUE.HyperLink = null;
+            ((GrapeCity.ActiveReports.SectionReportModel.ARControl)(this.LABEL_D2_VALUE)).Left = 5.004F;
+            ((GrapeCity.ActiveReports.SectionReportModel.ARControl)(this.LABEL_D2_VALUE)).Name = "LABEL_D2_VALUE";
+            this.LABEL_D2_VALUE.Padding = new GrapeCity.ActiveReports.PaddingEx(2, 0, 2, 0);
+            this.LABEL_D2_VALUE.Style = "font-family: Times New Roman; font-size: 9.75pt; font-weight: bold; text-align: le" +
+    "ft; vertical-align: middle; ddo-char-set: 1";
+            ((GrapeCity.ActiveReports.SectionReportModel.ARControl)(this.LABEL_D2_VALUE)).Tag = "LABEL_VALVEKPI_VALUE";
+            this.LABEL_D2_VALUE.Text = "Value";
+            ((GrapeCity.ActiveReports.SectionReportModel.ARControl)(this.LABEL_D2_VALUE)).Top = 5.227F;
+            ((GrapeCity.ActiveReports.SectionReportModel.ARControl)(this.LABEL_D2_VALUE)).Width = 1F;
+            ((GrapeCity.ActiveReports.SectionReportModel.ARControl)(this.textBox15)).Border.LeftStyle = GrapeCity.ActiveReports.BorderLineStyle.Solid;
+            ((GrapeCity.ActiveReports.SectionReportModel.ARControl)(this.textBox15)).Border.TopStyle = GrapeCity.ActiveReports.BorderLineStyle.Solid;
+            ((GrapeCity.ActiveReports.SectionReportModel.ARControl)(this.textBox15)).Height = 0.48F;
+            ((GrapeCity.ActiveReports.SectionReportModel.ARControl)(this.textBox15)).Left = 2.004F;
+            ((GrapeCity.ActiveReports.SectionReportModel.ARControl)(this.textBox15)).Name = "textBox15";
+            this.textBox15.Padding = new GrapeCity.ActiveReports.PaddingEx(2, 0, 2, 0);
+            this.textBox15.Style = "font-family: Times New Roman; font-size: 9.75pt; font-weight: normal; text-align:" +
+    " left; vertical-align: middle; ddo-char-set: 1";
+            ((GrapeCity.ActiveReports.SectionReportModel.ARControl)(this.textBox15)).Tag = "DO2 Function";
+            this.textBox15.Text = "DO2 Function";
+            ((GrapeCity.ActiveReports.SectionReportModel.ARControl)(this.textBox15)).Top = 5.227F;
+            ((GrapeCity.ActiveReports.SectionReportModel.ARControl)(this.textBox15)).Width = 1F;
+            ((GrapeCity.ActiveReports.SectionReportModel.ARControl)(this.LABEL_D2_NORMALLY)).Border.LeftStyle = GrapeCity.ActiveReports.BorderLineStyle.Solid;
+            ((GrapeCity.ActiveReports.SectionReportModel.ARControl)(this.LABEL_D2_NORMALLY)).Border.TopStyle = GrapeCity.ActiveReports.BorderLineStyle.Solid;
+            ((GrapeCity.ActiveReports.SectionReportModel.ARControl)(this.LABEL_D2_NORMALLY)).Height = 0.48F;
+            this.LABEL_D2_NORMALLY.HyperLink = null;
+            ((GrapeCity.ActiveReports.SectionReportModel.ARControl)(this.LABEL_D2_NORMALLY)).Left = 3F;
+            ((GrapeCity.ActiveReports.SectionReportModel.ARControl)(this.LABEL_D2_NORMALLY)).Name = "LABEL_D2_NORMALLY";
+            this.LABEL_D2_NORMALLY.Padding = new GrapeCity.ActiveReports.PaddingEx(2, 0, 2, 0);
+            this.LABEL_D2_NORMALLY.Style = "font-family: Times New Roman; font-size: 9.75pt; font-weight: bold; text-align: le" +
+    "ft; vertical-align: middle; ddo-char-set: 1";
+            ((GrapeCity.ActiveReports.SectionReportModel.ARControl)(this.LABEL_D2_NORMALLY)).Tag = "LABEL_COMMISSION_DOSWITCH_DO1NORMALLY";
+            this.LABEL_D2_NORMALLY.Text = "Normally";
+            ((GrapeCity.ActiveReports.SectionReportModel.ARControl)(this.LABEL_D2_NORMALLY)).Top = 5.227F;
+            ((GrapeCity.ActiveReports.SectionReportModel.ARControl)(this.LABEL_D2_NORMALLY)).Width = 1F;
+            ((GrapeCity.ActiveReports.SectionReportModel.ARControl)(this.textBox17)).Border.LeftStyle = GrapeCity.ActiveReports.BorderLineStyle.Solid;
+            ((GrapeCity.ActiveReports.SectionReportModel.ARControl)(this.textBox17)).Border.TopStyle = GrapeCity.ActiveReports.BorderLineStyle.Solid;
+            ((GrapeCity.ActiveReports.SectionReportModel.ARControl)(this.textBox17)).Height = 0.48F;
+            ((GrapeCity.ActiveReports.SectionReportModel.ARControl)(this.textBox17)).Left = 4.002F;
+            ((GrapeCity.ActiveReports.SectionReportModel.ARControl)(this.textBox17)).Name = "textBox17";
+            this.textBox17.Padding = new GrapeCity.ActiveReports.PaddingEx(2, 0, 2, 0);
+            this.textBox17.Style = "font-family: Times New Roman; font-size: 9.75pt; font-weight: normal; text-align:" +
+    " left; vertical-align: middle; ddo-char-set: 1";
+            ((GrapeCity.ActiveReports.SectionReportModel.ARControl)(this.textBox17)).Tag = "DO2 Normal State";
+            this.textBox17.Text = "DO2 Normal State";
+            ((GrapeCity.ActiveReports.SectionReportModel.ARControl)(this.textBox17)).Top = 5.227F;
+            ((GrapeCity.ActiveReports.SectionReportModel.ARControl)(this.textBox17)).Width = 1F;
+            ((GrapeCity.ActiveReports.SectionReportModel.ARControl)(this.LABEL_POSITIONLIMITS)).Border.LeftStyle = GrapeCity.ActiveReports.BorderLineStyle.Solid;
+            ((GrapeCity.ActiveReports.SectionReportModel.ARControl)(this.LABEL_POSITIONLIMITS)).Border.TopStyle = GrapeCity.ActiveReports.BorderLineStyle.Solid;
+            ((GrapeCity.ActiveReports.SectionReportModel.ARControl)(this.LABEL_POSITIONLIMITS)).Height = 0.48F;
+            this.LABEL_POSITIONLIMITS.HyperLink = null;
+            ((GrapeCity.ActiveReports.SectionReportModel.ARControl)(this.LABEL_POSITIONLIMITS)).Left = 2.980232E-08F;
+            ((GrapeCity.ActiveReports.SectionReportModel.ARControl)(this.LABEL_POSITIONLIMITS)).Name = "LABEL_POSITIONLIMITS";
+            this.LABEL_POSITIONLIMITS.Padding = new GrapeCity.ActiveReports.PaddingEx(2, 0, 2, 0);
+            this.LABEL_POSITIONLIMITS.Style = "font-family: Times New Roman; font-size: 9.75pt; font-weight: bold; text-align: le" +
+    "ft; vertical-align: middle; ddo-char-set: 1";
+            ((GrapeCity.ActiveReports.SectionReportModel.ARControl)(this.LABEL_POSITIONLIMITS)).Tag = "LABEL_POSITION_LIMITS";
+            this.LABEL_POSITIONLIMITS.Text = "Position Limits";
+            ((GrapeCity.ActiveReports.SectionReportModel.ARControl)(this.LABEL_POSITIONLIMITS)).Top = 5.707001F;
+            ((GrapeCity.ActiveReports.SectionReportModel.ARControl)(this.LABEL_POSITIONLIMITS)).Width = 1.428F;
+            ((GrapeCity.ActiveReports.SectionReportModel.ARControl)(this.LABEL_NEARCLOSED)).Border.LeftStyle = GrapeCity.ActiveReports.BorderLineStyle.Solid;
+            ((GrapeCity.ActiveReports.SectionReportModel.ARControl)(this.LABEL_NEARCLOSED)).Border.TopStyle = GrapeCity.ActiveReports.BorderLineStyle.Solid;
+            ((GrapeCity.ActiveReports.SectionReportModel.ARControl)(this.LABEL_NEARCLOSED)).Height = 0.24F;
+            this.LABEL_NEARCLOSED.HyperLink = null;
+            ((GrapeCity.ActiveReports.SectionReportModel.ARControl)(this.LABEL_NEARCLOSED)).Left = 5.002F;
+            ((GrapeCity.ActiveReports.SectionReportModel.ARControl)(this.LABEL_NEARCLOSED)).Name = "LABEL_NEARCLOSED";
+            this.LABEL_NEARCLOSED.Padding = new GrapeCity.ActiveReports.PaddingEx(2, 0, 2, 0);
+            this.LABEL_NEARCLOSED.Style = "font-family: Times New Roman; font-size: 9.75pt; font-weight: bold; text-align: le" +
+    "ft; vertical-align: middle; ddo-char-set: 1";
+            ((GrapeCity.ActiveReports.SectionReportModel.ARControl)(this.LABEL_NEARCLOSED)).Tag = "LABEL_AEL_NEAR_CLOSED_VALUE";
+            this.LABEL_NEARCLOSED.Text = "Near Closed Value";
+            ((GrapeCity.ActiveReports.SectionReportModel.ARControl)(this.LABEL_NEARCLOSED)).Top = 5.707F;
+            ((GrapeCity.ActiveReports.SectionReportModel.ARControl)(this.LABEL_NEARCLOSED)).Width = 1.315F;
+            ((GrapeCity.ActiveReports.SectionReportModel.ARControl)(this.LABEL_UPPERLIMIT)).Border.LeftStyle = GrapeCity.ActiveReports.BorderLineStyle.Solid;
+            ((GrapeCity.ActiveReports.SectionReportModel.ARControl)(this.LABEL_UPPERLIMIT)).Border.TopStyle = GrapeCity.ActiveReports.BorderLineStyle.Solid;
+            ((GrapeCity.ActiveReports.SectionReportModel.ARControl)(this.LABEL_UPPERLIMIT)).Height = 0.2399995F;
+            this.LABEL_UPPERLIMIT.HyperLink = null;
+            ((GrapeCity.ActiveReports.SectionReportModel.ARControl)(this.LABEL_UPPERLIMIT)).Left = 5.004F;
+            ((GrapeCity.ActiveReports.SectionReportModel.ARControl)(this.LABEL_UPPERLIMIT)).Name = "LABEL_UPPERLIMIT";
+            this.LABEL_UPPERLIMIT.Padding = new GrapeCity.ActiveReports.PaddingEx(2, 0, 2, 0);
+            this.LABEL_UPPERLIMIT.Style = "font-family: Times New Roman; font-size: 9.75pt; font-weight: bold; text-align: le" +
+    "ft; vertical-align: middle; ddo-char-set: 1";
+            ((GrapeCity.ActiveReports.SectionReportModel.ARControl)(this.LABEL_UPPERLIMIT)).Tag = "RPT_CI_UPPER_LIMIT";
+            this.LABEL_UPPERLIMIT.Text = "Upper Limit";
+            ((GrapeCity.ActiveReports.SectionReportModel.ARControl)(this.LABEL_UPPERLIMIT)).Top = 5.947001F;
+            ((GrapeCity.ActiveReports.SectionReportModel.ARControl)(this.LABEL_UPPERLIMIT)).Width = 1.31F;
+            ((GrapeCity.ActiveReports.SectionReportModel.ARControl)(this.LABEL_LOWERLIMIT)).Border.LeftStyle = GrapeCity.ActiveReports.BorderLineStyle.Solid;
+            ((GrapeCity.ActiveReports.SectionReportModel.ARControl)(this.LABEL_LOWERLIMIT)).Border.TopStyle = GrapeCity.ActiveReports.BorderLineStyle.Solid;
+            ((GrapeCity.ActiveReports.SectionReportModel.ARControl)(this.LABEL_LOWERLIMIT)).Height = 0.24F;
+            this.LABEL_LOWERLIMIT.HyperLink = null;
+            ((GrapeCity.ActiveReports.SectionReportModel.ARControl)(this.LABEL_LOWERLIMIT)).Left = 1.428F;
+            ((GrapeCity.ActiveReports.SectionReportModel.ARControl)(this.LABEL_LOWERLIMIT)).Name = "LABEL_LOWERLIMIT";
+            this.LABEL_LOWERLIMIT.Padding = new GrapeCity.ActiveReports.PaddingEx(2, 0, 2, 0);
+            this.LABEL_LOWERLIMIT.Style = "font-family: Times New Roman; font-size: 9.75pt; font-weight: bold; text-align: le" +
+    "ft; vertical-align: middle; ddo-char-set: 1";
+            ((GrapeCity.ActiveReports.SectionReportModel.ARControl)(this.LABEL_LOWERLIMIT)).Tag = "RPT_CI_LOWER_LIMIT";
+            this.LABEL_LOWERLIMIT.Text = "Lower Limit";
+            ((GrapeCity.ActiveReports.SectionReportModel.ARControl)(this.LABEL_LOWERLIMIT)).Top = 5.947001F;
+            ((GrapeCity.ActiveReports.SectionReportModel.ARControl)(this.LABEL_LOWERLIMIT)).Width = 1.573F;
+            ((GrapeCity.ActiveReports.SectionReportModel.ARControl)(this.LABEL_MASKEDFAULTS)).Border.BottomStyle = GrapeCity.ActiveReports.BorderLineStyle.Solid;
+            ((GrapeCity.ActiveReports.SectionReportModel.ARControl)(this.LABEL_MASKEDFAULTS)).Border.LeftStyle = GrapeCity.ActiveReports.BorderLineStyle.Solid;
+            ((GrapeCity.ActiveReports.SectionReportModel.ARControl)(this.LABEL_MASKEDFAULTS)).Border.TopStyle = GrapeCity.ActiveReports.BorderLineStyle.Solid;
+            ((GrapeCity.ActiveReports.SectionReportModel.ARControl)(this.LABEL_MASKEDFAULTS)).Height = 2.334F;
+            this.LABEL_MASKEDFAULTS.HyperLink = null;
+            ((GrapeCity.ActiveReports.SectionReportModel.ARControl)(this.LABEL_MASKEDFAULTS)).Left = 0.001F;
+            ((GrapeCity.ActiveReports.SectionReportModel.ARControl)(this.LABEL_MASKEDFAULTS)).Name = "LABEL_MASKEDFAULTS";
+            this.LABEL_MASKEDFAULTS.Padding = new GrapeCity.ActiveReports.PaddingEx(2, 0, 2, 0);
+            this.LABEL_MASKEDFAULTS.Style = "font-family: Times New Roman; font-size: 9.75pt; font-weight: bold; text-align: le" +
+    "ft; vertical-align: middle; ddo-char-set: 1";
+            ((GrapeCity.ActiveReports.SectionReportModel.ARControl)(this.LABEL_MASKEDFAULTS)).Tag = "RPT_CI_MASKED_FAULTS";
+            this.LABEL_MASKEDFAULTS.Text = "Masked Faults";
+            ((GrapeCity.ActiveReports.SectionReportModel.ARControl)(this.LABEL_MASKEDFAULTS)).Top = 6.427001F;
+            ((GrapeCity.ActiveReports.SectionReportModel.ARControl)(this.LABEL_MASKEDFAULTS)).Width = 1.3F;
+            ((GrapeCity.ActiveReports.SectionReportModel.ARControl)(this.textBox20)).Border.LeftStyle = GrapeCity.ActiveReports.BorderLineStyle.Solid;
+            ((GrapeCity.ActiveReports.SectionReportModel.ARControl)(this.textBox20)).Border.TopStyle = GrapeCity.ActiveReports.BorderLineStyle.Solid;
+            ((GrapeCity.ActiveReports.SectionReportModel.ARControl)(this.textBox20)).Height = 0.24F;
+            ((GrapeCity.ActiveReports.SectionReportModel.ARControl)(this.textBox20)).Left = 3.006F;
+            ((GrapeCity.ActiveReports.SectionReportModel.ARControl)(this.textBox20)).Name = "textBox20";
+            this.textBox20.Padding = new GrapeCity.ActiveReports.PaddingEx(2, 0, 2, 0);
+            this.textBox20.Style = "font-family: Times New Roman; font-size: 9.75pt; font-weight: normal; text-align:" +
+    " left; vertical-align: middle; ddo-char-set: 1";
+            ((GrapeCity.ActiveReports.SectionReportModel.ARControl)(this.textBox20)).Tag = "";
+            this.textBox20.Text = "Lower Position Limit";
+            ((GrapeCity.ActiveReports.SectionReportModel.ARControl)(this.textBox20)).Top = 5.947001F;
+            ((GrapeCity.ActiveReports.SectionReportModel.ARControl)(this.textBox20)).Width = 1.998F;
+            ((GrapeCity.ActiveReports.SectionReportModel.ARControl)(this.LABEL_ALLOWDIAGNOSTICSTUNETOOVERRIDELIMITSENABLED)).Border.LeftStyle = GrapeCity.ActiveReports.BorderLineStyle.Solid;
+            ((GrapeCity.ActiveReports.SectionReportModel.ARControl)(this.LABEL_ALLOWDIAGNOSTICSTUNETOOVERRIDELIMITSENABLED)).Border.TopStyle = GrapeCity.ActiveReports.BorderLineStyle.Solid;
+            ((GrapeCity.ActiveReports.SectionReportModel.ARControl)(this.LABEL_ALLOWDIAGNOSTICSTUNETOOVERRIDELIMITSENABLED)).Height = 0.24F;
+            this.LABEL_ALLOWDIAGNOSTICSTUNETOOVERRIDELIMITSENABLED.HyperLink = null;
+            ((GrapeCity.ActiveReports.SectionReportModel.ARControl)(this.LABEL_ALLOWDIAGNOSTICSTUNETOOVERRIDELIMITSENABLED)).Left = 1.428F;
+            ((GrapeCity.ActiveReports.SectionReportModel.ARControl)(this.LABEL_ALLOWDIAGNOSTICSTUNETOOVERRIDELIMITSENABLED)).Name = "LABEL_ALLOWDIAGNOSTICSTUNETOOVERRIDELIMITSENABLED";
+            this.LABEL_ALLOWDIAGNOSTICSTUNETOOVERRIDELIMITSENABLED.Padding = new GrapeCity.ActiveReports.PaddingEx(2, 0, 2, 0);
+            this.LABEL_ALLOWDIAGNOSTICSTUNETOOVERRIDELIMITSENABLED.Style = "font-family: Times New Roman; font-size: 9.75pt; font-weight: bold; text-align: le" +
+    "ft; vertical-align: middle; ddo-char-set: 1";
+            ((GrapeCity.ActiveReports.SectionReportModel.ARControl)(this.LABEL_ALLOWDIAGNOSTICSTUNETOOVERRIDELIMITSENABLED)).Tag = "LABEL_P_ALLOW_DIAG";
+            this.LABEL_ALLOWDIAGNOSTICSTUNETOOVERRIDELIMITSENABLED.Text = "Allow Diag/Tune to Override Limits";
+            ((GrapeCity.ActiveReports.SectionReportModel.ARControl)(this.LABEL_ALLOWDIAGNOSTICSTUNETOOVERRIDELIMITSENABLED)).Top = 5.707F;
+            ((GrapeCity.ActiveReports.SectionReportModel.ARControl)(this.LABEL_ALLOWDIAGNOSTICSTUNETOOVERRIDELIMITSENABLED)).Width = 2.897F;
+            ((GrapeCity.ActiveReports.SectionReportModel.ARControl)(this.textBox31)).Border.LeftStyle = GrapeCity.ActiveReports.BorderLineStyle.Solid;
+            ((GrapeCity.ActiveReports.SectionReportModel.ARControl)(this.textBox31)).Border.TopStyle = GrapeCity.ActiveReports.BorderLineStyle.Solid;
+            ((GrapeCity.ActiveReports.SectionReportModel.ARControl)(this.textBox31)).Height = 0.24F;
+            ((GrapeCity.ActiveReports.SectionReportModel.ARControl)(this.textBox31)).Left = 4.323F;
+            ((GrapeCity.ActiveReports.SectionReportModel.ARControl)(this.textBox31)).Name = "textBox31";
+            this.textBox31.Padding = new GrapeCity.ActiveReports.PaddingEx(2, 0, 2, 0);
+            this.textBox31.Style = "font-family: Times New Roman; font-size: 9.75pt; font-weight: normal; text-align:" +
+    " left; vertical-align: middle; ddo-char-set: 1";
+            ((GrapeCity.ActiveReports.SectionReportModel.ARControl)(this.textBox31)).Tag = "";
+            this.textBox31.Text = "BIT_Config Flags_9";
+            ((GrapeCity.ActiveReports.SectionReportModel.ARControl)(this.textBox31)).Top = 5.707F;
+            ((GrapeCity.ActiveReports.SectionReportModel.ARControl)(this.textBox31)).Width = 0.6789994F;
+            ((GrapeCity.ActiveReports.SectionReportModel.ARControl)(this.label11)).Border.LeftStyle = GrapeCity.ActiveReports.BorderLineStyle.Solid;
+            ((GrapeCity.ActiveReports.SectionReportModel.ARControl)(this.label11)).Border.TopStyle = GrapeCity.ActiveReports.BorderLineStyle.Solid;
+            ((GrapeCity.ActiveReports.SectionReportModel.ARControl)(this.label11)).Height = 0.24F;
+            this.label11.HyperLink = null;
+            ((GrapeCity.ActiveReports.SectionReportModel.ARControl)(this.label11)).Left = 3.72529E-09F;
+            ((GrapeCity.ActiveReports.SectionReportModel.ARControl)(this.label11)).Name = "label11";
+            this.label11.Padding = new GrapeCity.ActiveReports.PaddingEx(2, 0, 2, 0);
+            this.label11.Style = "font-family: Times New Roman; font-size: 6.75pt; font-weight: bold; text-align: le" +
+    "ft; vertical-align: middle; ddo-char-set: 0; ddo-font-vertical: none";
+            ((GrapeCity.ActiveReports.SectionReportModel.ARControl)(this.label11)).Tag = "LABEL_VALVEKPI_TIGHT_SHUTOFF";
+            this.label11.Text = "Tight Shutoff";
+            ((GrapeCity.ActiveReports.SectionReportModel.ARControl)(this.label11)).Top = 10.74317F;
+            ((GrapeCity.ActiveReports.SectionReportModel.ARControl)(this.label11)).Width = 1.166F;
+            ((GrapeCity.ActiveReports.SectionReportModel.ARControl)(this.textBox33)).Border.LeftStyle = GrapeCity.ActiveReports.BorderLineStyle.Solid;
+            ((GrapeCity.ActiveReports.SectionReportModel.ARControl)(this.textBox33)).Border.TopStyle = GrapeCity.ActiveReports.BorderLineStyle.Solid;
+            ((GrapeCity.ActiveReports.SectionReportModel.ARControl)(this.textBox33)).Height = 0.24F;
+            ((GrapeCity.ActiveReports.SectionReportModel.ARControl)(this.textBox33)).Left = 1.167F;
+            ((GrapeCity.ActiveReports.SectionReportModel.ARControl)(this.textBox33)).Name = "textBox33";
+            this.textBox33.Padding = new GrapeCity.ActiveReports.PaddingEx(2, 0, 2, 0);
+            this.textBox33.Style = "font-family: Times New Roman; font-size: 6.75pt; text-align: left; vertical-align" +
+    ": middle; ddo-char-set: 0";
+            ((GrapeCity.ActiveReports.SectionReportModel.ARControl)(this.textBox33)).Tag = "";
+            this.textBox33.Text = "TightShutoff";
+            ((GrapeCity.ActiveReports.SectionReportModel.ARControl)(this.textBox33)).Top = 10.74F;
+            ((GrapeCity.ActiveReports.SectionReportModel.ARControl)(this.textBox33)).Width = 1.167F;
+            ((GrapeCity.ActiveReports.SectionReportModel.ARControl)(this.label12)).Border.LeftStyle = GrapeCity.ActiveReports.BorderLineStyle.Solid;
+            ((GrapeCity.ActiveReports.SectionReportModel.ARControl)(this.label12)).Border.TopStyle = GrapeCity.ActiveReports.BorderLineStyle.Solid;
+            ((GrapeCity.ActiveReports.SectionReportModel.ARControl)(this.label12)).Height = 0.2810013F;
+            this.label12.HyperLink = null;
+            ((GrapeCity.ActiveReports.SectionReportModel.ARControl)(this.label12)).Left = 0F;
+            ((GrapeCity.ActiveReports.SectionReportModel.ARControl)(this.label12)).Name = "label12";
+            this.label12.Padding = new GrapeCity.ActiveReports.PaddingEx(2, 0, 2, 0);
+            this.label12.Style = "font-family: Times New Roman; font-size: 6.75pt; font-weight: bold; text-align: le" +
+    "ft; vertical-align: middle; ddo-char-set: 0; ddo-font-vertical: none";
+            ((GrapeCity.ActiveReports.SectionReportModel.ARControl)(this.label12)).Tag = "LABEL_CTRL_CHAR_GROUP_LBL";
+            this.label12.Text = "Characterization";
+            ((GrapeCity.ActiveReports.SectionReportModel.ARControl)(this.label12)).Top = 10.983F;
+            ((GrapeCity.ActiveReports.SectionReportModel.ARControl)(this.label12)).Width = 1.792F;
+            ((GrapeCity.ActiveReports.SectionReportModel.ARControl)(this.label23)).Border.LeftStyle = GrapeCity.ActiveReports.BorderLineStyle.Solid;
+            ((GrapeCity.ActiveReports.SectionReportModel.ARControl)(this.label23)).Border.TopStyle = GrapeCity.ActiveReports.BorderLineStyle.Solid;
+            ((GrapeCity.ActiveReports.SectionReportModel.ARControl)(this.label23)).Height = 0.24F;
+            this.label23.HyperLink = null;
+            ((GrapeCity.ActiveReports.SectionReportModel.ARControl)(this.label23)).Left = 0F;
+            ((GrapeCity.ActiveReports.SectionReportModel.ARControl)(this.label23)).Name = "label23";
+            this.label23.Padding = new GrapeCity.ActiveReports.PaddingEx(2, 0, 2, 0);
+            this.label23.Style = "font-family: Times New Roman; font-size: 9.75pt; font-weight: bold; text-align: le" +
+    "ft; vertical-align: middle; ddo-char-set: 0; ddo-font-vertical: none";
+            ((GrapeCity.ActiveReports.SectionReportModel.ARControl)(this.label23)).Tag = "RPT_CP_X";
+            this.label23.Text = "X(%)";
+            ((GrapeCity.ActiveReports.SectionReportModel.ARControl)(this.label23)).Top = 11.264F;
+            ((GrapeCity.ActiveReports.SectionReportModel.ARControl)(this.label23)).Width = 0.62F;
+            ((GrapeCity.ActiveReports.SectionReportModel.ARControl)(this.label24)).Border.LeftStyle = GrapeCity.ActiveReports.BorderLineStyle.Solid;
+            ((GrapeCity.ActiveReports.SectionReportModel.ARControl)(this.label24)).Border.TopStyle = GrapeCity.ActiveReports.BorderLineStyle.Solid;
+            ((GrapeCity.ActiveReports.SectionReportModel.ARControl)(this.label24)).Height = 0.24F;
+            this.label24.HyperLink = null;
+            ((GrapeCity.ActiveReports.SectionReportModel.ARControl)(this.label24)).Left = 0F;
+            ((GrapeCity.ActiveReports.SectionReportModel.ARControl)(this.label24)).Name = "label24";
+            this.label24.Padding = new GrapeCity.ActiveReports.PaddingEx(2, 0, 2, 0);
+            this.label24.Style = "font-family: Times New Roman; font-size: 9.75pt; font-weight: bold; text-align: le" +
+    "ft; vertical-align: middle; ddo-char-set: 0; ddo-font-vertical: none";
+            ((GrapeCity.ActiveReports.SectionReportModel.ARControl)(this.label24)).Tag = "RPT_CP_Y";
+            this.label24.Text = "Y(%)";
+            ((GrapeCity.ActiveReports.SectionReportModel.ARControl)(this.label24)).Top = 11.50383F;
+            ((GrapeCity.ActiveReports.SectionReportModel.ARControl)(this.label24)).Width = 0.62F;
+            ((GrapeCity.ActiveReports.SectionReportModel.ARControl)(this.LABEL_VALVEPOSITION)).Border.LeftStyle = GrapeCity.ActiveReports.BorderLineStyle.Solid;
+            ((GrapeCity.ActiveReports.SectionReportModel.ARControl)(this.LABEL_VALVEPOSITION)).Border.TopStyle = GrapeCity.ActiveReports.BorderLineStyle.Solid;
+            ((GrapeCity.ActiveReports.SectionReportModel.ARControl)(this.LABEL_VALVEPOSITION)).Height = 0.24F;
+            this.LABEL_VALVEPOSITION.HyperLink = null;
+            ((GrapeCity.ActiveReports.SectionReportModel.ARControl)(this.LABEL_VALVEPOSITION)).Left = 0.01000023F;
+            ((GrapeCity.ActiveReports.SectionReportModel.ARControl)(this.LABEL_VALVEPOSITION)).Name = "LABEL_VALVEPOSITION";
+            this.LABEL_VALVEPOSITION.Padding = new GrapeCity.ActiveReports.PaddingEx(2, 0, 2, 0);
+            this.LABEL_VALVEPOSITION.Style = "font-family: Times New Roman; font-size: 9.75pt; font-weight: bold; text-align: le" +
+    "ft; vertical-align: middle; ddo-char-set: 0; ddo-font-vertical: none";
+            ((GrapeCity.ActiveReports.SectionReportModel.ARControl)(this.LABEL_VALVEPOSITION)).Tag = "LABEL_CTRL_ACTU_AIR_TO_ACTION";
+            this.LABEL_VALVEPOSITION.Text = "Air Action";
+            ((GrapeCity.ActiveReports.SectionReportModel.ARControl)(this.LABEL_VALVEPOSITION)).Top = 9.061001F;
+            ((GrapeCity.ActiveReports.SectionReportModel.ARControl)(this.LABEL_VALVEPOSITION)).Width = 1.167F;
+            ((GrapeCity.ActiveReports.SectionReportModel.ARControl)(this.LABEL_BOARDTEMP)).Border.LeftStyle = GrapeCity.ActiveReports.BorderLineStyle.Solid;
+            ((GrapeCity.ActiveReports.SectionReportModel.ARControl)(this.LABEL_BOARDTEMP)).Border.TopStyle = GrapeCity.ActiveReports.BorderLineStyle.Solid;
+            ((GrapeCity.ActiveReports.SectionReportModel.ARControl)(this.LABEL_BOARDTEMP)).Height = 0.24F;
+            this.LABEL_BOARDTEMP.HyperLink = null;
+            ((GrapeCity.ActiveReports.SectionReportModel.ARControl)(this.LABEL_BOARDTEMP)).Left = 4.673F;
+            ((GrapeCity.ActiveReports.SectionReportModel.ARControl)(this.LABEL_BOARDTEMP)).Name = "LABEL_BOARDTEMP";
+            this.LABEL_BOARDTEMP.Padding = new GrapeCity.ActiveReports.PaddingEx(2, 0, 2, 0);
+            this.LABEL_BOARDTEMP.Style = "font-family: Times New Roman; font-size: 9.75pt; font-weight: bold; text-align: le" +
+    "ft; vertical-align: middle; ddo-char-set: 0";
+            ((GrapeCity.ActiveReports.SectionReportModel.ARControl)(this.LABEL_BOARDTEMP)).Tag = "RPT_CP_OPEN_STOP_ADJ";
+            this.LABEL_BOARDTEMP.Text = "Open Stop Adj.";
+            ((GrapeCity.ActiveReports.SectionReportModel.ARControl)(this.LABEL_BOARDTEMP)).Top = 9.061001F;
+            ((GrapeCity.ActiveReports.SectionReportModel.ARControl)(this.LABEL_BOARDTEMP)).Width = 1.261F;
+            ((GrapeCity.ActiveReports.SectionReportModel.ARControl)(this.LABEL_MANUALSP)).Border.LeftStyle = GrapeCity.ActiveReports.BorderLineStyle.Solid;
+            ((GrapeCity.ActiveReports.SectionReportModel.ARControl)(this.LABEL_MANUALSP)).Border.TopStyle = GrapeCity.ActiveReports.BorderLineStyle.Solid;
+            ((GrapeCity.ActiveReports.SectionReportModel.ARControl)(this.LABEL_MANUALSP)).Height = 0.24F;
+            this.LABEL_MANUALSP.HyperLink = null;
+            ((GrapeCity.ActiveReports.SectionReportModel.ARControl)(this.LABEL_MANUALSP)).Left = 2.344F;
+            ((GrapeCity.ActiveReports.SectionReportModel.ARControl)(this.LABEL_MANUALSP)).Name = "LABEL_MANUALSP";
+            this.LABEL_MANUALSP.Padding = new GrapeCity.ActiveReports.PaddingEx(2, 0, 2, 0);
+            this.LABEL_MANUALSP.Style = "font-family: Times New Roman; font-size: 9.75pt; font-weight: bold; text-align: le" +
+    "ft; vertical-align: middle";
+            ((GrapeCity.ActiveReports.SectionReportModel.ARControl)(this.LABEL_MANUALSP)).Tag = "LABEL_CTRL_ACTU_ACTU_TYPE";
+            this.LABEL_MANUALSP.Text = "Actuator Type";
+            ((GrapeCity.ActiveReports.SectionReportModel.ARControl)(this.LABEL_MANUALSP)).Top = 9.061001F;
+            ((GrapeCity.ActiveReports.SectionReportModel.ARControl)(this.LABEL_MANUALSP)).Width = 1.167F;
+            ((GrapeCity.ActiveReports.SectionReportModel.ARControl)(this.textBox46)).Border.LeftStyle = GrapeCity.ActiveReports.BorderLineStyle.Solid;
+            ((GrapeCity.ActiveReports.SectionReportModel.ARControl)(this.textBox46)).Border.TopStyle = GrapeCity.ActiveReports.BorderLineStyle.Solid;
+            ((GrapeCity.ActiveReports.SectionReportModel.ARControl)(this.textBox46)).Height = 0.24F;
+            ((GrapeCity.ActiveReports.SectionReportModel.ARControl)(this.textBox46)).Left = 1.178F;
+            ((GrapeCity.ActiveReports.SectionReportModel.ARControl)(this.textBox46)).Name = "textBox46";
+            this.textBox46.Padding = new GrapeCity.ActiveReports.PaddingEx(2, 0, 2, 0);
+            this.textBox46.Style = "font-family: Times New Roman; font-size: 9.75pt; text-align: left; vertical-align" +
+    ": middle; ddo-char-set: 0";
+            ((GrapeCity.ActiveReports.SectionReportModel.ARControl)(this.textBox46)).Tag = "";
+            this.textBox46.Text = "BIT_Config Flags_1";
+            ((GrapeCity.ActiveReports.SectionReportModel.ARControl)(this.textBox46)).Top = 9.060835F;
+            ((GrapeCity.ActiveReports.SectionReportModel.ARControl)(this.textBox46)).Width = 1.167F;
+            ((GrapeCity.ActiveReports.SectionReportModel.ARControl)(this.LABEL_INPUTSIGNAL)).Border.LeftStyle = GrapeCity.ActiveReports.BorderLineStyle.Solid;
+            ((GrapeCity.ActiveReports.SectionReportModel.ARControl)(this.LABEL_INPUTSIGNAL)).Border.TopStyle = GrapeCity.ActiveReports.BorderLineStyle.Solid;
+            ((GrapeCity.ActiveReports.SectionReportModel.ARControl)(this.LABEL_INPUTSIGNAL)).Height = 0.24F;
+            this.LABEL_INPUTSIGNAL.HyperLink = null;
+            ((GrapeCity.ActiveReports.SectionReportModel.ARControl)(this.LABEL_INPUTSIGNAL)).Left = 0F;
+            ((GrapeCity.ActiveReports.SectionReportModel.ARControl)(this.LABEL_INPUTSIGNAL)).Name = "LABEL_INPUTSIGNAL";
+            this.LABEL_INPUTSIGNAL.Padding = new GrapeCity.ActiveReports.PaddingEx(2, 0, 2, 0);
+            this.LABEL_INPUTSIGNAL.Style = "font-family: Times New Roman; font-size: 9.75pt; font-weight: bold; text-align: le" +
+    "ft; vertical-align: middle";
+            ((GrapeCity.ActiveReports.SectionReportModel.ARControl)(this.LABEL_INPUTSIGNAL)).Tag = "LABEL_TUNE_P";
+            this.LABEL_INPUTSIGNAL.Text = "P";
+            ((GrapeCity.ActiveReports.SectionReportModel.ARControl)(this.LABEL_INPUTSIGNAL)).Top = 9.541167F;
+            ((GrapeCity.ActiveReports.SectionReportModel.ARControl)(this.LABEL_INPUTSIGNAL)).Width = 1.167F;
+            ((GrapeCity.ActiveReports.SectionReportModel.ARControl)(this.LABEL_SUPPLYPRESSURE)).Border.LeftStyle = GrapeCity.ActiveReports.BorderLineStyle.Solid;
+            ((GrapeCity.ActiveReports.SectionReportModel.ARControl)(this.LABEL_SUPPLYPRESSURE)).Border.TopStyle = GrapeCity.ActiveReports.BorderLineStyle.Solid;
+            ((GrapeCity.ActiveReports.SectionReportModel.ARControl)(this.LABEL_SUPPLYPRESSURE)).Height = 0.24F;
+            this.LABEL_SUPPLYPRESSURE.HyperLink = null;
+            ((GrapeCity.ActiveReports.SectionReportModel.ARControl)(this.LABEL_SUPPLYPRESSURE)).Left = 2.980232E-08F;
+            ((GrapeCity.ActiveReports.SectionReportModel.ARControl)(this.LABEL_SUPPLYPRESSURE)).Name = "LABEL_SUPPLYPRESSURE";
+            this.LABEL_SUPPLYPRESSURE.Padding = new GrapeCity.ActiveReports.PaddingEx(2, 0, 2, 0);
+            this.LABEL_SUPPLYPRESSURE.Style = "font-family: Times New Roman; font-size: 9.75pt; font-weight: bold; text-align: le" +
+    "ft; vertical-align: middle; ddo-char-set: 0";
+            ((GrapeCity.ActiveReports.SectionReportModel.ARControl)(this.LABEL_SUPPLYPRESSURE)).Tag = "LABEL_TUNE_PADJ";
+            this.LABEL_SUPPLYPRESSURE.Text = "Padj";
+            ((GrapeCity.ActiveReports.SectionReportModel.ARControl)(this.LABEL_SUPPLYPRESSURE)).Top = 9.781167F;
+            ((GrapeCity.ActiveReports.SectionReportModel.ARControl)(this.LABEL_SUPPLYPRESSURE)).Width = 1.167F;
+            ((GrapeCity.ActiveReports.SectionReportModel.ARControl)(this.LABEL_ACTPRES1)).Border.LeftStyle = GrapeCity.ActiveReports.BorderLineStyle.Solid;
+            ((GrapeCity.ActiveReports.SectionReportModel.ARControl)(this.LABEL_ACTPRES1)).Border.TopStyle = GrapeCity.ActiveReports.BorderLineStyle.Solid;
+            ((GrapeCity.ActiveReports.SectionReportModel.ARControl)(this.LABEL_ACTPRES1)).Height = 0.24F;
+            this.LABEL_ACTPRES1.HyperLink = null;
+            ((GrapeCity.ActiveReports.SectionReportModel.ARControl)(this.LABEL_ACTPRES1)).Left = 2.334F;
+            ((GrapeCity.ActiveReports.SectionReportModel.ARControl)(this.LABEL_ACTPRES1)).Name = "LABEL_ACTPRES1";
+            this.LABEL_ACTPRES1.Padding = new GrapeCity.ActiveReports.PaddingEx(2, 0, 2, 0);
+            this.LABEL_ACTPRES1.Style = "font-family: Times New Roman; font-size: 9.75pt; font-weight: bold; text-align: le" +
+    "ft; vertical-align: middle; ddo-char-set: 1";
+            ((GrapeCity.ActiveReports.SectionReportModel.ARControl)(this.LABEL_ACTPRES1)).Tag = "LABEL_TUNE_BETA";
+            this.LABEL_ACTPRES1.Text = "Beta";
+            ((GrapeCity.ActiveReports.SectionReportModel.ARControl)(this.LABEL_ACTPRES1)).Top = 9.781167F;
+            ((GrapeCity.ActiveReports.SectionReportModel.ARControl)(this.LABEL_ACTPRES1)).Width = 1.167F;
+            ((GrapeCity.ActiveReports.SectionReportModel.ARControl)(this.LABEL_ACTPRES2)).Border.LeftStyle = GrapeCity.ActiveReports.BorderLineStyle.Solid;
+            ((GrapeCity.ActiveReports.SectionReportModel.ARControl)(this.LABEL_ACTPRES2)).Border.TopStyle = GrapeCity.ActiveReports.BorderLineStyle.Solid;
+            ((GrapeCity.ActiveReports.SectionReportModel.ARControl)(this.LABEL_ACTPRES2)).Height = 0.24F;
+            this.LABEL_ACTPRES2.HyperLink = null;
+            ((GrapeCity.ActiveReports.SectionReportModel.ARControl)(this.LABEL_ACTPRES2)).Left = 4.663F;
+            ((GrapeCity.ActiveReports.SectionReportModel.ARControl)(this.LABEL_ACTPRES2)).Name = "LABEL_ACTPRES2";
+            this.LABEL_ACTPRES2.Padding = new GrapeCity.ActiveReports.PaddingEx(2, 0, 2, 0);
+            this.LABEL_ACTPRES2.Style = "font-family: Times New Roman; font-size: 9.75pt; font-weight: bold; text-align: le" +
+    "ft; vertical-align: middle; ddo-char-set: 0";
+            ((GrapeCity.ActiveReports.SectionReportModel.ARControl)(this.LABEL_ACTPRES2)).Tag = "LABEL_TUNE_DEAD_ZONE";
+            this.LABEL_ACTPRES2.Text = "Dead Zone";
+            ((GrapeCity.ActiveReports.SectionReportModel.ARControl)(this.LABEL_ACTPRES2)).Top = 9.781F;
+            ((GrapeCity.ActiveReports.SectionReportModel.ARControl)(this.LABEL_ACTPRES2)).Width = 1.261F;
+            ((GrapeCity.ActiveReports.SectionReportModel.ARControl)(this.LABEL_IPOUTPUT)).Border.LeftStyle = GrapeCity.ActiveReports.BorderLineStyle.Solid;
+            ((GrapeCity.ActiveReports.SectionReportModel.ARControl)(this.LABEL_IPOUTPUT)).Border.TopStyle = GrapeCity.ActiveReports.BorderLineStyle.Solid;
+            ((GrapeCity.ActiveReports.SectionReportModel.ARControl)(this.LABEL_IPOUTPUT)).Height = 0.24F;
+            this.LABEL_IPOUTPUT.HyperLink = null;
+            ((GrapeCity.ActiveReports.SectionReportModel.ARControl)(this.LABEL_IPOUTPUT)).Left = 4.663F;
+            ((GrapeCity.ActiveReports.SectionReportModel.ARControl)(this.LABEL_IPOUTPUT)).Name = "LABEL_IPOUTPUT";
+            this.LABEL_IPOUTPUT.Padding = new GrapeCity.ActiveReports.PaddingEx(2, 0, 2, 0);
+            this.LABEL_IPOUTPUT.Style = "font-family: Times New Roman; font-size: 9.75pt; font-weight: bold; text-align: le" +
+    "ft; vertical-align: middle; ddo-char-set: 0";
+            ((GrapeCity.ActiveReports.SectionReportModel.ARControl)(this.LABEL_IPOUTPUT)).Tag = "LABEL_TUNE_D";
+            this.LABEL_IPOUTPUT.Text = "D";
+            ((GrapeCity.ActiveReports.SectionReportModel.ARControl)(this.LABEL_IPOUTPUT)).Top = 9.541F;
+            ((GrapeCity.ActiveReports.SectionReportModel.ARControl)(this.LABEL_IPOUTPUT)).Width = 1.261F;
+            ((GrapeCity.ActiveReports.SectionReportModel.ARControl)(this.textBox48)).Border.LeftStyle = GrapeCity.ActiveReports.BorderLineStyle.Solid;
+            ((GrapeCity.ActiveReports.SectionReportModel.ARControl)(this.textBox48)).Border.TopStyle = GrapeCity.ActiveReports.BorderLineStyle.Solid;
+            ((GrapeCity.ActiveReports.SectionReportModel.ARControl)(this.textBox48)).Height = 0.24F;
+            ((GrapeCity.ActiveReports.SectionReportModel.ARControl)(this.textBox48)).Left = 3.511F;
+            ((GrapeCity.ActiveReports.SectionReportModel.ARControl)(this.textBox48)).Name = "textBox48";
+            this.textBox48.Padding = new GrapeCity.ActiveReports.PaddingEx(2, 0, 2, 0);
+            this.textBox48.Style = "font-family: Times New Roman; font-size: 9.75pt; text-align: left; vertical-align" +
+    ": middle; ddo-char-set: 0";
+            ((GrapeCity.ActiveReports.SectionReportModel.ARControl)(this.textBox48)).Tag = "";
+            this.textBox48.Text = "BIT_OptionConfig_9";
+            ((GrapeCity.ActiveReports.SectionReportModel.ARControl)(this.textBox48)).Top = 9.061001F;
+            ((GrapeCity.ActiveReports.SectionReportModel.ARControl)(this.textBox48)).Width = 1.167F;
+            ((GrapeCity.ActiveReports.SectionReportModel.ARControl)(this.textBox49)).Border.LeftStyle = GrapeCity.ActiveReports.BorderLineStyle.Solid;
+            ((GrapeCity.ActiveReports.SectionReportModel.ARControl)(this.textBox49)).Border.TopStyle = GrapeCity.ActiveReports.BorderLineStyle.Solid;
+            ((GrapeCity.ActiveReports.SectionReportModel.ARControl)(this.textBox49)).Height = 0.24F;
+            ((GrapeCity.ActiveReports.SectionReportModel.ARControl)(this.textBox49)).Left = 1.168F;
+            ((GrapeCity.ActiveReports.SectionReportModel.ARControl)(this.textBox49)).Name = "textBox49";
+            this.textBox49.Padding = new GrapeCity.ActiveReports.PaddingEx(2, 0, 2, 0);
+            this.textBox49.Style = "font-family: Times New Roman; font-size: 9.75pt; text-align: left; vertical-align" +
+    ": middle; ddo-char-set: 0";
+            ((GrapeCity.ActiveReports.SectionReportModel.ARControl)(this.textBox49)).Tag = "Padj";
+            this.textBox49.Text = "Padj";
+            ((GrapeCity.ActiveReports.SectionReportModel.ARControl)(this.textBox49)).Top = 9.781F;
+            ((GrapeCity.ActiveReports.SectionReportModel.ARControl)(this.textBox49)).Width = 1.167F;
+            ((GrapeCity.ActiveReports.SectionReportModel.ARControl)(this.textBox50)).Border.LeftStyle = GrapeCity.ActiveReports.BorderLineStyle.Solid;
+            ((GrapeCity.ActiveReports.SectionReportModel.ARControl)(this.textBox50)).Border.TopStyle = GrapeCity.ActiveReports.BorderLineStyle.Solid;
+            ((GrapeCity.ActiveReports.SectionReportModel.ARControl)(this.textBox50)).Height = 0.24F;
+            ((GrapeCity.ActiveReports.SectionReportModel.ARControl)(this.textBox50)).Left = 3.502F;
+            ((GrapeCity.ActiveReports.SectionReportModel.ARControl)(this.textBox50)).Name = "textBox50";
+            this.textBox50.Padding = new GrapeCity.ActiveReports.PaddingEx(2, 0, 2, 0);
+            this.textBox50.Style = "font-family: Times New Roman; font-size: 9.75pt; text-align: left; vertical-align" +
+    ": middle; ddo-char-set: 0";
+            ((GrapeCity.ActiveReports.SectionReportModel.ARControl)(this.textBox50)).Tag = "Beta";
+            this.textBox50.Text = "Beta";
+            ((GrapeCity.ActiveReports.SectionReportModel.ARControl)(this.textBox50)).Top = 9.780001F;
+            ((GrapeCity.ActiveReports.SectionReportModel.ARControl)(this.textBox50)).Width = 1.167F;
+            ((GrapeCity.ActiveReports.SectionReportModel.ARControl)(this.LABEL_IPCURRENT)).Border.LeftStyle = GrapeCity.ActiveReports.BorderLineStyle.Solid;
+            ((GrapeCity.ActiveReports.SectionReportModel.ARControl)(this.LABEL_IPCURRENT)).Border.TopStyle = GrapeCity.ActiveReports.BorderLineStyle.Solid;
+            ((GrapeCity.ActiveReports.SectionReportModel.ARControl)(this.LABEL_IPCURRENT)).Height = 0.24F;
+            this.LABEL_IPCURRENT.HyperLink = null;
+            ((GrapeCity.ActiveReports.SectionReportModel.ARControl)(this.LABEL_IPCURRENT)).Left = 2.334F;
+            ((GrapeCity.ActiveReports.SectionReportModel.ARControl)(this.LABEL_IPCURRENT)).Name = "LABEL_IPCURRENT";
+            this.LABEL_IPCURRENT.Padding = new GrapeCity.ActiveReports.PaddingEx(2, 0, 2, 0);
+            this.LABEL_IPCURRENT.Style = "font-family: Times New Roman; font-size: 9.75pt; font-weight: bold; text-align: le" +
+    "ft; vertical-align: middle";
+            ((GrapeCity.ActiveReports.SectionReportModel.ARControl)(this.LABEL_IPCURRENT)).Tag = "LABEL_TUNE_I";
+            this.LABEL_IPCURRENT.Text = "I";
+            ((GrapeCity.ActiveReports.SectionReportModel.ARControl)(this.LABEL_IPCURRENT)).Top = 9.541167F;
+            ((GrapeCity.ActiveReports.SectionReportModel.ARControl)(this.LABEL_IPCURRENT)).Width = 1.167F;
+            ((GrapeCity.ActiveReports.SectionReportModel.ARControl)(this.textBox53)).Border.LeftStyle = GrapeCity.ActiveReports.BorderLineStyle.Solid;
+            ((GrapeCity.ActiveReports.SectionReportModel.ARControl)(this.textBox53)).Border.TopStyle = GrapeCity.ActiveReports.BorderLineStyle.Solid;
+            ((GrapeCity.ActiveReports.SectionReportModel.ARControl)(this.textBox53)).Height = 0.24F;
+            ((GrapeCity.ActiveReports.SectionReportModel.ARControl)(this.textBox53)).Left = 1.168F;
+            ((GrapeCity.ActiveReports.SectionReportModel.ARControl)(this.textBox53)).Name = "textBox53";
+            this.textBox53.Padding = new GrapeCity.ActiveReports.PaddingEx(2, 0, 2, 0);
+            this.textBox53.Style = "font-family: Times New Roman; font-size: 9.75pt; text-align: left; vertical-align" +
+    ": middle; ddo-char-set: 0";
+            ((GrapeCity.ActiveReports.SectionReportModel.ARControl)(this.textBox53)).Tag = "P";
+            this.textBox53.Text = "P";
+            ((GrapeCity.ActiveReports.SectionReportModel.ARControl)(this.textBox53)).Top = 9.541F;
+            ((GrapeCity.ActiveReports.SectionReportModel.ARControl)(this.textBox53)).Width = 1.167F;
+            ((GrapeCity.ActiveReports.SectionReportModel.ARControl)(this.textBox54)).Border.LeftStyle = GrapeCity.ActiveReports.BorderLineStyle.Solid;
+            ((GrapeCity.ActiveReports.SectionReportModel.ARControl)(this.textBox54)).Border.TopStyle = GrapeCity.ActiveReports.BorderLineStyle.Solid;
+            ((GrapeCity.ActiveReports.SectionReportModel.ARControl)(this.textBox54)).Height = 0.24F;
+            ((GrapeCity.ActiveReports.SectionReportModel.ARControl)(this.textBox54)).Left = 3.502F;
+            ((GrapeCity.ActiveReports.SectionReportModel.ARControl)(this.textBox54)).Name = "textBox54";
+            this.textBox54.Padding = new GrapeCity.ActiveReports.PaddingEx(2, 0, 2, 0);
+            this.textBox54.Style = "font-family: Times New Roman; font-size: 9.75pt; text-align: left; vertical-align" +
+    ": middle; ddo-char-set: 0";
+            ((GrapeCity.ActiveReports.SectionReportModel.ARControl)(this.textBox54)).Tag = "I";
+            this.textBox54.Text = "I";
+            ((GrapeCity.ActiveReports.SectionReportModel.ARControl)(this.textBox54)).Top = 9.541F;
+            ((GrapeCity.ActiveReports.SectionReportModel.ARControl)(this.textBox54)).Width = 1.167F;
+            ((GrapeCity.ActiveReports.SectionReportModel.ARControl)(this.label26)).Border.LeftStyle = GrapeCity.ActiveReports.BorderLineStyle.Solid;
+            ((GrapeCity.ActiveReports.SectionReportModel.ARControl)(this.label26)).Border.TopStyle = GrapeCity.ActiveReports.BorderLineStyle.Solid;
+            ((GrapeCity.ActiveReports.SectionReportModel.ARControl)(this.label26)).Height = 0.24F;
+            this.label26.HyperLink = null;
+            ((GrapeCity.ActiveReports.SectionReportModel.ARControl)(this.label26)).Left = 0F;
+            ((GrapeCity.ActiveReports.SectionReportModel.ARControl)(this.label26)).Name = "label26";
+            this.label26.Padding = new GrapeCity.ActiveReports.PaddingEx(2, 0, 2, 0);
+            this.label26.Style = "font-family: Times New Roman; font-size: 9.75pt; font-weight: bold; text-align: le" +
+    "ft; vertical-align: middle; ddo-char-set: 0";
+            ((GrapeCity.ActiveReports.SectionReportModel.ARControl)(this.label26)).Tag = "LABEL_TUNE_REF_TEMP";
+            this.label26.Text = "PIDData BAND";
+            ((GrapeCity.ActiveReports.SectionReportModel.ARControl)(this.label26)).Top = 10.02117F;
+            ((GrapeCity.ActiveReports.SectionReportModel.ARControl)(this.label26)).Width = 2.011F;
+            ((GrapeCity.ActiveReports.SectionReportModel.ARControl)(this.label27)).Border.LeftStyle = GrapeCity.ActiveReports.BorderLineStyle.Solid;
+            ((GrapeCity.ActiveReports.SectionReportModel.ARControl)(this.label27)).Border.TopStyle = GrapeCity.ActiveReports.BorderLineStyle.Solid;
+            ((GrapeCity.ActiveReports.SectionReportModel.ARControl)(this.label27)).Height = 0.24F;
+            this.label27.HyperLink = null;
+            ((GrapeCity.ActiveReports.SectionReportModel.ARControl)(this.label27)).Left = 2.333F;
+            ((GrapeCity.ActiveReports.SectionReportModel.ARControl)(this.label27)).Name = "label27";
+            this.label27.Padding = new GrapeCity.ActiveReports.PaddingEx(2, 0, 2, 0);
+            this.label27.Style = "font-family: Times New Roman; font-size: 9.75pt; font-weight: bold; text-align: le" +
+    "ft; vertical-align: middle; ddo-char-set: 1";
+            ((GrapeCity.ActiveReports.SectionReportModel.ARControl)(this.label27)).Tag = "RPT_CP_POS_COMP_COEF";
+            this.label27.Text = "Pos. Comp. Coef.";
+            ((GrapeCity.ActiveReports.SectionReportModel.ARControl)(this.label27)).Top = 10.021F;
+            ((GrapeCity.ActiveReports.SectionReportModel.ARControl)(this.label27)).Width = 1.167F;
+            ((GrapeCity.ActiveReports.SectionReportModel.ARControl)(this.textBox55)).Border.LeftStyle = GrapeCity.ActiveReports.BorderLineStyle.Solid;
+            ((GrapeCity.ActiveReports.SectionReportModel.ARControl)(this.textBox55)).Border.TopStyle = GrapeCity.ActiveReports.BorderLineStyle.Solid;
+            ((GrapeCity.ActiveReports.SectionReportModel.ARControl)(this.textBox55)).Height = 0.24F;
+            ((GrapeCity.ActiveReports.SectionReportModel.ARControl)(this.textBox55)).Left = 2.011F;
+            ((GrapeCity.ActiveReports.SectionReportModel.ARControl)(this.textBox55)).Name = "textBox55";
+            this.textBox55.Padding = new GrapeCity.ActiveReports.PaddingEx(2, 0, 2, 0);
+            this.textBox55.Style = "font-family: Times New Roman; font-size: 9.75pt; text-align: left; vertical-align" +
+    ": middle; ddo-char-set: 0";
+            ((GrapeCity.ActiveReports.SectionReportModel.ARControl)(this.textBox55)).Tag = "PIDData BAND";
+            this.textBox55.Text = "PIDData BAND";
+            ((GrapeCity.ActiveReports.SectionReportModel.ARControl)(this.textBox55)).Top = 10.023F;
+            ((GrapeCity.ActiveReports.SectionReportModel.ARControl)(this.textBox55)).Width = 0.3180001F;
+            ((GrapeCity.ActiveReports.SectionReportModel.ARControl)(this.textBox56)).Border.LeftStyle = GrapeCity.ActiveReports.BorderLineStyle.Solid;
+            ((GrapeCity.ActiveReports.SectionReportModel.ARControl)(this.textBox56)).Border.TopStyle = GrapeCity.ActiveReports.BorderLineStyle.Solid;
+            ((GrapeCity.ActiveReports.SectionReportModel.ARControl)(this.textBox56)).Height = 0.24F;
+            ((GrapeCity.ActiveReports.SectionReportModel.ARControl)(this.textBox56)).Left = 3.5F;
+            ((GrapeCity.ActiveReports.SectionReportModel.ARControl)(this.textBox56)).Name = "textBox56";
+            this.textBox56.Padding = new GrapeCity.ActiveReports.PaddingEx(2, 0, 2, 0);
+            this.textBox56.Style = "font-family: Times New Roman; font-size: 9.75pt; text-align: left; vertical-align" +
+    ": middle; ddo-char-set: 0";
+            ((GrapeCity.ActiveReports.SectionReportModel.ARControl)(this.textBox56)).Tag = "Position Compensation";
+            this.textBox56.Text = "Position Compensation";
+            ((GrapeCity.ActiveReports.SectionReportModel.ARControl)(this.textBox56)).Top = 10.02F;
+            ((GrapeCity.ActiveReports.SectionReportModel.ARControl)(this.textBox56)).Width = 1.167F;
+            ((GrapeCity.ActiveReports.SectionReportModel.ARControl)(this.label29)).Border.LeftStyle = GrapeCity.ActiveReports.BorderLineStyle.Solid;
+            ((GrapeCity.ActiveReports.SectionReportModel.ARControl)(this.label29)).Border.TopStyle = GrapeCity.ActiveReports.BorderLineStyle.Solid;
+            ((GrapeCity.ActiveReports.SectionReportModel.ARControl)(this.label29)).Height = 0.24F;
+            this.label29.HyperLink = null;
+            ((GrapeCity.ActiveReports.SectionReportModel.ARControl)(this.label29)).Left = 4.663F;
+            ((GrapeCity.ActiveReports.SectionReportModel.ARControl)(this.label29)).Name = "label29";
+            this.label29.Padding = new GrapeCity.ActiveReports.PaddingEx(2, 0, 2, 0);
+            this.label29.Style = "font-family: Times New Roman; font-size: 6.75pt; font-weight: bold; text-align: le" +
+    "ft; vertical-align: middle; ddo-char-set: 0";
+            ((GrapeCity.ActiveReports.SectionReportModel.ARControl)(this.label29)).Tag = "LABEL_CTRL_OPTI_GROUP_LBL";
+            this.label29.Text = "Bumpless";
+            ((GrapeCity.ActiveReports.SectionReportModel.ARControl)(this.label29)).Top = 10.743F;
+            ((GrapeCity.ActiveReports.SectionReportModel.ARControl)(this.label29)).Width = 1.282F;
+            ((GrapeCity.ActiveReports.SectionReportModel.ARControl)(this.textBox58)).Border.LeftStyle = GrapeCity.ActiveReports.BorderLineStyle.Solid;
+            ((GrapeCity.ActiveReports.SectionReportModel.ARControl)(this.textBox58)).Border.RightStyle = GrapeCity.ActiveReports.BorderLineStyle.Solid;
+            ((GrapeCity.ActiveReports.SectionReportModel.ARControl)(this.textBox58)).Border.TopStyle = GrapeCity.ActiveReports.BorderLineStyle.Solid;
+            ((GrapeCity.ActiveReports.SectionReportModel.ARControl)(this.textBox58)).Height = 0.24F;
+            ((GrapeCity.ActiveReports.SectionReportModel.ARControl)(this.textBox58)).Left = 5.924F;
+            ((GrapeCity.ActiveReports.SectionReportModel.ARControl)(this.textBox58)).Name = "textBox58";
+            this.textBox58.Padding = new GrapeCity.ActiveReports.PaddingEx(2, 0, 2, 0);
+            this.textBox58.Style = "font-family: Times New Roman; font-size: 6.75pt; text-align: left; vertical-align" +
+    ": middle; ddo-char-set: 0";
+            ((GrapeCity.ActiveReports.SectionReportModel.ARControl)(this.textBox58)).Tag = "";
+            this.textBox58.Text = "Bumpless Speed";
+            ((GrapeCity.ActiveReports.SectionReportModel.ARControl)(this.textBox58)).Top = 10.743F;
+            ((GrapeCity.ActiveReports.SectionReportModel.ARControl)(this.textBox58)).Width = 1.073F;
+            ((GrapeCity.ActiveReports.SectionReportModel.ARControl)(this.label30)).Border.LeftStyle = GrapeCity.ActiveReports.BorderLineStyle.Solid;
+            ((GrapeCity.ActiveReports.SectionReportModel.ARControl)(this.label30)).Border.TopStyle = GrapeCity.ActiveReports.BorderLineStyle.Solid;
+            ((GrapeCity.ActiveReports.SectionReportModel.ARControl)(this.label30)).Height = 0.24F;
+            this.label30.HyperLink = null;
+            ((GrapeCity.ActiveReports.SectionReportModel.ARControl)(this.label30)).Left = 0F;
+            ((GrapeCity.ActiveReports.SectionReportModel.ARControl)(this.label30)).Name = "label30";
+            this.label30.Padding = new GrapeCity.ActiveReports.PaddingEx(2, 0, 2, 0);
+            this.label30.Style = "font-family: Times New Roman; font-size: 9.75pt; font-weight: bold; text-align: le" +
+    "ft; vertical-align: middle; ddo-char-set: 0";
+            ((GrapeCity.ActiveReports.SectionReportModel.ARControl)(this.label30)).Tag = "LABEL_CTRL_OPTI_GROUP2_LBL";
+            this.label30.Text = "Position Rate Limit";
+            ((GrapeCity.ActiveReports.SectionReportModel.ARControl)(this.label30)).Top = 10.50317F;
+            ((GrapeCity.ActiveReports.SectionReportModel.ARControl)(this.label30)).Width = 1.3F;
+            ((GrapeCity.ActiveReports.SectionReportModel.ARControl)(this.label31)).Border.LeftStyle = GrapeCity.ActiveReports.BorderLineStyle.Solid;
+            ((GrapeCity.ActiveReports.SectionReportModel.ARControl)(this.label31)).Border.TopStyle = GrapeCity.ActiveReports.BorderLineStyle.Solid;
+            ((GrapeCity.ActiveReports.SectionReportModel.ARControl)(this.label31)).Height = 0.24F;
+            this.label31.HyperLink = null;
+            ((GrapeCity.ActiveReports.SectionReportModel.ARControl)(this.label31)).Left = 2.329F;
+            ((GrapeCity.ActiveReports.SectionReportModel.ARControl)(this.label31)).Name = "label31";
+            this.label31.Padding = new GrapeCity.ActiveReports.PaddingEx(2, 0, 2, 0);
+            this.label31.Style = "font-family: Times New Roman; font-size: 9.75pt; font-weight: bold; text-align: le" +
+    "ft; vertical-align: middle; ddo-char-set: 1";
+            ((GrapeCity.ActiveReports.SectionReportModel.ARControl)(this.label31)).Tag = "LABEL_ST_DIRECTION";
+            this.label31.Text = "Direction";
+            ((GrapeCity.ActiveReports.SectionReportModel.ARControl)(this.label31)).Top = 10.503F;
+            ((GrapeCity.ActiveReports.SectionReportModel.ARControl)(this.label31)).Width = 1.173F;
+            ((GrapeCity.ActiveReports.SectionReportModel.ARControl)(this.textBox59)).Border.LeftStyle = GrapeCity.ActiveReports.BorderLineStyle.Solid;
+            ((GrapeCity.ActiveReports.SectionReportModel.ARControl)(this.textBox59)).Border.TopStyle = GrapeCity.ActiveReports.BorderLineStyle.Solid;
+            ((GrapeCity.ActiveReports.SectionReportModel.ARControl)(this.textBox59)).Height = 0.24F;
+            ((GrapeCity.ActiveReports.SectionReportModel.ARControl)(this.textBox59)).Left = 3.501F;
+            ((GrapeCity.ActiveReports.SectionReportModel.ARControl)(this.textBox59)).Name = "textBox59";
+            this.textBox59.Padding = new GrapeCity.ActiveReports.PaddingEx(2, 0, 2, 0);
+            this.textBox59.Style = "font-family: Times New Roman; font-size: 9.75pt; text-align: left; vertical-align" +
+    ": middle; ddo-char-set: 0";
+            ((GrapeCity.ActiveReports.SectionReportModel.ARControl)(this.textBox59)).Tag = "";
+            this.textBox59.Text = "Stroke Time_Direction";
+            ((GrapeCity.ActiveReports.SectionReportModel.ARControl)(this.textBox59)).Top = 10.503F;
+            ((GrapeCity.ActiveReports.SectionReportModel.ARControl)(this.textBox59)).Width = 1.167F;
+            ((GrapeCity.ActiveReports.SectionReportModel.ARControl)(this.label32)).Border.LeftStyle = GrapeCity.ActiveReports.BorderLineStyle.Solid;
+            ((GrapeCity.ActiveReports.SectionReportModel.ARControl)(this.label32)).Border.TopStyle = GrapeCity.ActiveReports.BorderLineStyle.Solid;
+            ((GrapeCity.ActiveReports.SectionReportModel.ARControl)(this.label32)).Height = 0.24F;
+            this.label32.HyperLink = null;
+            ((GrapeCity.ActiveReports.SectionReportModel.ARControl)(this.label32)).Left = 4.663F;
+            ((GrapeCity.ActiveReports.SectionReportModel.ARControl)(this.label32)).Name = "label32";
+            this.label32.Padding = new GrapeCity.ActiveReports.PaddingEx(2, 0, 2, 0);
+            this.label32.Style = "font-family: Times New Roman; font-size: 9.75pt; font-weight: bold; text-align: le" +
+    "ft; vertical-align: middle";
+            ((GrapeCity.ActiveReports.SectionReportModel.ARControl)(this.label32)).Tag = "LABEL_VALVEKPI_VALUE";
+            this.label32.Text = "Value";
+            ((GrapeCity.ActiveReports.SectionReportModel.ARControl)(this.label32)).Top = 10.5F;
+            ((GrapeCity.ActiveReports.SectionReportModel.ARControl)(this.label32)).Width = 1.261F;
+            ((GrapeCity.ActiveReports.SectionReportModel.ARControl)(this.label34)).Border.LeftStyle = GrapeCity.ActiveReports.BorderLineStyle.Solid;
+            ((GrapeCity.ActiveReports.SectionReportModel.ARControl)(this.label34)).Border.TopStyle = GrapeCity.ActiveReports.BorderLineStyle.Solid;
+            ((GrapeCity.ActiveReports.SectionReportModel.ARControl)(this.label34)).Height = 0.24F;
+            this.label34.HyperLink = null;
+            ((GrapeCity.ActiveReports.SectionReportModel.ARControl)(this.label34)).Left = 0F;
+            ((GrapeCity.ActiveReports.SectionReportModel.ARControl)(this.label34)).Name = "label34";
+            this.label34.Padding = new GrapeCity.ActiveReports.PaddingEx(2, 0, 2, 0);
+            this.label34.Style = "font-family: Times New Roman; font-size: 9.75pt; font-weight: bold; text-align: le" +
+    "ft; vertical-align: middle; ddo-char-set: 0; ddo-font-vertical: none";
+            ((GrapeCity.ActiveReports.SectionReportModel.ARControl)(this.label34)).Tag = "CTL_VALVE_POSITION";
+            this.label34.Text = "Valve Position";
+            ((GrapeCity.ActiveReports.SectionReportModel.ARControl)(this.label34)).Top = 12.044F;
+            ((GrapeCity.ActiveReports.SectionReportModel.ARControl)(this.label34)).Width = 1.167F;
+            ((GrapeCity.ActiveReports.SectionReportModel.ARControl)(this.label35)).Border.LeftStyle = GrapeCity.ActiveReports.BorderLineStyle.Solid;
+            ((GrapeCity.ActiveReports.SectionReportModel.ARControl)(this.label35)).Border.TopStyle = GrapeCity.ActiveReports.BorderLineStyle.Solid;
+            ((GrapeCity.ActiveReports.SectionReportModel.ARControl)(this.label35)).Height = 0.48F;
+            this.label35.HyperLink = null;
+            ((GrapeCity.ActiveReports.SectionReportModel.ARControl)(this.label35)).Left = 0F;
+            ((GrapeCity.ActiveReports.SectionReportModel.ARControl)(this.label35)).Name = "label35";
+            this.label35.Padding = new GrapeCity.ActiveReports.PaddingEx(2, 0, 2, 0);
+            this.label35.Style = "font-family: Times New Roman; font-size: 9.75pt; font-weight: bold; text-align: le" +
+    "ft; vertical-align: middle; ddo-char-set: 0";
+            ((GrapeCity.ActiveReports.SectionReportModel.ARControl)(this.label35)).Tag = "LABEL_CHECK_BOARD_TEMPERATURE";
+            this.label35.Text = "Board Temperature";
+            ((GrapeCity.ActiveReports.SectionReportModel.ARControl)(this.label35)).Top = 12.764F;
+            ((GrapeCity.ActiveReports.SectionReportModel.ARControl)(this.label35)).Width = 1.167F;
+            ((GrapeCity.ActiveReports.SectionReportModel.ARControl)(this.label36)).Border.LeftStyle = GrapeCity.ActiveReports.BorderLineStyle.Solid;
+            ((GrapeCity.ActiveReports.SectionReportModel.ARControl)(this.label36)).Border.TopStyle = GrapeCity.ActiveReports.BorderLineStyle.Solid;
+            ((GrapeCity.ActiveReports.SectionReportModel.ARControl)(this.label36)).Height = 0.24F;
+            this.label36.HyperLink = null;
+            ((GrapeCity.ActiveReports.SectionReportModel.ARControl)(this.label36)).Left = 2.334F;
+            ((GrapeCity.ActiveReports.SectionReportModel.ARControl)(this.label36)).Name = "label36";
+            this.label36.Padding = new GrapeCity.ActiveReports.PaddingEx(2, 0, 2, 0);
+            this.label36.Style = "font-family: Times New Roman; font-size: 9.75pt; font-weight: bold; text-align: le" +
+    "ft; vertical-align: middle";
+            ((GrapeCity.ActiveReports.SectionReportModel.ARControl)(this.label36)).Tag = "TR_BTN_MANUAL_SETPOINT";
+            this.label36.Text = "Manual Setpoint";
+            ((GrapeCity.ActiveReports.SectionReportModel.ARControl)(this.label36)).Top = 12.044F;
+            ((GrapeCity.ActiveReports.SectionReportModel.ARControl)(this.label36)).Width = 1.167F;
+            ((GrapeCity.ActiveReports.SectionReportModel.ARControl)(this.textBox61)).Border.LeftStyle = GrapeCity.ActiveReports.BorderLineStyle.Solid;
+            ((GrapeCity.ActiveReports.SectionReportModel.ARControl)(this.textBox61)).Border.TopStyle = GrapeCity.ActiveReports.BorderLineStyle.Solid;
+            ((GrapeCity.ActiveReports.SectionReportModel.ARControl)(this.textBox61)).Height = 0.24F;
+            ((GrapeCity.ActiveReports.SectionReportModel.ARControl)(this.textBox61)).Left = 1.167F;
+            ((GrapeCity.ActiveReports.SectionReportModel.ARControl)(this.textBox61)).Name = "textBox61";
+            this.textBox61.Padding = new GrapeCity.ActiveReports.PaddingEx(2, 0, 2, 0);
+        }
+    }
+}

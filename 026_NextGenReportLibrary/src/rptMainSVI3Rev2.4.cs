@@ -1,0 +1,616 @@
+using System;
+using GrapeCity.ActiveReports;
+using GrapeCity.ActiveReports.Document.Section;
+using GrapeCity.ActiveReports.SectionReportModel;
+
+namespace NextGenReportLibrary
+{
+    public partial class rptMainSVI3Rev2 : GrapeCity.ActiveReports.SectionReport
+    {
+		/// <summary>
+		/// Cells are 1.167 wide, so columns start near 0, 1.167, 2.334, 3.501, 4.668.
+		/// </summary>
+		private void InitializeComponentPart4()
+		{
+			this.textBox61.Style = "font-family: Times New Roman; font-size: 9.75pt; text-align: left; vertical-align:" +
+	" middle; ddo-char-set: 0";
+			this.textBox61.Tag = "Position";
+			this.textBox61.Text = "Position";
+			this.textBox61.Top = 12.044F;
+			this.textBox61.Width = 1.167F;
+			this.label37.Border.LeftStyle = GrapeCity.ActiveReports.BorderLineStyle.Solid;
+			this.label37.Border.TopStyle = GrapeCity.ActiveReports.BorderLineStyle.Solid;
+			this.label37.Height = 0.24F;
+			this.label37.HyperLink = null;
+			this.label37.Left = 0F;
+			this.label37.Name = "label37";
+			this.label37.Padding = new GrapeCity.ActiveReports.PaddingEx(2, 0, 2, 0);
+			this.label37.Style = "font-family: Times New Roman; font-size: 9.75pt; font-weight: bold; text-align: l" +
+	"eft; vertical-align: middle";
+			this.label37.Tag = "LABEL_IOCFGT_INPUT_SIGNAL";
+			this.label37.Text = "Input Signal";
+			this.label37.Top = 12.284F;
+			this.label37.Width = 1.167F;
+			this.label38.Border.LeftStyle = GrapeCity.ActiveReports.BorderLineStyle.Solid;
+			this.label38.Border.TopStyle = GrapeCity.ActiveReports.BorderLineStyle.Solid;
+			this.label38.Height = 0.24F;
+			this.label38.HyperLink = null;
+			this.label38.Left = 4.666999F;
+			this.label38.Name = "label38";
+			this.label38.Padding = new GrapeCity.ActiveReports.PaddingEx(2, 0, 2, 0);
+			this.label38.Style = "font-family: Times New Roman; font-size: 9.75pt; font-weight: bold; text-align: l" +
+	"eft; vertical-align: middle; ddo-char-set: 0";
+			this.label38.Tag = "LABEL_SUPPLY_PRESSURE";
+			this.label38.Text = "Supply Pressure";
+			this.label38.Top = 12.044F;
+			this.label38.Width = 1.167F;
+			this.label39.Border.LeftStyle = GrapeCity.ActiveReports.BorderLineStyle.Solid;
+			this.label39.Border.TopStyle = GrapeCity.ActiveReports.BorderLineStyle.Solid;
+			this.label39.Height = 0.48F;
+			this.label39.HyperLink = null;
+			this.label39.Left = 2.336F;
+			this.label39.Name = "label39";
+			this.label39.Padding = new GrapeCity.ActiveReports.PaddingEx(2, 0, 2, 0);
+			this.label39.Style = "font-family: Times New Roman; font-size: 9.75pt; font-weight: bold; text-align: l" +
+	"eft; vertical-align: middle; ddo-char-set: 1";
+			this.label39.Tag = "LABEL_DEVICEVARABLES_ACTUATOR_PRESSURE1";
+			this.label39.Text = "Actuator Pressure1";
+			this.label39.Top = 12.76383F;
+			this.label39.Width = 1.167F;
+			this.label40.Border.LeftStyle = GrapeCity.ActiveReports.BorderLineStyle.Solid;
+			this.label40.Border.TopStyle = GrapeCity.ActiveReports.BorderLineStyle.Solid;
+			this.label40.Height = 0.48F;
+			this.label40.HyperLink = null;
+			this.label40.Left = 4.666F;
+			this.label40.Name = "label40";
+			this.label40.Padding = new GrapeCity.ActiveReports.PaddingEx(2, 0, 2, 0);
+			this.label40.Style = "font-family: Times New Roman; font-size: 9.75pt; font-weight: bold; text-align: l" +
+	"eft; vertical-align: middle; ddo-char-set: 0";
+			this.label40.Tag = "LABEL_DEVICEVARABLES_ACTUATOR_PRESSURE2";
+			this.label40.Text = "Actuator Pressure2";
+			this.label40.Top = 12.76383F;
+			this.label40.Width = 1.167F;
+			this.label41.Border.LeftStyle = GrapeCity.ActiveReports.BorderLineStyle.Solid;
+			this.label41.Border.TopStyle = GrapeCity.ActiveReports.BorderLineStyle.Solid;
+			this.label41.Height = 0.24F;
+			this.label41.HyperLink = null;
+			this.label41.Left = 4.665F;
+			this.label41.Name = "label41";
+			this.label41.Padding = new GrapeCity.ActiveReports.PaddingEx(2, 0, 2, 0);
+			this.label41.Style = "font-family: Times New Roman; font-size: 9.75pt; font-weight: bold; text-align: l" +
+	"eft; vertical-align: middle; ddo-char-set: 0";
+			this.label41.Tag = "LABEL_CHECK_IP_OUTPUT";
+			this.label41.Text = "I/P Output";
+			this.label41.Top = 12.28383F;
+			this.label41.Width = 1.167F;
+			this.textBox63.Border.LeftStyle = GrapeCity.ActiveReports.BorderLineStyle.Solid;
+			this.textBox63.Border.TopStyle = GrapeCity.ActiveReports.BorderLineStyle.Solid;
+			this.textBox63.Height = 0.48F;
+			this.textBox63.Left = 1.17F;
+			this.textBox63.Name = "textBox63";
+			this.textBox63.Padding = new GrapeCity.ActiveReports.PaddingEx(2, 0, 2, 0);
+			this.textBox63.Style = "font-family: Times New Roman; font-size: 9.75pt; text-align: left; vertical-align" +
+	": middle; ddo-char-set: 0";
+			this.textBox63.Tag = "Scaled Temperature";
+			this.textBox63.Text = "Scaled Temperature";
+			this.textBox63.Top = 12.76383F;
+			this.textBox63.Width = 1.167F;
+			this.textBox64.Border.LeftStyle = GrapeCity.ActiveReports.BorderLineStyle.Solid;
+			this.textBox64.Border.TopStyle = GrapeCity.ActiveReports.BorderLineStyle.Solid;
+			this.textBox64.Height = 0.24F;
+			this.textBox64.Left = 3.501F;
+			this.textBox64.Name = "textBox64";
+			this.textBox64.Padding = new GrapeCity.ActiveReports.PaddingEx(2, 0, 2, 0);
+			this.textBox64.Style = "font-family: Times New Roman; font-size: 9.75pt; text-align: left; vertical-align" +
+	": middle; ddo-char-set: 0";
+			this.textBox64.Tag = "Manual Setpoint";
+			this.textBox64.Text = "Manual Setpoint";
+			this.textBox64.Top = 12.044F;
+			this.textBox64.Width = 1.167F;
+			this.textBox66.Border.LeftStyle = GrapeCity.ActiveReports.BorderLineStyle.Solid;
+			this.textBox66.Border.TopStyle = GrapeCity.ActiveReports.BorderLineStyle.Solid;
+			this.textBox66.Height = 0.48F;
+			this.textBox66.Left = 3.502F;
+			this.textBox66.Name = "textBox66";
+			this.textBox66.Padding = new GrapeCity.ActiveReports.PaddingEx(2, 0, 2, 0);
+			this.textBox66.Style = "font-family: Times New Roman; font-size: 9.75pt; text-align: left; vertical-align" +
+	": middle; ddo-char-set: 0";
+			this.textBox66.Tag = "Actuator Pressure 1";
+			this.textBox66.Text = "Actuator Pressure 1";
+			this.textBox66.Top = 12.76383F;
+			this.textBox66.Width = 1.167F;
+			this.LABEL_ACTIVEFAULTS.Border.LeftStyle = GrapeCity.ActiveReports.BorderLineStyle.Solid;
+			this.LABEL_ACTIVEFAULTS.Border.TopStyle = GrapeCity.ActiveReports.BorderLineStyle.Solid;
+			this.LABEL_ACTIVEFAULTS.Height = 0.48F;
+			this.LABEL_ACTIVEFAULTS.HyperLink = null;
+			this.LABEL_ACTIVEFAULTS.Left = 0F;
+			this.LABEL_ACTIVEFAULTS.Name = "LABEL_ACTIVEFAULTS";
+			this.LABEL_ACTIVEFAULTS.Padding = new GrapeCity.ActiveReports.PaddingEx(2, 0, 2, 0);
+			this.LABEL_ACTIVEFAULTS.Style = "font-family: Times New Roman; font-size: 9.75pt; font-weight: bold; text-align: l" +
+	"eft; vertical-align: middle";
+			this.LABEL_ACTIVEFAULTS.Tag = "LABEL_FM_ACTIVE_FAULTS";
+			this.LABEL_ACTIVEFAULTS.Text = "Active Faults";
+			this.LABEL_ACTIVEFAULTS.Top = 13.484F;
+			this.LABEL_ACTIVEFAULTS.Width = 1.167F;
+			this.label42.Border.LeftStyle = GrapeCity.ActiveReports.BorderLineStyle.Solid;
+			this.label42.Border.TopStyle = GrapeCity.ActiveReports.BorderLineStyle.Solid;
+			this.label42.Height = 0.24F;
+			this.label42.HyperLink = null;
+			this.label42.Left = 2.329F;
+			this.label42.Name = "label42";
+			this.label42.Padding = new GrapeCity.ActiveReports.PaddingEx(2, 0, 2, 0);
+			this.label42.Style = "font-family: Times New Roman; font-size: 9.75pt; font-weight: bold; text-align: l" +
+	"eft; vertical-align: middle";
+			this.label42.Tag = "LABEL_CHECK_IP_CURRENT";
+			this.label42.Text = "I/P Current";
+			this.label42.Top = 12.284F;
+			this.label42.Width = 1.167F;
+			this.textBox69.Border.LeftStyle = GrapeCity.ActiveReports.BorderLineStyle.Solid;
+			this.textBox69.Border.TopStyle = GrapeCity.ActiveReports.BorderLineStyle.Solid;
+			this.textBox69.Height = 0.24F;
+			this.textBox69.Left = 1.167F;
+			this.textBox69.Name = "textBox69";
+			this.textBox69.Padding = new GrapeCity.ActiveReports.PaddingEx(2, 0, 2, 0);
+			this.textBox69.Style = "font-family: Times New Roman; font-size: 9.75pt; text-align: left; vertical-align" +
+	": middle; ddo-char-set: 0";
+			this.textBox69.Tag = "Signal";
+			this.textBox69.Text = "Signal";
+			this.textBox69.Top = 12.28383F;
+			this.textBox69.Width = 1.167F;
+			this.textBox70.Border.LeftStyle = GrapeCity.ActiveReports.BorderLineStyle.Solid;
+			this.textBox70.Border.TopStyle = GrapeCity.ActiveReports.BorderLineStyle.Solid;
+			this.textBox70.Height = 0.24F;
+			this.textBox70.Left = 3.501F;
+			this.textBox70.Name = "textBox70";
+			this.textBox70.Padding = new GrapeCity.ActiveReports.PaddingEx(2, 0, 2, 0);
+			this.textBox70.Style = "font-family: Times New Roman; font-size: 9.75pt; text-align: left; vertical-align" +
+	": middle; ddo-char-set: 0";
+			this.textBox70.Tag = "IPCurrentMA";
+			this.textBox70.Text = "IPCurrentMA";
+			this.textBox70.Top = 12.28383F;
+			this.textBox70.Width = 1.167F;
+			this.LABEL_HISTORICALFAULTS.Border.LeftStyle = GrapeCity.ActiveReports.BorderLineStyle.Solid;
+			this.LABEL_HISTORICALFAULTS.Border.TopStyle = GrapeCity.ActiveReports.BorderLineStyle.Solid;
+			this.LABEL_HISTORICALFAULTS.Height = 0.8859997F;
+			this.LABEL_HISTORICALFAULTS.HyperLink = null;
+			this.LABEL_HISTORICALFAULTS.Left = 0F;
+			this.LABEL_HISTORICALFAULTS.Name = "LABEL_HISTORICALFAULTS";
+			this.LABEL_HISTORICALFAULTS.Padding = new GrapeCity.ActiveReports.PaddingEx(2, 0, 2, 0);
+			this.LABEL_HISTORICALFAULTS.Style = "font-family: Times New Roman; font-size: 9.75pt; font-weight: bold; text-align: l" +
+	"eft; vertical-align: middle";
+			this.LABEL_HISTORICALFAULTS.Tag = "RPT_OD_HISTORICAL_FAULTS";
+			this.LABEL_HISTORICALFAULTS.Text = "Historical Faults";
+			this.LABEL_HISTORICALFAULTS.Top = 13.964F;
+			this.LABEL_HISTORICALFAULTS.Width = 1.167F;
+			this.LABEL_PADJ.Border.LeftStyle = GrapeCity.ActiveReports.BorderLineStyle.Solid;
+			this.LABEL_PADJ.Border.TopStyle = GrapeCity.ActiveReports.BorderLineStyle.Solid;
+			this.LABEL_PADJ.Height = 0.2398312F;
+			this.LABEL_PADJ.HyperLink = null;
+			this.LABEL_PADJ.Left = 2.345F;
+			this.LABEL_PADJ.Name = "LABEL_PADJ";
+			this.LABEL_PADJ.Padding = new GrapeCity.ActiveReports.PaddingEx(2, 0, 2, 0);
+			this.LABEL_PADJ.Style = "font-family: Times New Roman; font-size: 9.75pt; font-weight: bold; text-align: l" +
+	"eft; vertical-align: middle";
+			this.LABEL_PADJ.Tag = "LABEL_CHECK_RAW_POSITION";
+			this.LABEL_PADJ.Text = "Raw Position";
+			this.LABEL_PADJ.Top = 15.15017F;
+			this.LABEL_PADJ.Width = 1.167F;
+			this.textBox77.Border.LeftStyle = GrapeCity.ActiveReports.BorderLineStyle.Solid;
+			this.textBox77.Border.TopStyle = GrapeCity.ActiveReports.BorderLineStyle.Solid;
+			this.textBox77.Height = 0.2398312F;
+			this.textBox77.Left = 3.512F;
+			this.textBox77.Name = "textBox77";
+			this.textBox77.Padding = new GrapeCity.ActiveReports.PaddingEx(2, 0, 2, 0);
+			this.textBox77.Style = "font-family: Times New Roman; font-size: 9.75pt; text-align: left; vertical-align" +
+	": middle; ddo-char-set: 0";
+			this.textBox77.Tag = "Raw Position";
+			this.textBox77.Text = "Raw Position";
+			this.textBox77.Top = 15.15F;
+			this.textBox77.Width = 1.167F;
+			this.LABEL_I.Border.LeftStyle = GrapeCity.ActiveReports.BorderLineStyle.Solid;
+			this.LABEL_I.Border.TopStyle = GrapeCity.ActiveReports.BorderLineStyle.Solid;
+			this.LABEL_I.Height = 0.2401688F;
+			this.LABEL_I.HyperLink = null;
+			this.LABEL_I.Left = 0.012F;
+			this.LABEL_I.Name = "LABEL_I";
+			this.LABEL_I.Padding = new GrapeCity.ActiveReports.PaddingEx(2, 0, 2, 0);
+			this.LABEL_I.Style = "font-family: Times New Roman; font-size: 9.75pt; font-weight: bold; text-align: l" +
+	"eft; vertical-align: middle; ddo-char-set: 0; ddo-font-vertical: none";
+			this.LABEL_I.Tag = "LABEL_CHECK_IP_OUTPUT";
+			this.LABEL_I.Text = "I/P Output";
+			this.LABEL_I.Top = 15.39F;
+			this.LABEL_I.Width = 1.167F;
+			this.LABEL_BETA.Border.LeftStyle = GrapeCity.ActiveReports.BorderLineStyle.Solid;
+			this.LABEL_BETA.Border.TopStyle = GrapeCity.ActiveReports.BorderLineStyle.Solid;
+			this.LABEL_BETA.Height = 0.24F;
+			this.LABEL_BETA.HyperLink = null;
+			this.LABEL_BETA.Left = 0.011F;
+			this.LABEL_BETA.Name = "LABEL_BETA";
+			this.LABEL_BETA.Padding = new GrapeCity.ActiveReports.PaddingEx(2, 0, 2, 0);
+			this.LABEL_BETA.Style = "font-family: Times New Roman; font-size: 9.75pt; font-weight: bold; text-align: l" +
+	"eft; vertical-align: middle";
+			this.LABEL_BETA.Tag = "LABEL_CHECK_RAW_SIGNAL";
+			this.LABEL_BETA.Text = "Raw Signal";
+			this.LABEL_BETA.Top = 15.15F;
+			this.LABEL_BETA.Width = 1.167F;
+			this.textBox78.Border.LeftStyle = GrapeCity.ActiveReports.BorderLineStyle.Solid;
+			this.textBox78.Border.TopStyle = GrapeCity.ActiveReports.BorderLineStyle.Solid;
+			this.textBox78.Height = 0.2401688F;
+			this.textBox78.Left = 1.179F;
+			this.textBox78.Name = "textBox78";
+			this.textBox78.Padding = new GrapeCity.ActiveReports.PaddingEx(2, 0, 2, 0);
+			this.textBox78.Style = "font-family: Times New Roman; font-size: 9.75pt; text-align: left; vertical-align" +
+	": middle; ddo-char-set: 0";
+			this.textBox78.Tag = "PWM Counts";
+			this.textBox78.Text = "PWM Counts";
+			this.textBox78.Top = 15.39F;
+			this.textBox78.Width = 1.167F;
+			this.textBox79.Border.LeftStyle = GrapeCity.ActiveReports.BorderLineStyle.Solid;
+			this.textBox79.Border.TopStyle = GrapeCity.ActiveReports.BorderLineStyle.Solid;
+			this.textBox79.Height = 0.24F;
+			this.textBox79.Left = 1.178F;
+			this.textBox79.Name = "textBox79";
+			this.textBox79.Padding = new GrapeCity.ActiveReports.PaddingEx(2, 0, 2, 0);
+			this.textBox79.Style = "font-family: Times New Roman; font-size: 9.75pt; text-align: left; vertical-align" +
+	": middle; ddo-char-set: 0";
+			this.textBox79.Tag = "Raw Signal";
+			this.textBox79.Text = "Raw Signal";
+			this.textBox79.Top = 15.15F;
+			this.textBox79.Width = 1.167F;
+			this.label48.Border.LeftStyle = GrapeCity.ActiveReports.BorderLineStyle.Solid;
+			this.label48.Border.TopStyle = GrapeCity.ActiveReports.BorderLineStyle.Solid;
+			this.label48.Height = 0.24F;
+			this.label48.HyperLink = null;
+			this.label48.Left = 4.676F;
+			this.label48.Name = "label48";
+			this.label48.Padding = new GrapeCity.ActiveReports.PaddingEx(2, 0, 2, 0);
+			this.label48.Style = "font-family: Times New Roman; font-size: 9.75pt; font-weight: bold; text-align: l" +
+	"eft; vertical-align: middle";
+			this.label48.Tag = "LABEL_CHECK_IP_CURRENT";
+			this.label48.Text = "I/P Current";
+			this.label48.Top = 15.39F;
+			this.label48.Width = 1.167001F;
+			this.label49.Border.LeftStyle = GrapeCity.ActiveReports.BorderLineStyle.Solid;
+			this.label49.Border.TopStyle = GrapeCity.ActiveReports.BorderLineStyle.Solid;
+			this.label49.Height = 0.2398312F;
+			this.label49.HyperLink = null;
+			this.label49.Left = 4.677F;
+			this.label49.Name = "label49";
+			this.label49.Padding = new GrapeCity.ActiveReports.PaddingEx(2, 0, 2, 0);
+			this.label49.Style = "font-family: Times New Roman; font-size: 9.75pt; font-weight: bold; text-align: l" +
+	"eft; vertical-align: middle; ddo-char-set: 0; ddo-font-vertical: none";
+			this.label49.Tag = "LABEL_CHECK_RAW_PRESSURE";
+			this.label49.Text = "Raw Pressure";
+			this.label49.Top = 15.15F;
+			this.label49.Width = 1.167F;
+			this.label50.Border.LeftStyle = GrapeCity.ActiveReports.BorderLineStyle.Solid;
+			this.label50.Border.TopStyle = GrapeCity.ActiveReports.BorderLineStyle.Solid;
+			this.label50.Height = 0.24F;
+			this.label50.HyperLink = null;
+			this.label50.Left = 2.343F;
+			this.label50.Name = "label50";
+			this.label50.Padding = new GrapeCity.ActiveReports.PaddingEx(2, 0, 2, 0);
+			this.label50.Style = "font-family: Times New Roman; font-size: 9.75pt; font-weight: bold; text-align: l" +
+	"eft; vertical-align: middle; ddo-char-set: 0; ddo-font-vertical: none";
+			this.label50.Tag = "RPT_RD_BOARD_TEMP";
+			this.label50.Text = "Board Temp.";
+			this.label50.Top = 15.39F;
+			this.label50.Width = 1.167F;
+			this.label51.Border.LeftStyle = GrapeCity.ActiveReports.BorderLineStyle.Solid;
+			this.label51.Border.TopStyle = GrapeCity.ActiveReports.BorderLineStyle.Solid;
+			this.label51.Height = 0.24F;
+			this.label51.HyperLink = null;
+			this.label51.Left = 2.332999F;
+			this.label51.Name = "label51";
+			this.label51.Padding = new GrapeCity.ActiveReports.PaddingEx(2, 0, 2, 0);
+			this.label51.Style = "font-family: Times New Roman; font-size: 9.75pt; font-weight: bold; text-align: l" +
+	"eft; vertical-align: middle";
+			this.label51.Tag = "RPT_OD_MIN_TEMP";
+			this.label51.Text = "Min Temp.";
+			this.label51.Top = 12.524F;
+			this.label51.Width = 1.167F;
+			this.textBox84.Border.LeftStyle = GrapeCity.ActiveReports.BorderLineStyle.Solid;
+			this.textBox84.Border.TopStyle = GrapeCity.ActiveReports.BorderLineStyle.Solid;
+			this.textBox84.Height = 0.24F;
+			this.textBox84.Left = 3.514F;
+			this.textBox84.Name = "textBox84";
+			this.textBox84.Padding = new GrapeCity.ActiveReports.PaddingEx(2, 0, 2, 0);
+			this.textBox84.Style = "font-family: Times New Roman; font-size: 9.75pt; text-align: left; vertical-align" +
+	": middle; ddo-char-set: 0";
+			this.textBox84.Tag = "";
+			this.textBox84.Text = "Raw Temperature";
+			this.textBox84.Top = 15.39F;
+			this.textBox84.Width = 1.167F;
+			this.textBox85.Border.LeftStyle = GrapeCity.ActiveReports.BorderLineStyle.Solid;
+			this.textBox85.Border.TopStyle = GrapeCity.ActiveReports.BorderLineStyle.Solid;
+			this.textBox85.Height = 0.24F;
+			this.textBox85.Left = 3.501F;
+			this.textBox85.Name = "textBox85";
+			this.textBox85.Padding = new GrapeCity.ActiveReports.PaddingEx(2, 0, 2, 0);
+			this.textBox85.Style = "font-family: Times New Roman; font-size: 9.75pt; text-align: left; vertical-align" +
+	": middle; ddo-char-set: 0";
+			this.textBox85.Tag = "Scaled Lowest Temperature";
+			this.textBox85.Text = "Scaled Lowest Temperature";
+			this.textBox85.Top = 12.52383F;
+			this.textBox85.Width = 1.167F;
+			this.label52.Border.LeftStyle = GrapeCity.ActiveReports.BorderLineStyle.Solid;
+			this.label52.Border.TopStyle = GrapeCity.ActiveReports.BorderLineStyle.Solid;
+			this.label52.Height = 0.24F;
+			this.label52.HyperLink = null;
+			this.label52.Left = 4.666F;
+			this.label52.Name = "label52";
+			this.label52.Padding = new GrapeCity.ActiveReports.PaddingEx(2, 0, 2, 0);
+			this.label52.Style = "font-family: Times New Roman; font-size: 9.75pt; font-weight: bold; text-align: l" +
+	"eft; vertical-align: middle";
+			this.label52.Tag = "RPT_OD_MAX_TEMP";
+			this.label52.Text = "Max Temp.";
+			this.label52.Top = 12.52383F;
+			this.label52.Width = 1.167F;
+			this.LABEL_O.Border.LeftStyle = GrapeCity.ActiveReports.BorderLineStyle.Solid;
+			this.LABEL_O.Border.TopStyle = GrapeCity.ActiveReports.BorderLineStyle.Solid;
+			this.LABEL_O.Height = 0.24F;
+			this.LABEL_O.HyperLink = null;
+			this.LABEL_O.Left = 0F;
+			this.LABEL_O.Name = "LABEL_O";
+			this.LABEL_O.Padding = new GrapeCity.ActiveReports.PaddingEx(2, 0, 2, 0);
+			this.LABEL_O.Style = "font-family: Times New Roman; font-size: 9.75pt; font-weight: bold; text-align: l" +
+	"eft; vertical-align: middle; ddo-char-set: 0; ddo-font-vertical: none";
+			this.LABEL_O.Tag = "RPT_CP_LOWER_STOP";
+			this.LABEL_O.Text = "Lower Stop";
+			this.LABEL_O.Top = 10.26317F;
+			this.LABEL_O.Width = 1.167F;
+			this.LABEL_BOOST.Border.LeftStyle = GrapeCity.ActiveReports.BorderLineStyle.Solid;
+			this.LABEL_BOOST.Border.TopStyle = GrapeCity.ActiveReports.BorderLineStyle.Solid;
+			this.LABEL_BOOST.Height = 0.24F;
+			this.LABEL_BOOST.HyperLink = null;
+			this.LABEL_BOOST.Left = 2.333F;
+			this.LABEL_BOOST.Name = "LABEL_BOOST";
+			this.LABEL_BOOST.Padding = new GrapeCity.ActiveReports.PaddingEx(2, 0, 2, 0);
+			this.LABEL_BOOST.Style = "font-family: Times New Roman; font-size: 9.75pt; font-weight: bold; text-align: l" +
+	"eft; vertical-align: middle";
+			this.LABEL_BOOST.Tag = "RPT_CP_UPPER_STOP";
+			this.LABEL_BOOST.Text = "Upper Stop";
+			this.LABEL_BOOST.Top = 10.261F;
+			this.LABEL_BOOST.Width = 1.167F;
+			this.textBox80.Border.LeftStyle = GrapeCity.ActiveReports.BorderLineStyle.Solid;
+			this.textBox80.Border.TopStyle = GrapeCity.ActiveReports.BorderLineStyle.Solid;
+			this.textBox80.Height = 0.24F;
+			this.textBox80.Left = 1.168F;
+			this.textBox80.Name = "textBox80";
+			this.textBox80.Padding = new GrapeCity.ActiveReports.PaddingEx(2, 0, 2, 0);
+			this.textBox80.Style = "font-family: Times New Roman; font-size: 9.75pt; text-align: left; vertical-align" +
+	": middle; ddo-char-set: 0";
+			this.textBox80.Tag = "Lower Position Stop";
+			this.textBox80.Text = "Lower Position Stop";
+			this.textBox80.Top = 10.26F;
+			this.textBox80.Width = 1.167F;
+			this.textBox81.Border.LeftStyle = GrapeCity.ActiveReports.BorderLineStyle.Solid;
+			this.textBox81.Border.TopStyle = GrapeCity.ActiveReports.BorderLineStyle.Solid;
+			this.textBox81.Height = 0.24F;
+			this.textBox81.Left = 3.5F;
+			this.textBox81.Name = "textBox81";
+			this.textBox81.Padding = new GrapeCity.ActiveReports.PaddingEx(2, 0, 2, 0);
+			this.textBox81.Style = "font-family: Times New Roman; font-size: 9.75pt; text-align: left; vertical-align" +
+	": middle; ddo-char-set: 0";
+			this.textBox81.Tag = "Upper Position Stop";
+			this.textBox81.Text = "Upper Position Stop";
+			this.textBox81.Top = 10.261F;
+			this.textBox81.Width = 1.167F;
+			this.LABEL_DOSW2STATE.Border.LeftStyle = GrapeCity.ActiveReports.BorderLineStyle.Solid;
+			this.LABEL_DOSW2STATE.Border.TopStyle = GrapeCity.ActiveReports.BorderLineStyle.Solid;
+			this.LABEL_DOSW2STATE.Height = 0.24F;
+			this.LABEL_DOSW2STATE.HyperLink = null;
+			this.LABEL_DOSW2STATE.Left = 2.334F;
+			this.LABEL_DOSW2STATE.Name = "LABEL_DOSW2STATE";
+			this.LABEL_DOSW2STATE.Padding = new GrapeCity.ActiveReports.PaddingEx(2, 0, 2, 0);
+			this.LABEL_DOSW2STATE.Style = "font-family: Times New Roman; font-size: 9.75pt; font-weight: bold; text-align: l" +
+	"eft; vertical-align: middle";
+			this.LABEL_DOSW2STATE.Tag = "RPT_OD_DO_SW2_STATE";
+			this.LABEL_DOSW2STATE.Text = "DO SW 2# State";
+			this.LABEL_DOSW2STATE.Top = 13.244F;
+			this.LABEL_DOSW2STATE.Width = 1.167F;
+			this.label44.Border.LeftStyle = GrapeCity.ActiveReports.BorderLineStyle.Solid;
+			this.label44.Border.TopStyle = GrapeCity.ActiveReports.BorderLineStyle.Solid;
+			this.label44.Height = 0.24F;
+			this.label44.HyperLink = null;
+			this.label44.Left = 0F;
+			this.label44.Name = "label44";
+			this.label44.Padding = new GrapeCity.ActiveReports.PaddingEx(2, 0, 2, 0);
+			this.label44.Style = "font-family: Times New Roman; font-size: 9.75pt; font-weight: bold; text-align: l" +
+	"eft; vertical-align: middle";
+			this.label44.Tag = "RPT_OD_DEVICE_MODE";
+			this.label44.Text = "Device Mode";
+			this.label44.Top = 12.524F;
+			this.label44.Width = 1.167F;
+			this.textBox73.Border.LeftStyle = GrapeCity.ActiveReports.BorderLineStyle.Solid;
+			this.textBox73.Border.TopStyle = GrapeCity.ActiveReports.BorderLineStyle.Solid;
+			this.textBox73.Height = 0.24F;
+			this.textBox73.Left = 3.496F;
+			this.textBox73.Name = "textBox73";
+			this.textBox73.Padding = new GrapeCity.ActiveReports.PaddingEx(2, 0, 2, 0);
+			this.textBox73.Style = "font-family: Times New Roman; font-size: 9.75pt; text-align: left; vertical-align" +
+	": middle; ddo-char-set: 0";
+			this.textBox73.Tag = "Switch2";
+			this.textBox73.Text = "Switch2";
+			this.textBox73.Top = 13.244F;
+			this.textBox73.Width = 1.167F;
+			this.LABEL_DOSW1STATE.Border.LeftStyle = GrapeCity.ActiveReports.BorderLineStyle.Solid;
+			this.LABEL_DOSW1STATE.Border.TopStyle = GrapeCity.ActiveReports.BorderLineStyle.Solid;
+			this.LABEL_DOSW1STATE.Height = 0.24F;
+			this.LABEL_DOSW1STATE.HyperLink = null;
+			this.LABEL_DOSW1STATE.Left = 0F;
+			this.LABEL_DOSW1STATE.Name = "LABEL_DOSW1STATE";
+			this.LABEL_DOSW1STATE.Padding = new GrapeCity.ActiveReports.PaddingEx(2, 0, 2, 0);
+			this.LABEL_DOSW1STATE.Style = "font-family: Times New Roman; font-size: 9.75pt; font-weight: bold; text-align: l" +
+	"eft; vertical-align: middle";
+			this.LABEL_DOSW1STATE.Tag = "RPT_OD_DO_SW1_STATE";
+			this.LABEL_DOSW1STATE.Text = "DO SW 1# State\r\n";
+			this.LABEL_DOSW1STATE.Top = 13.244F;
+			this.LABEL_DOSW1STATE.Width = 1.167F;
+			this.textBox74.Border.LeftStyle = GrapeCity.ActiveReports.BorderLineStyle.Solid;
+			this.textBox74.Border.TopStyle = GrapeCity.ActiveReports.BorderLineStyle.Solid;
+			this.textBox74.Height = 0.24F;
+			this.textBox74.Left = 1.167F;
+			this.textBox74.Name = "textBox74";
+			this.textBox74.Padding = new GrapeCity.ActiveReports.PaddingEx(2, 0, 2, 0);
+			this.textBox74.Style = "font-family: Times New Roman; font-size: 9.75pt; text-align: left; vertical-align" +
+	": middle; ddo-char-set: 0";
+			this.textBox74.Tag = "Device Mode";
+			this.textBox74.Text = "Device Mode";
+			this.textBox74.Top = 12.524F;
+			this.textBox74.Width = 1.167F;
+			this.textBox75.Border.LeftStyle = GrapeCity.ActiveReports.BorderLineStyle.Solid;
+			this.textBox75.Border.TopStyle = GrapeCity.ActiveReports.BorderLineStyle.Solid;
+			this.textBox75.Height = 0.24F;
+			this.textBox75.Left = 1.167F;
+			this.textBox75.Name = "textBox75";
+			this.textBox75.Padding = new GrapeCity.ActiveReports.PaddingEx(2, 0, 2, 0);
+			this.textBox75.Style = "font-family: Times New Roman; font-size: 9.75pt; text-align: left; vertical-align" +
+	": middle; ddo-char-set: 0";
+			this.textBox75.Tag = "";
+			this.textBox75.Text = "Switch1";
+			this.textBox75.Top = 13.244F;
+			this.textBox75.Width = 1.167F;
+			this.label45.Border.LeftStyle = GrapeCity.ActiveReports.BorderLineStyle.Solid;
+			this.label45.Border.TopStyle = GrapeCity.ActiveReports.BorderLineStyle.Solid;
+			this.label45.Height = 0.24F;
+			this.label45.HyperLink = null;
+			this.label45.Left = 4.663F;
+			this.label45.Name = "label45";
+			this.label45.Padding = new GrapeCity.ActiveReports.PaddingEx(2, 0, 2, 0);
+			this.label45.Style = "font-family: Times New Roman; font-size: 9.75pt; font-weight: bold; text-align: l" +
+	"eft; vertical-align: middle";
+			this.label45.Tag = "RPT_OD_DI_SW_STATE";
+			this.label45.Text = "DI SW State";
+			this.label45.Top = 13.24383F;
+			this.label45.Width = 1.167F;
+			this.picture2.Height = 0.1879997F;
+			this.picture2.HyperLink = null;
+			this.picture2.ImageData = null;
+			this.picture2.Left = 0.005F;
+			this.picture2.Name = "picture2";
+			this.picture2.Top = 17.812F;
+			this.picture2.Width = 6.999F;
+			this.label6.Border.LeftStyle = GrapeCity.ActiveReports.BorderLineStyle.Solid;
+			this.label6.Border.TopStyle = GrapeCity.ActiveReports.BorderLineStyle.Solid;
+			this.label6.Height = 0.24F;
+			this.label6.HyperLink = null;
+			this.label6.Left = 0F;
+			this.label6.Name = "label6";
+			this.label6.Padding = new GrapeCity.ActiveReports.PaddingEx(2, 0, 2, 0);
+			this.label6.Style = "font-family: Times New Roman; font-size: 9.75pt; font-weight: bold; text-align: l" +
+	"eft; vertical-align: middle; ddo-char-set: 1";
+			this.label6.Tag = "LABEL_IOCONFIG_POSI_SEMSPR";
+			this.label6.Text = "Position Sensor";
+			this.label6.Top = 4.513F;
+			this.label6.Width = 1.3F;
+			this.TEXTBOX_DEVICEID.Border.LeftStyle = GrapeCity.ActiveReports.BorderLineStyle.Solid;
+			this.TEXTBOX_DEVICEID.Border.RightStyle = GrapeCity.ActiveReports.BorderLineStyle.Solid;
+			this.TEXTBOX_DEVICEID.Border.TopStyle = GrapeCity.ActiveReports.BorderLineStyle.Solid;
+			this.TEXTBOX_DEVICEID.Height = 0.24F;
+			this.TEXTBOX_DEVICEID.Left = 6.15F;
+			this.TEXTBOX_DEVICEID.Name = "TEXTBOX_DEVICEID";
+			this.TEXTBOX_DEVICEID.Padding = new GrapeCity.ActiveReports.PaddingEx(2, 0, 2, 0);
+			this.TEXTBOX_DEVICEID.Style = "font-family: Times New Roman; font-size: 9.75pt; text-align: left; vertical-align" +
+	": middle; ddo-char-set: 0";
+			this.TEXTBOX_DEVICEID.Tag = "DeviceID";
+			this.TEXTBOX_DEVICEID.Text = "DeviceID";
+			this.TEXTBOX_DEVICEID.Top = 0.302F;
+			this.TEXTBOX_DEVICEID.Width = 0.8470001F;
+			this.LABEL_GENERALINFORMATION.Border.LeftStyle = GrapeCity.ActiveReports.BorderLineStyle.Solid;
+			this.LABEL_GENERALINFORMATION.Border.RightStyle = GrapeCity.ActiveReports.BorderLineStyle.Solid;
+			this.LABEL_GENERALINFORMATION.Border.TopStyle = GrapeCity.ActiveReports.BorderLineStyle.Solid;
+			this.LABEL_GENERALINFORMATION.Height = 0.3F;
+			this.LABEL_GENERALINFORMATION.HyperLink = null;
+			this.LABEL_GENERALINFORMATION.Left = 0F;
+			this.LABEL_GENERALINFORMATION.Name = "LABEL_GENERALINFORMATION";
+			this.LABEL_GENERALINFORMATION.Padding = new GrapeCity.ActiveReports.PaddingEx(2, 3, 2, 0);
+			this.LABEL_GENERALINFORMATION.Style = "background-color: SteelBlue; color: White; font-family: Times New Roman; font-s" +
+	"ize: 12pt; font-weight: bold; text-align: center; ddo-char-set: 0";
+			this.LABEL_GENERALINFORMATION.Tag = "RPT_GI_GENERAL_INFORMATION";
+			this.LABEL_GENERALINFORMATION.Text = "General Information";
+			this.LABEL_GENERALINFORMATION.Top = 0F;
+			this.LABEL_GENERALINFORMATION.Width = 7F;
+			this.LABEL_POSITIONERHARDWAREINFORMATION.Border.LeftStyle = GrapeCity.ActiveReports.BorderLineStyle.Solid;
+			this.LABEL_POSITIONERHARDWAREINFORMATION.Border.RightStyle = GrapeCity.ActiveReports.BorderLineStyle.Solid;
+			this.LABEL_POSITIONERHARDWAREINFORMATION.Border.TopStyle = GrapeCity.ActiveReports.BorderLineStyle.Solid;
+			this.LABEL_POSITIONERHARDWAREINFORMATION.Height = 0.3F;
+			this.LABEL_POSITIONERHARDWAREINFORMATION.HyperLink = null;
+			this.LABEL_POSITIONERHARDWAREINFORMATION.Left = 3.72529E-09F;
+			this.LABEL_POSITIONERHARDWAREINFORMATION.Name = "LABEL_POSITIONERHARDWAREINFORMATION";
+			this.LABEL_POSITIONERHARDWAREINFORMATION.Padding = new GrapeCity.ActiveReports.PaddingEx(2, 3, 2, 0);
+			this.LABEL_POSITIONERHARDWAREINFORMATION.Style = "background-color: SteelBlue; color: White; font-family: Times New Roman; font-s" +
+	"ize: 12pt; font-weight: bold; text-align: center; ddo-char-set: 0";
+			this.LABEL_POSITIONERHARDWAREINFORMATION.Tag = "RPT_PHI_POSITIONER_HARDWARE_INFORMATION";
+			this.LABEL_POSITIONERHARDWAREINFORMATION.Text = "Positioner Hardware Information";
+			this.LABEL_POSITIONERHARDWAREINFORMATION.Top = 1.738F;
+			this.LABEL_POSITIONERHARDWAREINFORMATION.Width = 7F;
+			this.textBox18.Border.BottomStyle = GrapeCity.ActiveReports.BorderLineStyle.Solid;
+			this.textBox18.Border.LeftStyle = GrapeCity.ActiveReports.BorderLineStyle.Solid;
+			this.textBox18.Border.RightStyle = GrapeCity.ActiveReports.BorderLineStyle.Solid;
+			this.textBox18.Border.TopStyle = GrapeCity.ActiveReports.BorderLineStyle.Solid;
+			this.textBox18.Height = 2.334F;
+			this.textBox18.Left = 1.301F;
+			this.textBox18.Name = "textBox18";
+			this.textBox18.Padding = new GrapeCity.ActiveReports.PaddingEx(2, 0, 2, 0);
+			this.textBox18.Style = "font-family: Times New Roman; font-size: 9.75pt; font-weight: normal; text-align" +
+	": left; vertical-align: top; ddo-char-set: 1";
+			this.textBox18.Tag = "";
+			this.textBox18.Text = "Fault Code Mask In Status";
+			this.textBox18.Top = 6.427001F;
+			this.textBox18.Width = 5.702F;
+			this.TEXTBOX_DTMVERSION.Border.LeftStyle = GrapeCity.ActiveReports.BorderLineStyle.Solid;
+			this.TEXTBOX_DTMVERSION.Border.RightStyle = GrapeCity.ActiveReports.BorderLineStyle.Solid;
+			this.TEXTBOX_DTMVERSION.Border.TopStyle = GrapeCity.ActiveReports.BorderLineStyle.Solid;
+			this.TEXTBOX_DTMVERSION.Height = 0.24F;
+			this.TEXTBOX_DTMVERSION.Left = 4.663F;
+			this.TEXTBOX_DTMVERSION.Name = "TEXTBOX_DTMVERSION";
+			this.TEXTBOX_DTMVERSION.Padding = new GrapeCity.ActiveReports.PaddingEx(2, 0, 2, 0);
+			this.TEXTBOX_DTMVERSION.Style = "font-family: Times New Roman; font-size: 9.75pt; text-align: left; vertical-align" +
+	": middle; ddo-char-set: 0";
+			this.TEXTBOX_DTMVERSION.Tag = "";
+			this.TEXTBOX_DTMVERSION.Text = "DTM Version";
+			this.TEXTBOX_DTMVERSION.Top = 1.022F;
+			this.TEXTBOX_DTMVERSION.Width = 2.334F;
+			this.TEXTBOX_MESSAGE.Border.LeftStyle = GrapeCity.ActiveReports.BorderLineStyle.Solid;
+			this.TEXTBOX_MESSAGE.Border.RightStyle = GrapeCity.ActiveReports.BorderLineStyle.Solid;
+			this.TEXTBOX_MESSAGE.Border.TopStyle = GrapeCity.ActiveReports.BorderLineStyle.Solid;
+			this.TEXTBOX_MESSAGE.Height = 0.24F;
+			this.TEXTBOX_MESSAGE.Left = 1.166F;
+			this.TEXTBOX_MESSAGE.Name = "TEXTBOX_MESSAGE";
+			this.TEXTBOX_MESSAGE.Padding = new GrapeCity.ActiveReports.PaddingEx(2, 0, 2, 0);
+			this.TEXTBOX_MESSAGE.Style = "font-family: Times New Roman; font-size: 9.75pt; text-align: left; vertical-align" +
+	": middle; ddo-char-set: 0";
+			this.TEXTBOX_MESSAGE.Tag = "Message";
+			this.TEXTBOX_MESSAGE.Text = "Message";
+			this.TEXTBOX_MESSAGE.Top = 1.498F;
+			this.TEXTBOX_MESSAGE.Width = 5.833001F;
+			this.TEXTBOX_ARTREV.Border.LeftStyle = GrapeCity.ActiveReports.BorderLineStyle.Solid;
+			this.TEXTBOX_ARTREV.Border.RightStyle = GrapeCity.ActiveReports.BorderLineStyle.Solid;
+			this.TEXTBOX_ARTREV.Border.TopStyle = GrapeCity.ActiveReports.BorderLineStyle.Solid;
+			this.TEXTBOX_ARTREV.Height = 0.24F;
+			this.TEXTBOX_ARTREV.Left = 5.83F;
+			this.TEXTBOX_ARTREV.Name = "TEXTBOX_ARTREV";
+			this.TEXTBOX_ARTREV.Padding = new GrapeCity.ActiveReports.PaddingEx(2, 0, 2, 0);
+			this.TEXTBOX_ARTREV.Style = "font-family: Times New Roman; font-size: 9.75pt; text-align: left; vertical-align" +
+	": middle; ddo-char-set: 0";
+			this.TEXTBOX_ARTREV.Tag = "";
+			this.TEXTBOX_ARTREV.Text = "Firmware";
+			this.TEXTBOX_ARTREV.Top = 1.256F;
+			this.TEXTBOX_ARTREV.Width = 1.167F;
+			this.TEXTBOX_MFGDATE.Border.LeftStyle = GrapeCity.ActiveReports.BorderLineStyle.Solid;
+			this.TEXTBOX_MFGDATE.Border.RightStyle = GrapeCity.ActiveReports.BorderLineStyle.Solid;
+			this.TEXTBOX_MFGDATE.Border.TopStyle = GrapeCity.ActiveReports.BorderLineStyle.Solid;
+			this.TEXTBOX_MFGDATE.Height = 0.24F;
+			this.TEXTBOX_MFGDATE.Left = 5.83F;
+			this.TEXTBOX_MFGDATE.Name = "TEXTBOX_MFGDATE";
+			this.TEXTBOX_MFGDATE.Padding = new GrapeCity.ActiveReports.PaddingEx(2, 0, 2, 0);
+			this.TEXTBOX_MFGDATE.Style = "font-family: Times New Roman; font-size: 9.75pt; text-align: left; vertical-align" +
+	": middle; ddo-char-set: 0";
+			this.TEXTBOX_MFGDATE.Tag = "";
+			this.TEXTBOX_MFGDATE.Text = "Date";
+			this.TEXTBOX_MFGDATE.Top = 0.78F;
+			this.TEXTBOX_MFGDATE.Width = 1.167F;
+		}
+	}
+}

@@ -1,0 +1,11 @@
+namespace ValveReportLibs.ReportProcess
+{
+    public enum ProcessStatus
+    {
+        Waiting,
+        InProgress,
+        Success,
+        Fail,
+        Completed
+    }
+}
