@@ -214,7 +214,7 @@ namespace VV3DBUpgradeUtil
             string db = "FFSVI";
             string sql = "";
             string timeAttr = "";
-            SqlConnection con = new SqlConnection(GetSqlConnectionString());
+            Microsoft.Data.SqlClient.SqlConnection con = new Microsoft.Data.SqlClient.SqlConnection(GetSqlConnectionString());
             ServerConnection serverConnection = new ServerConnection(con);
             Server server = new Server(serverConnection);
             Database blueprintDB = server.Databases[db];
