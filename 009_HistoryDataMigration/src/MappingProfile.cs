@@ -269,7 +269,7 @@ namespace HistoryDataMigration
             // matching, so a renamed destination member stops being filled unless it gets an
             // explicit rule.
             CreateMap<TblFdt2ProjectTable, PgsqlTblFdt2ProjectTable>()
-                .ForMember(dest => dest.ProjectId, opt => opt.MapFrom(src => src.ProjectId.ToString().ToUpperInvariant()));
+                .ForMember(dest => dest.ProjectId, opt => opt.MapFrom(src => src.ProjectId.HasValue ? src.ProjectId.Value.ToString().ToUpperInvariant() : null));
             // NodeId and DataIndex are converted to upper-case text, matching the DataIndex
             // conversion in TblFdt2DtminstanceDataTable.
             CreateMap<TblFdt2TopologyTable, PgsqlTblFdt2TopologyTable>()

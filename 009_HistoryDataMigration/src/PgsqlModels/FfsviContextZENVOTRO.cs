@@ -22,7 +22,7 @@ public class FfsviContextZENVOTRO : DbContext
     /// Points at the same database as the version context.
     /// </summary>
     protected override void OnConfiguring(DbContextOptionsBuilder optionsBuilder)
-        => optionsBuilder.UseNpgsql("Host=localhost;Port=9900;Database=VALVUEDB;Username=vv3;Password=<password>");
+        => optionsBuilder.UseNpgsql(Environment.GetEnvironmentVariable("VALVUEDB_CONNECTION"));
 
     public DbSet<Tblconfiguration> Tblconfigurations { get; set; }
 

@@ -22,7 +22,7 @@ public class PgsqlFfsviContextVersion : DbContext
     /// takes precedence.
     /// </summary>
     protected override void OnConfiguring(DbContextOptionsBuilder optionsBuilder)
-        => optionsBuilder.UseNpgsql("Host=localhost;Port=9900;Database=VALVUEDB;Username=vv3;Password=<password>");
+        => optionsBuilder.UseNpgsql(Environment.GetEnvironmentVariable("VALVUEDB_CONNECTION"));
 
     public virtual DbSet<TblValVueVersion> TblValVueVersions { get; set; }
 

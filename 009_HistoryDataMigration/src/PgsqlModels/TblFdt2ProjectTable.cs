@@ -10,7 +10,7 @@ public class TblFdt2ProjectTable
     /// <summary>
     /// A string ProjectId stored next to the integer Id.
     /// </summary>
-    public string ProjectId { get; set; } = null!;
+    public string? ProjectId { get; set; }
 
     public int Id { get; set; }
 }
