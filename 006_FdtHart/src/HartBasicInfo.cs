@@ -8,6 +8,18 @@ namespace Fdt.Hart
   public sealed class HartBasicInfo : HartInfo
   {
     /// <summary>
+    /// GUID of the HART protocol, as text
+    /// </summary>
+    public const String ProtocolIdString = "036d1498-387b-11d4-86e1-00e0987270b9";
+
+    /// <summary>
+    /// Name of the HART protocol
+    /// </summary>
+    public const String ProtocolName = "HART";
+
+    private static Guid _protocolGUID = Guid.Empty;
+
+    /// <summary>
     /// GUID of the protocol of the HART BASIC Bus Category
     /// </summary>
     public static Guid ProtocolId

@@ -1,0 +1,11 @@
+// Stand-in for Fdt.Communication.AbortDetails of the FDT 2 standard: one reason listed in an abort
+// message.
+using System.Runtime.Serialization;
+
+namespace Fdt.Communication
+{
+    [DataContract]
+    public class AbortDetails
+    {
+    }
+}

@@ -1,0 +1,14 @@
+// Stand-in for Fdt.Dtm.CommonComponent.Contract.Configuration.TypeConfiguration of the DTM Common
+// Component: the configuration of one type a DTM supports, named by its identity.
+namespace Fdt.Dtm.CommonComponent.Contract.Configuration
+{
+    public abstract class TypeConfiguration
+    {
+        protected TypeConfiguration(IdentityInfo identity)
+        {
+            this.Identity = identity;
+        }
+
+        public IdentityInfo Identity { get; private set; }
+    }
+}
