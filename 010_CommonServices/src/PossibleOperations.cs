@@ -3,9 +3,7 @@ using System.Xml;
 using System.Xml.Serialization;
 using System.Collections;
 
-using CommonServices.Configuration;
 using CommonServices.Xml;	
-using CommonServices.Design;
 using CommonServices.Diagnostics;
 
 

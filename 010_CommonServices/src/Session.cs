@@ -136,8 +136,8 @@ namespace CommonServices
 				releaseRequired = true;
 				if (this.m_State == SessionStatesEnum.Opened && ((ISession)this).Mode == SessionModeEnum.Transactional)
 				{
-					// Marking the batch Pending lets TransactionStart accept it; the mode moves to
-					// Asynchronous, not Synchronous.
+					// Marking the batch Pending lets TransactionStart accept it; the mode moves back
+					// to Asynchronous.
 					m_BulkTask.State = TaskWorkStateEnum.Pending;
 					m_Mode = SessionModeEnum.Asynchronous;
 					result = true;
@@ -160,12 +160,12 @@ namespace CommonServices
 			{
 				m_Locker.AcquireWriterLock (c_WriterLockTimeOut);
 				releaseRequired = true;
-				// TransactionStart succeeds only once the mode has become Synchronous, which no
-				// member shown sets, so the batch waits until the mode is changed elsewhere.
-				if (this.m_State == SessionStatesEnum.Opened && ((ISession)this).Mode == SessionModeEnum.Synchronous &&
+				// TransactionStart succeeds only once TransactionEnd has set the mode back to
+				// Asynchronous.
+				if (this.m_State == SessionStatesEnum.Opened && ((ISession)this).Mode == SessionModeEnum.Asynchronous &&
 					m_BulkTask != null && m_BulkTask.State == TaskWorkStateEnum.Pending)
 				{
-					// The batch is pushed as one request while still in Synchronous mode, so it
+					// The batch is pushed as one request while in Asynchronous mode, so it
 					// goes straight to the pool rather than back into itself.
 					result = ((ISession)this).PushRequest (m_BulkTask);
 					// Cleared even when the push fails, so a rejected batch is dropped, not
@@ -230,7 +230,7 @@ namespace CommonServices
 				// finishes at once still reaches this session.
 				requestDescriptor.TaskStarting += m_ehTaskStarting;
 				requestDescriptor.TaskFinished += m_ehTaskFinished;
-				if (((ISession)this).Mode == SessionModeEnum.Synchronous)
+				if (((ISession)this).Mode == SessionModeEnum.Asynchronous)
 				{
 					// Registered before AddTask so a task finishing on another thread can find and
 					// remove its own entry.
@@ -263,8 +263,7 @@ namespace CommonServices
 					}
 				}
 				// Handlers are detached on failure so a task the session did not accept never
-				// calls back into it. In Asynchronous mode the task is neither queued nor pooled
-				// but still reports success.
+				// calls back into it.
 				if (!result)
 				{
 					requestDescriptor.TaskFinished -= m_ehTaskFinished;

@@ -19,7 +19,7 @@ namespace CommonServices
         /// <summary>
         /// License is needed to Dispose object properly
         /// </summary>
-        private License m_License = null;
+        private System.ComponentModel.License m_License = null;
         private readonly NamedCollection m_Sessions = new NamedCollection();
         private ReaderWriterLock m_Locker;
         private TaskPool m_TaskPool = null;

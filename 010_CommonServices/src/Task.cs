@@ -1,4 +1,5 @@
 using System.Threading;
+using System.Collections.Specialized;
 
 namespace CommonServices
 {

@@ -2,9 +2,7 @@ using System;
 using System.Xml;
 using System.Xml.Serialization;
 
-using CommonServices.Configuration;
 using CommonServices.Xml;	
-using CommonServices.Design;
 using CommonServices.Diagnostics;
 
 

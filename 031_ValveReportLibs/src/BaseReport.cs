@@ -4,7 +4,6 @@ using DevExpress.XtraReports.UI;
 using DevExpress.Drawing;
 using ValveReportLibs.Auth;
 using Microsoft.Extensions.Logging;
-using ValveReportLibs.Services;
 
 namespace ValveReportLibs
 {   

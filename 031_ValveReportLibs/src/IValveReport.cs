@@ -1,8 +1,5 @@
-using DevExpress.DataAccess.Excel;
 using DevExpress.DataAccess.Sql;
-using DevExpress.Pdf.Native;
 using DevExpress.XtraReports.UI;
-using DevExpress.XtraReports.Web.Extensions;
 using Microsoft.AspNetCore.Http;
 using Microsoft.AspNetCore.StaticFiles;
 using Microsoft.Extensions.Configuration;

@@ -26,7 +26,7 @@ namespace VelreZa.Controllers
         /// Shared data folder where finished PDFs are written; created on first controller
         /// construction if absent.
         /// </summary>
-        private readonly string _dPath = System.IO.Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.CommonApplicationData), "ExampleVendor\\MnReportServer");
+        private readonly string _dPath = System.IO.Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.CommonApplicationData), "ExampleVendor", "MnReportServer");
         private readonly string[] _invalidName = { ":", "/", "\"", "?", "*", "[", "]", "'" };
 
         public ReportController(ILogger<ReportController> logger, ValveReportLibs.IValveReport valveReport,
@@ -70,6 +70,13 @@ namespace VelreZa.Controllers
             {
                 return Forbid();
             }
+        }
+
+        [HttpGet("/api/Download/PDF/{reportId}")]
+        public IActionResult DownloadPdf(string reportId)
+        {
+            var path = Path.Combine(_dPath, Path.GetFileName(reportId));
+            return System.IO.File.Exists(path) ? PhysicalFile(path, "application/pdf") : NotFound();
         }
 
         [HttpPost("VV3/{reportName}")]

@@ -3,8 +3,6 @@ using System.Collections.Generic;
 using System.Runtime.InteropServices;
 using System.ComponentModel;
 using CommonServices.Enterprise.Data;
-using CommonClasses;
-using CommonServices.Common;
 
 namespace CommonServices.Communication
 {

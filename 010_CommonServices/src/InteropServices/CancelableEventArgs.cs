@@ -6,9 +6,6 @@ using System.Security;
 using System.Security.Principal;
 using System.Windows.Forms;
 using CommonServices;
-using CommonServices.ComponentModel;
-using CommonServices.CodeDom.Design;
-using CommonServices.Enterprise.Services;
 using CommonServices.Enterprise.Data;
 using Microsoft.Win32;
 

@@ -10,8 +10,6 @@ using System.Windows.Forms;
 using System.Windows.Forms.Design;
 using System.Xml.Serialization;
 using CommonServices;
-using CommonServices.ComponentModel;
-using CommonServices.CodeDom.Design;
 using CommonServices.InteropServices;
 using Microsoft.Win32;
 

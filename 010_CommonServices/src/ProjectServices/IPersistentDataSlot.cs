@@ -19,18 +19,5 @@ namespace CommonServices.ProjectServices
         /// </summary>
         bool Save(UCOMIStream pstm, bool fClearDirty);
      }
-    /// <summary>
-    /// Interface for Persisted Data Stream
-    /// </summary>
-    public interface IPersistentDataSlot : System.Runtime.InteropServices.UCOMIStream
-    {
-        /// <summary>
-        /// The property name Lenght is part of the contract and must stay spelled this way for
-        /// implementers.
-        /// </summary>
-        bool IsDirty { get; set; }
-        long Lenght { get; }
-        IPersistentData PersistentData { get; set; }
-    }
 
 }

@@ -3,10 +3,7 @@ using System.Xml.Serialization;
 using System.Collections.Specialized;
 
 using CommonServices;
-using CommonServices.Bootstrap;
-using CommonServices.Configuration;
 using CommonServices.Diagnostics;
-using CommonServices.Patterns;
 using CommonServices.Xml;
 
 namespace CommonServices.StateMachineService

@@ -1,7 +1,7 @@
 using System;
 using System.Collections;
 using System.Collections.Generic;
-using Solreria.CommonServices.Enterprise.Data;
+using CommonServices.Enterprise.Data;
 using System.Runtime.InteropServices;
 
 namespace Fdt.Communication

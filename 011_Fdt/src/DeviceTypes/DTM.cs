@@ -19,10 +19,10 @@ using DTMSystemTagListSchema = Solreria.Fdt.Xml.DTMSystemTagListSchema;
 using Solreria.Fdt.Xml.DTMFunctionsSchema;
 using Solreria.Fdt.Xml.FDTDataTypesSchema;
 using Solreria.Fdt.Communication;
-using Solreria.CommonServices.Communication;
-using Solreria.CommonServices.Enterprise.Data;
-using Solreria.CommonServices.Diagnostics;
-using Solreria.CommonServices.Xml;
+using CommonServices.Communication;
+using CommonServices.Enterprise.Data;
+using CommonServices.Diagnostics;
+using CommonServices.Xml;
 using Jigfdt.Fdt100;
 
 namespace Fdt.DeviceTypes

@@ -4,6 +4,7 @@ using	System.Xml.Serialization;
 using	CommonServices.Xml;
 using	Fdt.Xml.FDTDataTypesSchema;
 using	Fdt.Xml.FDTApplicationIdSchema;
+using	ApplicationId = Fdt.Xml.FDTApplicationIdSchema.ApplicationId;
 
 namespace Fdt.Xml.DTMFunctionsSchema
 {

@@ -1,7 +1,7 @@
 namespace Fdt.Xml.DTMHARTDeviceSchema
 {
     using System.Xml.Serialization;
-    using Solreria.CommonServices.Xml;
+    using CommonServices.Xml;
     /// <summary>
     /// Identity of a HART device. Its long address is carried as a child element, and its IDs are
     /// carried as attributes.

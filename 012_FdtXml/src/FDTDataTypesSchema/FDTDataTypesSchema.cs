@@ -52,7 +52,6 @@ namespace Fdt.Xml.FDTDataTypesSchema
 		}
 		
 		[System.Xml.Serialization.XmlAttributeAttribute("readAccess", Namespace="x-schema:FDTDataTypesSchema.xml")]
-		[System.ComponentModel.DefaultValueAttribute(typeof(bool), "true")]
 		public bool readAccess
 		{
 			get
@@ -67,7 +66,6 @@ namespace Fdt.Xml.FDTDataTypesSchema
 		}
 		
 		[System.Xml.Serialization.XmlAttributeAttribute("writeAccess", Namespace="x-schema:FDTDataTypesSchema.xml")]
-		[System.ComponentModel.DefaultValueAttribute(typeof(bool), "false")]
 		public bool writeAccess
 		{
 			get

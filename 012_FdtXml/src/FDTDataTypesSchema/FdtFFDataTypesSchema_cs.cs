@@ -1,7 +1,7 @@
 namespace Fdt.Xml.FDTDataTypesSchema
 {
     using System.Xml.Serialization;
-    using Solreria.CommonServices.Xml;
+    using CommonServices.Xml;
     /// <summary>
     /// Generic variable value. It holds one element property per kind of data. Each property that
     /// is not null is written as a child element, and none of this code prevents more than one

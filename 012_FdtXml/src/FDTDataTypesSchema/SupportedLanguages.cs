@@ -1,7 +1,7 @@
 namespace Fdt.Xml.FDTDataTypesSchema
 {
     using System.Xml.Serialization;
-    using Solreria.CommonServices.Xml;
+    using CommonServices.Xml;
     using System.Collections;
     
 

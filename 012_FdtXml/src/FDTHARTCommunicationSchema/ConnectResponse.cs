@@ -2,7 +2,7 @@ namespace Fdt.Xml.FDTHARTCommunicationSchema
 {
     using System.Xml.Serialization;
     using System;
-    using Solreria.CommonServices.Xml;
+    using CommonServices.Xml;
     using System.ComponentModel;
     
 

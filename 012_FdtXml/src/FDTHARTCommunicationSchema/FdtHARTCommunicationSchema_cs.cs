@@ -1,7 +1,7 @@
 namespace Fdt.Xml.FDTHARTCommunicationSchema
 {
     using System.Xml.Serialization;
-    using Solreria.CommonServices.Xml;
+    using CommonServices.Xml;
     /// <summary>
     /// HART status that groups communication status and the command response under one node.
     /// </summary>

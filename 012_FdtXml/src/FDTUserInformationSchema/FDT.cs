@@ -1,7 +1,7 @@
 namespace Fdt.Xml.FDTUserInformationSchema
 {
     using System.Xml.Serialization;
-    using Solreria.CommonServices.Xml;
+    using CommonServices.Xml;
     
 
     /// <summary>

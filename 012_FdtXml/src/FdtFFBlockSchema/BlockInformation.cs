@@ -1,7 +1,7 @@
 namespace Fdt.Xml.FdtFFBlockSchema
 {
     using System.Xml.Serialization;
-    using Solreria.CommonServices.Xml;
+    using CommonServices.Xml;
     /// <summary>
     /// Block details. index, profile and profileRevision have no Specified flags, so they are
     /// always written and default to 0.

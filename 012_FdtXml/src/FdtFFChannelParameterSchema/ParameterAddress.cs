@@ -1,7 +1,7 @@
 namespace Fdt.Xml.FdtFFChannelParameterSchema
 {
     using System.Xml.Serialization;
-    using Solreria.CommonServices.Xml;
+    using CommonServices.Xml;
     /// <summary>
     /// Address of a parameter given by index and an optional subIndex.
     /// </summary>

@@ -26,7 +26,6 @@ namespace Fdt.Xml.FdtFFDataTypesSchema
 		}
 		
 		[System.Xml.Serialization.XmlAttributeAttribute("readAccess", Namespace="x-schema:FDTDataTypesSchema.xml")]
-		[System.ComponentModel.DefaultValueAttribute(typeof(bool), "true")]
 		public bool readAccess
 		{
 			get
@@ -41,7 +40,6 @@ namespace Fdt.Xml.FdtFFDataTypesSchema
 		}
 		
 		[System.Xml.Serialization.XmlAttributeAttribute("writeAccess", Namespace="x-schema:FDTDataTypesSchema.xml")]
-		[System.ComponentModel.DefaultValueAttribute(typeof(bool), "false")]
 		public bool writeAccess
 		{
 			get
@@ -108,7 +106,6 @@ namespace Fdt.Xml.FdtFFDataTypesSchema
 		}
 		
 		[System.Xml.Serialization.XmlAttributeAttribute("readAccess", Namespace="x-schema:FDTDataTypesSchema.xml")]
-		[System.ComponentModel.DefaultValueAttribute(typeof(bool), "true")]
 		public bool readAccess
 		{
 			get
@@ -123,7 +120,6 @@ namespace Fdt.Xml.FdtFFDataTypesSchema
 		}
 		
 		[System.Xml.Serialization.XmlAttributeAttribute("writeAccess", Namespace="x-schema:FDTDataTypesSchema.xml")]
-		[System.ComponentModel.DefaultValueAttribute(typeof(bool), "false")]
 		public bool writeAccess
 		{
 			get

@@ -6,7 +6,7 @@ namespace Fdt.Xml.FdtFFFmsSchema
     /// <summary>
     /// An abort request. Among its attributes, only nodeId and abortDetail have presence flags.
     /// </summary>
-    public class FmsAbortRequest : Solreria.CommonServices.Xml.XmlSettingsBase
+    public class FmsAbortRequest : CommonServices.Xml.XmlSettingsBase
     {
         private string m_nodeId;
         

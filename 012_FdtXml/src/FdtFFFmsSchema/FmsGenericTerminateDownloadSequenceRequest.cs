@@ -1,7 +1,7 @@
 using System;
 using System.Xml;
 using System.Xml.Serialization;
-using Solreria.CommonServices.Xml;
+using CommonServices.Xml;
 
 namespace Fdt.Xml.FdtFFFmsSchema
 {

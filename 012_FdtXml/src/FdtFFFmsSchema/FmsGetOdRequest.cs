@@ -1,7 +1,7 @@
 namespace Fdt.Xml.FdtFFFmsSchema
 {
     using System.Xml.Serialization;
-    using Solreria.CommonServices.Xml;
+    using CommonServices.Xml;
     /// <summary>
     /// Request to read the object dictionary, selected through AccessSpecificationOd. When that
     /// property is null, the element is not written.

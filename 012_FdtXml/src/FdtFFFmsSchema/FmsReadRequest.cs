@@ -1,7 +1,7 @@
 namespace Fdt.Xml.FdtFFFmsSchema
 {
     using System.Xml.Serialization;
-    using Solreria.CommonServices.Xml;
+    using CommonServices.Xml;
     
 
     /// <summary>

@@ -7,7 +7,7 @@ namespace Fdt.Xml.FdtFFFmsSchema
     /// A service error reply. It carries a common error type and an object dictionary error type as
     /// optional child elements.
     /// </summary>
-    public class FmsServiceError : Solreria.CommonServices.Xml.XmlSettingsBase
+    public class FmsServiceError : CommonServices.Xml.XmlSettingsBase
     {
         private CommonErrorType m_CommonErrorType;
         

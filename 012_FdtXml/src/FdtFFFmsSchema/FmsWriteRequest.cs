@@ -7,7 +7,7 @@ namespace Fdt.Xml.FdtFFFmsSchema
     /// A write request. Its child elements are the variable access specification, the subindex and
     /// the data to write, and its attributes are nodeId and communicationReference.
     /// </summary>
-    public class FmsWriteRequest : Solreria.CommonServices.Xml.XmlSettingsBase
+    public class FmsWriteRequest : CommonServices.Xml.XmlSettingsBase
     {
         private AccessSpecificationVar m_AccessSpecificationVar;
         

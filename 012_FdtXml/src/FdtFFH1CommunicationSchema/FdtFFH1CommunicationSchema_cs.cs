@@ -1,7 +1,7 @@
 namespace Fdt.Xml.FdtFFH1CommunicationSchema
 {
     using System.Xml.Serialization;
-    using Solreria.CommonServices.Xml;
+    using CommonServices.Xml;
     /// <summary>
     /// Response from a system-management service. It pairs the service that was called with the
     /// reason code it returned.

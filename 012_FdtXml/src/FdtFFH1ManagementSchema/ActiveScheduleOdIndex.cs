@@ -8,7 +8,7 @@ namespace Fdt.Xml.FdtFFH1ManagementSchema
     /// Holds the object dictionary index of the active schedule with access flags. It has the same
     /// shape as FbObjectIndex.
     /// </summary>
-    public class ActiveScheduleOdIndex : Solreria.CommonServices.Xml.XmlSettingsBase
+    public class ActiveScheduleOdIndex : CommonServices.Xml.XmlSettingsBase
     {
         private string m_nodeId;
         

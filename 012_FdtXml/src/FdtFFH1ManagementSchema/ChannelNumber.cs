@@ -26,7 +26,6 @@ namespace Fdt.Xml.FdtFFH1ManagementSchema
 		}
 
 		[System.Xml.Serialization.XmlAttributeAttribute("readAccess", Namespace="x-schema:FDTDataTypesSchema.xml")]
-		[System.ComponentModel.DefaultValueAttribute(typeof(bool), "true")]
 		public bool readAccess
 		{
 			get
@@ -41,7 +40,6 @@ namespace Fdt.Xml.FdtFFH1ManagementSchema
 		}
 
 		[System.Xml.Serialization.XmlAttributeAttribute("writeAccess", Namespace="x-schema:FDTDataTypesSchema.xml")]
-		[System.ComponentModel.DefaultValueAttribute(typeof(bool), "false")]
 		public bool writeAccess
 		{
 			get

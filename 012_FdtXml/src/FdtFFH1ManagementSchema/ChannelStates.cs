@@ -32,7 +32,7 @@ namespace Fdt.Xml.FdtFFH1ManagementSchema
         private bool m_readAccess = Convert.ToBoolean("true");
         private bool m_writeAccess = Convert.ToBoolean("false");
 
-        [DebuggerStepThrough, DesignerSerializationVisibility(DesignerSerializationVisibility.Visible), XmlAttribute("nodeId", Namespace="x-schema:FDTDataTypesSchema.xml")]
+        [DesignerSerializationVisibility(DesignerSerializationVisibility.Visible), XmlAttribute("nodeId", Namespace="x-schema:FDTDataTypesSchema.xml")]
         public string nodeId
         {
             get
@@ -46,7 +46,7 @@ namespace Fdt.Xml.FdtFFH1ManagementSchema
             }
         }
 
-        [XmlAttribute("readAccess", Namespace="x-schema:FDTDataTypesSchema.xml"), DesignerSerializationVisibility(DesignerSerializationVisibility.Visible), DebuggerStepThrough]
+        [XmlAttribute("readAccess", Namespace="x-schema:FDTDataTypesSchema.xml"), DesignerSerializationVisibility(DesignerSerializationVisibility.Visible)]
         public bool readAccess
         {
             get
@@ -60,7 +60,7 @@ namespace Fdt.Xml.FdtFFH1ManagementSchema
             }
         }
 
-        [DebuggerStepThrough, XmlAttribute("writeAccess", Namespace="x-schema:FDTDataTypesSchema.xml"), DesignerSerializationVisibility(DesignerSerializationVisibility.Visible)]
+        [XmlAttribute("writeAccess", Namespace="x-schema:FDTDataTypesSchema.xml"), DesignerSerializationVisibility(DesignerSerializationVisibility.Visible)]
         public bool writeAccess
         {
             get
@@ -78,7 +78,7 @@ namespace Fdt.Xml.FdtFFH1ManagementSchema
         /// hexBinary encoding writes each byte as two hex digits, so three channel bytes {0x00,
         /// 0x01, 0xFF} become "0001FF". A null array omits the attribute.
         /// </summary>
-        [DesignerSerializationVisibility(DesignerSerializationVisibility.Visible), XmlAttribute("channelStates", DataType="hexBinary", Namespace="x-schema:FdtFFH1ManagementSchema.xml"), DebuggerStepThrough]
+        [DesignerSerializationVisibility(DesignerSerializationVisibility.Visible), XmlAttribute("channelStates", DataType="hexBinary", Namespace="x-schema:FdtFFH1ManagementSchema.xml")]
         public byte[] channelStates
         {
             get

@@ -7,7 +7,7 @@ namespace Fdt.Xml.FdtFFH1ManagementSchema
     /// A group of basic data link settings, each an optional child element. Children left null are
     /// omitted when serializing.
     /// </summary>
-    public class DlmeBasicInfo : Solreria.CommonServices.Xml.XmlSettingsBase
+    public class DlmeBasicInfo : CommonServices.Xml.XmlSettingsBase
     {
         /// <summary>
         /// The ten child fields match the ten element properties below. Their declaration order

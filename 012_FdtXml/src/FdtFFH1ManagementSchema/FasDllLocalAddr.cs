@@ -22,7 +22,7 @@ namespace Fdt.Xml.FdtFFH1ManagementSchema
         private bool m_readAccess = Convert.ToBoolean("true");
         private bool m_writeAccess = Convert.ToBoolean("false");
 
-        [DesignerSerializationVisibility(DesignerSerializationVisibility.Visible), DebuggerStepThrough, XmlAttribute("nodeId", Namespace="x-schema:FDTDataTypesSchema.xml")]
+        [DesignerSerializationVisibility(DesignerSerializationVisibility.Visible), XmlAttribute("nodeId", Namespace="x-schema:FDTDataTypesSchema.xml")]
         public string nodeId
         {
             get
@@ -36,7 +36,7 @@ namespace Fdt.Xml.FdtFFH1ManagementSchema
             }
         }
 
-        [XmlAttribute("readAccess", Namespace="x-schema:FDTDataTypesSchema.xml"), DebuggerStepThrough, DesignerSerializationVisibility(DesignerSerializationVisibility.Visible)]
+        [XmlAttribute("readAccess", Namespace="x-schema:FDTDataTypesSchema.xml"), DesignerSerializationVisibility(DesignerSerializationVisibility.Visible)]
         public bool readAccess
         {
             get
@@ -50,7 +50,7 @@ namespace Fdt.Xml.FdtFFH1ManagementSchema
             }
         }
 
-        [DesignerSerializationVisibility(DesignerSerializationVisibility.Visible), DebuggerStepThrough, XmlAttribute("writeAccess", Namespace="x-schema:FDTDataTypesSchema.xml")]
+        [DesignerSerializationVisibility(DesignerSerializationVisibility.Visible), XmlAttribute("writeAccess", Namespace="x-schema:FDTDataTypesSchema.xml")]
         public bool writeAccess
         {
             get
@@ -64,7 +64,7 @@ namespace Fdt.Xml.FdtFFH1ManagementSchema
             }
         }
 
-        [DebuggerStepThrough, DesignerSerializationVisibility(DesignerSerializationVisibility.Visible), XmlAttribute("fasDllLocalAddr", Namespace="x-schema:FdtFFH1ManagementSchema.xml")]
+        [DesignerSerializationVisibility(DesignerSerializationVisibility.Visible), XmlAttribute("fasDllLocalAddr", Namespace="x-schema:FdtFFH1ManagementSchema.xml")]
         public uint fasDllLocalAddr
         {
             get

@@ -7,7 +7,7 @@ namespace Fdt.Xml.FdtFFH1ManagementSchema
     /// <summary>
     /// Holds the maximum DLSDU size with access flags. The value is stored as a ushort.
     /// </summary>
-    public class FasDllMaxDlsduSize : Solreria.CommonServices.Xml.XmlSettingsBase
+    public class FasDllMaxDlsduSize : CommonServices.Xml.XmlSettingsBase
     {
         private string m_nodeId;
         

@@ -8,7 +8,7 @@ namespace Fdt.Xml.FdtFFH1ManagementSchema
     /// Holds the maximum sending queue depth with access flags. The value is stored as a ushort, so
     /// its range is 0 to 65535.
     /// </summary>
-    public class FasDllMaxSendingQueueDepth : Solreria.CommonServices.Xml.XmlSettingsBase
+    public class FasDllMaxSendingQueueDepth : CommonServices.Xml.XmlSettingsBase
     {
         private string m_nodeId;
         

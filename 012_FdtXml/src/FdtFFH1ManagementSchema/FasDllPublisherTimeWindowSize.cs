@@ -32,7 +32,7 @@ namespace Fdt.Xml.FdtFFH1ManagementSchema
         private bool m_readAccess = Convert.ToBoolean("true");
         private bool m_writeAccess = Convert.ToBoolean("false");
 
-        [XmlAttribute("nodeId", Namespace="x-schema:FDTDataTypesSchema.xml"), DesignerSerializationVisibility(DesignerSerializationVisibility.Visible), DebuggerStepThrough]
+        [XmlAttribute("nodeId", Namespace="x-schema:FDTDataTypesSchema.xml"), DesignerSerializationVisibility(DesignerSerializationVisibility.Visible)]
         public string nodeId
         {
             get
@@ -46,7 +46,7 @@ namespace Fdt.Xml.FdtFFH1ManagementSchema
             }
         }
 
-        [DesignerSerializationVisibility(DesignerSerializationVisibility.Visible), DebuggerStepThrough, XmlAttribute("readAccess", Namespace="x-schema:FDTDataTypesSchema.xml")]
+        [DesignerSerializationVisibility(DesignerSerializationVisibility.Visible), XmlAttribute("readAccess", Namespace="x-schema:FDTDataTypesSchema.xml")]
         public bool readAccess
         {
             get
@@ -60,7 +60,7 @@ namespace Fdt.Xml.FdtFFH1ManagementSchema
             }
         }
 
-        [DebuggerStepThrough, XmlAttribute("writeAccess", Namespace="x-schema:FDTDataTypesSchema.xml"), DesignerSerializationVisibility(DesignerSerializationVisibility.Visible)]
+        [XmlAttribute("writeAccess", Namespace="x-schema:FDTDataTypesSchema.xml"), DesignerSerializationVisibility(DesignerSerializationVisibility.Visible)]
         public bool writeAccess
         {
             get
@@ -77,7 +77,7 @@ namespace Fdt.Xml.FdtFFH1ManagementSchema
         /// <summary>
         /// Always serialized. An unset value appears as "0".
         /// </summary>
-        [XmlAttribute("fasDllPublisherTimeWindowSize", Namespace="x-schema:FdtFFH1ManagementSchema.xml"), DebuggerStepThrough, DesignerSerializationVisibility(DesignerSerializationVisibility.Visible)]
+        [XmlAttribute("fasDllPublisherTimeWindowSize", Namespace="x-schema:FdtFFH1ManagementSchema.xml"), DesignerSerializationVisibility(DesignerSerializationVisibility.Visible)]
         public ushort fasDllPublisherTimeWindowSize
         {
             get

@@ -8,7 +8,7 @@ namespace Fdt.Xml.FdtFFH1ManagementSchema
     /// Holds one DLCEP value for subscriber synchronizing together with the access flags. The value
     /// is stored as a uint.
     /// </summary>
-    public class FasDllSubscriberSynchronizingDlcep : Solreria.CommonServices.Xml.XmlSettingsBase
+    public class FasDllSubscriberSynchronizingDlcep : CommonServices.Xml.XmlSettingsBase
     {
         private string m_nodeId;
         

@@ -7,7 +7,7 @@ namespace Fdt.Xml.FdtFFH1ManagementSchema
     /// <summary>
     /// Holds one timeliness class value with access flags. The value is stored as a ushort.
     /// </summary>
-    public class FasDllTimelinessClass : Solreria.CommonServices.Xml.XmlSettingsBase
+    public class FasDllTimelinessClass : CommonServices.Xml.XmlSettingsBase
     {
         private string m_nodeId;
         

@@ -8,7 +8,7 @@ namespace Fdt.Xml.FdtFFH1ManagementSchema
     /// Object index entry with the common access flags. Its index attribute is in the FDT data
     /// types namespace, not the management namespace.
     /// </summary>
-    public class FbObjectIndex : Solreria.CommonServices.Xml.XmlSettingsBase
+    public class FbObjectIndex : CommonServices.Xml.XmlSettingsBase
     {
         private string m_nodeId;
         

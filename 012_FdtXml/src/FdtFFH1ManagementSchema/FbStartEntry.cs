@@ -7,7 +7,7 @@ namespace Fdt.Xml.FdtFFH1ManagementSchema
     /// One function block start entry. Its parts are the start time offset, the function block
     /// object index and the VFD reference, and each is optional as a child element.
     /// </summary>
-    public class FbStartEntry : Solreria.CommonServices.Xml.XmlSettingsBase
+    public class FbStartEntry : CommonServices.Xml.XmlSettingsBase
     {
         private StartTimeOffset m_StartTimeOffset;
         

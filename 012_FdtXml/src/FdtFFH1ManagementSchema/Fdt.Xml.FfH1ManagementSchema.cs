@@ -1,6 +1,6 @@
 using System;
 using System.Xml.Serialization;
-using Solreria.CommonServices.Xml;
+using CommonServices.Xml;
 
 namespace Fdt.Xml.FdtFFH1ManagementSchema
 {

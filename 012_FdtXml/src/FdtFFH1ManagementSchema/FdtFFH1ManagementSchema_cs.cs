@@ -1,7 +1,7 @@
 namespace Fdt.Xml.FdtFFH1ManagementSchema
 {
     using System.Xml.Serialization;
-    using Solreria.CommonServices.Xml;
+    using CommonServices.Xml;
     /// <summary>
     /// Serializable form of a clear-VCR-statistics request. Every attribute with a matching
     /// "Specified" flag is written only when that flag is true.

@@ -8,7 +8,7 @@ namespace Fdt.Xml.FdtFFH1ManagementSchema
     /// Carries one frame control octet value with its access flags. The value is stored as a ushort
     /// even though the name says octet, so values above 255 are not rejected here.
     /// </summary>
-    public class FrameControlOctetNminus3 : Solreria.CommonServices.Xml.XmlSettingsBase
+    public class FrameControlOctetNminus3 : CommonServices.Xml.XmlSettingsBase
     {
         private string m_nodeId;
         

@@ -7,7 +7,7 @@ namespace Fdt.Xml.FdtFFH1ManagementSchema
     /// Holds the frame control octet and address subfields for N and the three entries before it.
     /// Each slot is an optional child element, and a null slot is left out of the XML.
     /// </summary>
-    public class LastValues : Solreria.CommonServices.Xml.XmlSettingsBase
+    public class LastValues : CommonServices.Xml.XmlSettingsBase
     {
         /// <summary>
         /// The fields come in pairs of frame control octet and address subfields for N, N-1, N-2

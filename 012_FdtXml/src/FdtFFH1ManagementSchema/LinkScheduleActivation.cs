@@ -9,7 +9,7 @@ namespace Fdt.Xml.FdtFFH1ManagementSchema
     /// attributes use the FDT data types namespace, and scheduleActivation uses the FF data types
     /// namespace. Moving an attribute to another namespace changes the XML it reads and writes.
     /// </summary>
-    public class LinkScheduleActivation : Solreria.CommonServices.Xml.XmlSettingsBase
+    public class LinkScheduleActivation : CommonServices.Xml.XmlSettingsBase
     {
         private string m_nodeId;
         

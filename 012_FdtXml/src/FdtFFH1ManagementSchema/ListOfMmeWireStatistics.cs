@@ -1,7 +1,7 @@
 namespace Fdt.Xml.FdtFFH1ManagementSchema
 {
     using System.Xml.Serialization;
-    using Solreria.CommonServices.Xml;
+    using CommonServices.Xml;
     using System.Collections;
     
 

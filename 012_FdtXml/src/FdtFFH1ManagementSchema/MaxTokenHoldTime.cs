@@ -32,7 +32,7 @@ namespace Fdt.Xml.FdtFFH1ManagementSchema
         private bool m_readAccess = Convert.ToBoolean("true");
         private bool m_writeAccess = Convert.ToBoolean("false");
 
-        [XmlAttribute("nodeId", Namespace="x-schema:FDTDataTypesSchema.xml"), DebuggerStepThrough, DesignerSerializationVisibility(DesignerSerializationVisibility.Visible)]
+        [XmlAttribute("nodeId", Namespace="x-schema:FDTDataTypesSchema.xml"), DesignerSerializationVisibility(DesignerSerializationVisibility.Visible)]
         public string nodeId
         {
             get
@@ -46,7 +46,7 @@ namespace Fdt.Xml.FdtFFH1ManagementSchema
             }
         }
 
-        [DebuggerStepThrough, DesignerSerializationVisibility(DesignerSerializationVisibility.Visible), XmlAttribute("readAccess", Namespace="x-schema:FDTDataTypesSchema.xml")]
+        [DesignerSerializationVisibility(DesignerSerializationVisibility.Visible), XmlAttribute("readAccess", Namespace="x-schema:FDTDataTypesSchema.xml")]
         public bool readAccess
         {
             get
@@ -60,7 +60,7 @@ namespace Fdt.Xml.FdtFFH1ManagementSchema
             }
         }
 
-        [XmlAttribute("writeAccess", Namespace="x-schema:FDTDataTypesSchema.xml"), DesignerSerializationVisibility(DesignerSerializationVisibility.Visible), DebuggerStepThrough]
+        [XmlAttribute("writeAccess", Namespace="x-schema:FDTDataTypesSchema.xml"), DesignerSerializationVisibility(DesignerSerializationVisibility.Visible)]
         public bool writeAccess
         {
             get
@@ -78,7 +78,7 @@ namespace Fdt.Xml.FdtFFH1ManagementSchema
         /// Written as hexBinary, two hex digits per byte, so bytes {0x01, 0x2C} become "012C". A
         /// null array writes no attribute, and an empty array writes an empty string.
         /// </summary>
-        [XmlAttribute("maxTokenHoldTime", DataType="hexBinary", Namespace="x-schema:FdtFFH1ManagementSchema.xml"), DesignerSerializationVisibility(DesignerSerializationVisibility.Visible), DebuggerStepThrough]
+        [XmlAttribute("maxTokenHoldTime", DataType="hexBinary", Namespace="x-schema:FdtFFH1ManagementSchema.xml"), DesignerSerializationVisibility(DesignerSerializationVisibility.Visible)]
         public byte[] maxTokenHoldTime
         {
             get

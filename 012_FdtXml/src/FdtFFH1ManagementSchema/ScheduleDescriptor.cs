@@ -27,7 +27,7 @@ namespace Fdt.Xml.FdtFFH1ManagementSchema
         [XmlIgnore]
         public bool nodeIdSpecified;
 
-        [XmlElement("Version", typeof(Version), Namespace="x-schema:FdtFFH1ManagementSchema.xml"), DebuggerStepThrough, DesignerSerializationVisibility(DesignerSerializationVisibility.Visible)]
+        [XmlElement("Version", typeof(Version), Namespace="x-schema:FdtFFH1ManagementSchema.xml"), DesignerSerializationVisibility(DesignerSerializationVisibility.Visible)]
         public Version Version
         {
             get
@@ -57,7 +57,7 @@ namespace Fdt.Xml.FdtFFH1ManagementSchema
             }
         }
 
-        [XmlElement("TimeResolution", typeof(TimeResolution), Namespace="x-schema:FdtFFH1ManagementSchema.xml"), DebuggerStepThrough, DesignerSerializationVisibility(DesignerSerializationVisibility.Visible)]
+        [XmlElement("TimeResolution", typeof(TimeResolution), Namespace="x-schema:FdtFFH1ManagementSchema.xml"), DesignerSerializationVisibility(DesignerSerializationVisibility.Visible)]
         public TimeResolution TimeResolution
         {
             get
@@ -70,7 +70,7 @@ namespace Fdt.Xml.FdtFFH1ManagementSchema
             }
         }
 
-        [XmlAttribute("nodeId", Namespace="x-schema:FDTDataTypesSchema.xml"), DebuggerStepThrough, DesignerSerializationVisibility(DesignerSerializationVisibility.Visible)]
+        [XmlAttribute("nodeId", Namespace="x-schema:FDTDataTypesSchema.xml"), DesignerSerializationVisibility(DesignerSerializationVisibility.Visible)]
         public string nodeId
         {
             get

@@ -74,7 +74,7 @@ namespace Fdt.Xml.FdtFFH1ManagementSchema
             }
         }
 
-        [XmlElement("ApplicationClockSyncInterval", typeof(ApplicationClockSyncInterval), Namespace="x-schema:FdtFFH1ManagementSchema.xml"), DebuggerStepThrough, DesignerSerializationVisibility(DesignerSerializationVisibility.Visible)]
+        [XmlElement("ApplicationClockSyncInterval", typeof(ApplicationClockSyncInterval), Namespace="x-schema:FdtFFH1ManagementSchema.xml"), DesignerSerializationVisibility(DesignerSerializationVisibility.Visible)]
         public ApplicationClockSyncInterval ApplicationClockSyncInterval
         {
             get
@@ -87,7 +87,7 @@ namespace Fdt.Xml.FdtFFH1ManagementSchema
             }
         }
 
-        [XmlElement("TimeLastReceived", typeof(TimeLastReceived), Namespace="x-schema:FdtFFH1ManagementSchema.xml"), DebuggerStepThrough, DesignerSerializationVisibility(DesignerSerializationVisibility.Visible)]
+        [XmlElement("TimeLastReceived", typeof(TimeLastReceived), Namespace="x-schema:FdtFFH1ManagementSchema.xml"), DesignerSerializationVisibility(DesignerSerializationVisibility.Visible)]
         public TimeLastReceived TimeLastReceived
         {
             get
@@ -100,7 +100,7 @@ namespace Fdt.Xml.FdtFFH1ManagementSchema
             }
         }
 
-        [XmlElement("PrimaryApplicationTimePublisher", typeof(PrimaryApplicationTimePublisher), Namespace="x-schema:FdtFFH1ManagementSchema.xml"), DebuggerStepThrough, DesignerSerializationVisibility(DesignerSerializationVisibility.Visible)]
+        [XmlElement("PrimaryApplicationTimePublisher", typeof(PrimaryApplicationTimePublisher), Namespace="x-schema:FdtFFH1ManagementSchema.xml"), DesignerSerializationVisibility(DesignerSerializationVisibility.Visible)]
         public PrimaryApplicationTimePublisher PrimaryApplicationTimePublisher
         {
             get
@@ -113,7 +113,7 @@ namespace Fdt.Xml.FdtFFH1ManagementSchema
             }
         }
 
-        [XmlElement("TimePublisherAddress", typeof(TimePublisherAddress), Namespace="x-schema:FdtFFH1ManagementSchema.xml"), DesignerSerializationVisibility(DesignerSerializationVisibility.Visible), DebuggerStepThrough]
+        [XmlElement("TimePublisherAddress", typeof(TimePublisherAddress), Namespace="x-schema:FdtFFH1ManagementSchema.xml"), DesignerSerializationVisibility(DesignerSerializationVisibility.Visible)]
         public TimePublisherAddress TimePublisherAddress
         {
             get
@@ -126,7 +126,7 @@ namespace Fdt.Xml.FdtFFH1ManagementSchema
             }
         }
 
-        [XmlElement("MacrocycleDuration", typeof(Fdt.Xml.FdtFFDataTypesSchema.MacrocycleDuration), Namespace="x-schema:FdtFFDataTypesSchema.xml"), DebuggerStepThrough, DesignerSerializationVisibility(DesignerSerializationVisibility.Visible)]
+        [XmlElement("MacrocycleDuration", typeof(Fdt.Xml.FdtFFDataTypesSchema.MacrocycleDuration), Namespace="x-schema:FdtFFDataTypesSchema.xml"), DesignerSerializationVisibility(DesignerSerializationVisibility.Visible)]
         public Fdt.Xml.FdtFFDataTypesSchema.MacrocycleDuration MacrocycleDuration
         {
             get
@@ -139,7 +139,7 @@ namespace Fdt.Xml.FdtFFH1ManagementSchema
             }
         }
 
-        [XmlAttribute("nodeId", Namespace="x-schema:FDTDataTypesSchema.xml"), DesignerSerializationVisibility(DesignerSerializationVisibility.Visible), DebuggerStepThrough]
+        [XmlAttribute("nodeId", Namespace="x-schema:FDTDataTypesSchema.xml"), DesignerSerializationVisibility(DesignerSerializationVisibility.Visible)]
         public string nodeId
         {
             get

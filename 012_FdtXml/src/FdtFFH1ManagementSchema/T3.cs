@@ -2,7 +2,7 @@ namespace Fdt.Xml.FdtFFH1ManagementSchema
 {
     using System.Xml.Serialization;
     using System;
-    using Solreria.CommonServices.Xml;
+    using CommonServices.Xml;
     using System.ComponentModel;
     
 

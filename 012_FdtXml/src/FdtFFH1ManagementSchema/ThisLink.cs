@@ -33,7 +33,7 @@ namespace Fdt.Xml.FdtFFH1ManagementSchema
         private bool m_readAccess = Convert.ToBoolean("true");
         private bool m_writeAccess = Convert.ToBoolean("false");
 
-        [DebuggerStepThrough, DesignerSerializationVisibility(DesignerSerializationVisibility.Visible), XmlAttribute("nodeId", Namespace="x-schema:FDTDataTypesSchema.xml")]
+        [DesignerSerializationVisibility(DesignerSerializationVisibility.Visible), XmlAttribute("nodeId", Namespace="x-schema:FDTDataTypesSchema.xml")]
         public string nodeId
         {
             get
@@ -47,7 +47,7 @@ namespace Fdt.Xml.FdtFFH1ManagementSchema
             }
         }
 
-        [DebuggerStepThrough, DesignerSerializationVisibility(DesignerSerializationVisibility.Visible), XmlAttribute("readAccess", Namespace="x-schema:FDTDataTypesSchema.xml")]
+        [DesignerSerializationVisibility(DesignerSerializationVisibility.Visible), XmlAttribute("readAccess", Namespace="x-schema:FDTDataTypesSchema.xml")]
         public bool readAccess
         {
             get
@@ -61,7 +61,7 @@ namespace Fdt.Xml.FdtFFH1ManagementSchema
             }
         }
 
-        [XmlAttribute("writeAccess", Namespace="x-schema:FDTDataTypesSchema.xml"), DebuggerStepThrough, DesignerSerializationVisibility(DesignerSerializationVisibility.Visible)]
+        [XmlAttribute("writeAccess", Namespace="x-schema:FDTDataTypesSchema.xml"), DesignerSerializationVisibility(DesignerSerializationVisibility.Visible)]
         public bool writeAccess
         {
             get
@@ -78,7 +78,7 @@ namespace Fdt.Xml.FdtFFH1ManagementSchema
         /// <summary>
         /// This has no Specified flag, so thisLink is always written, as zero when unset.
         /// </summary>
-        [DesignerSerializationVisibility(DesignerSerializationVisibility.Visible), XmlAttribute("thisLink", Namespace="x-schema:FdtFFH1ManagementSchema.xml"), DebuggerStepThrough]
+        [DesignerSerializationVisibility(DesignerSerializationVisibility.Visible), XmlAttribute("thisLink", Namespace="x-schema:FdtFFH1ManagementSchema.xml")]
         public ushort thisLink
         {
             get

@@ -20,7 +20,7 @@ namespace Fdt.Xml.FdtFFH1ManagementSchema
         [XmlIgnore]
         public bool nodeIdSpecified;
 
-        [XmlElement("ListControl", typeof(ListControl), Namespace="x-schema:FdtFFH1ManagementSchema.xml"), DebuggerStepThrough, DesignerSerializationVisibility(DesignerSerializationVisibility.Visible)]
+        [XmlElement("ListControl", typeof(ListControl), Namespace="x-schema:FdtFFH1ManagementSchema.xml"), DesignerSerializationVisibility(DesignerSerializationVisibility.Visible)]
         public ListControl ListControl
         {
             get
@@ -33,7 +33,7 @@ namespace Fdt.Xml.FdtFFH1ManagementSchema
             }
         }
 
-        [XmlElement("ListCharacteristics", typeof(ListCharacteristics), Namespace="x-schema:FdtFFH1ManagementSchema.xml"), DebuggerStepThrough, DesignerSerializationVisibility(DesignerSerializationVisibility.Visible)]
+        [XmlElement("ListCharacteristics", typeof(ListCharacteristics), Namespace="x-schema:FdtFFH1ManagementSchema.xml"), DesignerSerializationVisibility(DesignerSerializationVisibility.Visible)]
         public ListCharacteristics ListCharacteristics
         {
             get
@@ -46,7 +46,7 @@ namespace Fdt.Xml.FdtFFH1ManagementSchema
             }
         }
 
-        [XmlElement("ListOfVcrStaticEntries", typeof(ListOfVcrStaticEntries), Namespace="x-schema:FdtFFH1ManagementSchema.xml"), DebuggerStepThrough, DesignerSerializationVisibility(DesignerSerializationVisibility.Visible)]
+        [XmlElement("ListOfVcrStaticEntries", typeof(ListOfVcrStaticEntries), Namespace="x-schema:FdtFFH1ManagementSchema.xml"), DesignerSerializationVisibility(DesignerSerializationVisibility.Visible)]
         public ListOfVcrStaticEntries ListOfVcrStaticEntries
         {
             get
@@ -59,7 +59,7 @@ namespace Fdt.Xml.FdtFFH1ManagementSchema
             }
         }
 
-        [XmlElement("ListOfVcrDynamicEntries", typeof(ListOfVcrDynamicEntries), Namespace="x-schema:FdtFFH1ManagementSchema.xml"), DesignerSerializationVisibility(DesignerSerializationVisibility.Visible), DebuggerStepThrough]
+        [XmlElement("ListOfVcrDynamicEntries", typeof(ListOfVcrDynamicEntries), Namespace="x-schema:FdtFFH1ManagementSchema.xml"), DesignerSerializationVisibility(DesignerSerializationVisibility.Visible)]
         public ListOfVcrDynamicEntries ListOfVcrDynamicEntries
         {
             get
@@ -72,7 +72,7 @@ namespace Fdt.Xml.FdtFFH1ManagementSchema
             }
         }
 
-        [XmlElement("ListOfVcrStatisticsEntries", typeof(ListOfVcrStatisticsEntries), Namespace="x-schema:FdtFFH1ManagementSchema.xml"), DebuggerStepThrough, DesignerSerializationVisibility(DesignerSerializationVisibility.Visible)]
+        [XmlElement("ListOfVcrStatisticsEntries", typeof(ListOfVcrStatisticsEntries), Namespace="x-schema:FdtFFH1ManagementSchema.xml"), DesignerSerializationVisibility(DesignerSerializationVisibility.Visible)]
         public ListOfVcrStatisticsEntries ListOfVcrStatisticsEntries
         {
             get
@@ -85,7 +85,7 @@ namespace Fdt.Xml.FdtFFH1ManagementSchema
             }
         }
 
-        [XmlAttribute("nodeId", Namespace="x-schema:FDTDataTypesSchema.xml"), DesignerSerializationVisibility(DesignerSerializationVisibility.Visible), DebuggerStepThrough]
+        [XmlAttribute("nodeId", Namespace="x-schema:FDTDataTypesSchema.xml"), DesignerSerializationVisibility(DesignerSerializationVisibility.Visible)]
         public string nodeId
         {
             get

@@ -22,7 +22,7 @@ namespace Fdt.Xml.FdtFFHseCommunicationSchema
         [XmlIgnore]
         public bool maxDeviceIndexSpecified;
 
-        [XmlAttribute("nodeId", Namespace="x-schema:FDTDataTypesSchema.xml"), DebuggerStepThrough, DesignerSerializationVisibility(DesignerSerializationVisibility.Visible)]
+        [XmlAttribute("nodeId", Namespace="x-schema:FDTDataTypesSchema.xml"), DesignerSerializationVisibility(DesignerSerializationVisibility.Visible)]
         public string nodeId
         {
             get
@@ -36,7 +36,7 @@ namespace Fdt.Xml.FdtFFHseCommunicationSchema
             }
         }
 
-        [XmlAttribute("redundantCapability", Namespace="x-schema:FdtFFHseCommunicationSchema.xml"), DesignerSerializationVisibility(DesignerSerializationVisibility.Visible), DebuggerStepThrough]
+        [XmlAttribute("redundantCapability", Namespace="x-schema:FdtFFHseCommunicationSchema.xml"), DesignerSerializationVisibility(DesignerSerializationVisibility.Visible)]
         public redundantCapabilityEnum redundantCapability
         {
             get
@@ -49,7 +49,7 @@ namespace Fdt.Xml.FdtFFHseCommunicationSchema
             }
         }
 
-        [XmlAttribute("deviceIndex", Namespace="x-schema:FdtFFDataTypesSchema.xml"), DesignerSerializationVisibility(DesignerSerializationVisibility.Visible), DebuggerStepThrough]
+        [XmlAttribute("deviceIndex", Namespace="x-schema:FdtFFDataTypesSchema.xml"), DesignerSerializationVisibility(DesignerSerializationVisibility.Visible)]
         public uint deviceIndex
         {
             get
@@ -63,7 +63,7 @@ namespace Fdt.Xml.FdtFFHseCommunicationSchema
             }
         }
 
-        [XmlAttribute("maxDeviceIndex", Namespace="x-schema:FdtFFHseCommunicationSchema.xml"), DebuggerStepThrough, DesignerSerializationVisibility(DesignerSerializationVisibility.Visible)]
+        [XmlAttribute("maxDeviceIndex", Namespace="x-schema:FdtFFHseCommunicationSchema.xml"), DesignerSerializationVisibility(DesignerSerializationVisibility.Visible)]
         public ushort maxDeviceIndex
         {
             get
@@ -77,7 +77,7 @@ namespace Fdt.Xml.FdtFFHseCommunicationSchema
             }
         }
 
-        [DebuggerStepThrough, GeneratedCode("xsd", "4.0.30319.33440"), Serializable, XmlType(Namespace="x-schema:FdtFFHseCommunicationSchema.xml")]
+        [GeneratedCode("xsd", "4.0.30319.33440"), Serializable, XmlType(Namespace="x-schema:FdtFFHseCommunicationSchema.xml")]
         public enum redundantCapabilityEnum
         {
             [XmlEnum("D1")]

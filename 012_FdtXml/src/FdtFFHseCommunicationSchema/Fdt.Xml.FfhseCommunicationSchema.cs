@@ -1,5 +1,5 @@
 using System.Xml.Serialization;
-using Solreria.CommonServices.Xml;
+using CommonServices.Xml;
 
 namespace Fdt.Xml.FdtFFHseCommunicationSchema
 {

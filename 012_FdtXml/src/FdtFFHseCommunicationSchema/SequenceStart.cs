@@ -1,7 +1,7 @@
 namespace Fdt.Xml.FdtFFHseCommunicationSchema
 {
     using System.Xml.Serialization;
-    using Solreria.CommonServices.Xml;
+    using CommonServices.Xml;
     
 
     /// <summary>

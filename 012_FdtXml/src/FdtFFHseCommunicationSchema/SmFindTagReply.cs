@@ -47,7 +47,7 @@ namespace Fdt.Xml.FdtFFHseCommunicationSchema
         public bool fftypes_nodeIdSpecified;
         private string m_tag;
 
-        [XmlElement("SourceIP", typeof(SourceIP), Namespace="x-schema:FdtFFHseCommunicationSchema.xml"), DebuggerStepThrough, DesignerSerializationVisibility(DesignerSerializationVisibility.Visible)]
+        [XmlElement("SourceIP", typeof(SourceIP), Namespace="x-schema:FdtFFHseCommunicationSchema.xml"), DesignerSerializationVisibility(DesignerSerializationVisibility.Visible)]
         public SourceIP SourceIP
         {
             get
@@ -60,7 +60,7 @@ namespace Fdt.Xml.FdtFFHseCommunicationSchema
             }
         }
 
-        [XmlElement("OperationalIP", typeof(OperationalIP), Namespace="x-schema:FdtFFHseCommunicationSchema.xml"), DebuggerStepThrough, DesignerSerializationVisibility(DesignerSerializationVisibility.Visible)]
+        [XmlElement("OperationalIP", typeof(OperationalIP), Namespace="x-schema:FdtFFHseCommunicationSchema.xml"), DesignerSerializationVisibility(DesignerSerializationVisibility.Visible)]
         public OperationalIP OperationalIP
         {
             get
@@ -77,7 +77,7 @@ namespace Fdt.Xml.FdtFFHseCommunicationSchema
         /// The three SmReply elements use the H1 communication schema namespace even though the
         /// reply is HSE. Changing it would stop the serializer from matching existing documents.
         /// </summary>
-        [XmlElement("SmReplyPhysicalDevice", typeof(Fdt.Xml.FdtFFH1CommunicationSchema.SmReplyPhysicalDevice), Namespace="x-schema:FdtFFH1CommunicationSchema.xml"), DebuggerStepThrough, DesignerSerializationVisibility(DesignerSerializationVisibility.Visible)]
+        [XmlElement("SmReplyPhysicalDevice", typeof(Fdt.Xml.FdtFFH1CommunicationSchema.SmReplyPhysicalDevice), Namespace="x-schema:FdtFFH1CommunicationSchema.xml"), DesignerSerializationVisibility(DesignerSerializationVisibility.Visible)]
         public Fdt.Xml.FdtFFH1CommunicationSchema.SmReplyPhysicalDevice SmReplyPhysicalDevice
         {
             get
@@ -90,7 +90,7 @@ namespace Fdt.Xml.FdtFFHseCommunicationSchema
             }
         }
 
-        [XmlElement("SmReplyVFD", typeof(Fdt.Xml.FdtFFH1CommunicationSchema.SmReplyVFD), Namespace="x-schema:FdtFFH1CommunicationSchema.xml"), DebuggerStepThrough, DesignerSerializationVisibility(DesignerSerializationVisibility.Visible)]
+        [XmlElement("SmReplyVFD", typeof(Fdt.Xml.FdtFFH1CommunicationSchema.SmReplyVFD), Namespace="x-schema:FdtFFH1CommunicationSchema.xml"), DesignerSerializationVisibility(DesignerSerializationVisibility.Visible)]
         public Fdt.Xml.FdtFFH1CommunicationSchema.SmReplyVFD SmReplyVFD
         {
             get
@@ -103,7 +103,7 @@ namespace Fdt.Xml.FdtFFHseCommunicationSchema
             }
         }
 
-        [XmlElement("SmReplyFB", typeof(Fdt.Xml.FdtFFH1CommunicationSchema.SmReplyFB), Namespace="x-schema:FdtFFH1CommunicationSchema.xml"), DebuggerStepThrough, DesignerSerializationVisibility(DesignerSerializationVisibility.Visible)]
+        [XmlElement("SmReplyFB", typeof(Fdt.Xml.FdtFFH1CommunicationSchema.SmReplyFB), Namespace="x-schema:FdtFFH1CommunicationSchema.xml"), DesignerSerializationVisibility(DesignerSerializationVisibility.Visible)]
         public Fdt.Xml.FdtFFH1CommunicationSchema.SmReplyFB SmReplyFB
         {
             get
@@ -116,7 +116,7 @@ namespace Fdt.Xml.FdtFFHseCommunicationSchema
             }
         }
 
-        [XmlAttribute("nodeId", Namespace="x-schema:FDTDataTypesSchema.xml"), DebuggerStepThrough, DesignerSerializationVisibility(DesignerSerializationVisibility.Visible)]
+        [XmlAttribute("nodeId", Namespace="x-schema:FDTDataTypesSchema.xml"), DesignerSerializationVisibility(DesignerSerializationVisibility.Visible)]
         public string nodeId
         {
             get
@@ -130,7 +130,7 @@ namespace Fdt.Xml.FdtFFHseCommunicationSchema
             }
         }
 
-        [XmlAttribute("communicationReference", Namespace="x-schema:FdtFFDataTypesSchema.xml"), DebuggerStepThrough, DesignerSerializationVisibility(DesignerSerializationVisibility.Visible)]
+        [XmlAttribute("communicationReference", Namespace="x-schema:FdtFFDataTypesSchema.xml"), DesignerSerializationVisibility(DesignerSerializationVisibility.Visible)]
         public string communicationReference
         {
             get
@@ -147,7 +147,7 @@ namespace Fdt.Xml.FdtFFHseCommunicationSchema
         /// This has no Specified flag, so the attribute is always written, and an unset reply
         /// serializes as queryPrimaryPD, the first enum member.
         /// </summary>
-        [XmlAttribute("queryType", Namespace="x-schema:FdtFFHseCommunicationSchema.xml"), DebuggerStepThrough, DesignerSerializationVisibility(DesignerSerializationVisibility.Visible)]
+        [XmlAttribute("queryType", Namespace="x-schema:FdtFFHseCommunicationSchema.xml"), DesignerSerializationVisibility(DesignerSerializationVisibility.Visible)]
         public queryTypeEnum queryType
         {
             get
@@ -164,7 +164,7 @@ namespace Fdt.Xml.FdtFFHseCommunicationSchema
         /// This has no Specified flag, so zero is always written when nothing is set. The same
         /// applies to linkId.
         /// </summary>
-        [XmlAttribute("duplicateDetectionState", Namespace="x-schema:FdtFFHseCommunicationSchema.xml"), DebuggerStepThrough, DesignerSerializationVisibility(DesignerSerializationVisibility.Visible)]
+        [XmlAttribute("duplicateDetectionState", Namespace="x-schema:FdtFFHseCommunicationSchema.xml"), DesignerSerializationVisibility(DesignerSerializationVisibility.Visible)]
         public ushort duplicateDetectionState
         {
             get
@@ -177,7 +177,7 @@ namespace Fdt.Xml.FdtFFHseCommunicationSchema
             }
         }
 
-        [XmlAttribute("linkId", Namespace="x-schema:FdtFFDataTypesSchema.xml"), DebuggerStepThrough, DesignerSerializationVisibility(DesignerSerializationVisibility.Visible)]
+        [XmlAttribute("linkId", Namespace="x-schema:FdtFFDataTypesSchema.xml"), DesignerSerializationVisibility(DesignerSerializationVisibility.Visible)]
         public ushort linkId
         {
             get
@@ -194,7 +194,7 @@ namespace Fdt.Xml.FdtFFHseCommunicationSchema
         /// Same local name "nodeId" as the string property, told apart only by namespace. Both can
         /// appear on one element without clashing.
         /// </summary>
-        [XmlAttribute("nodeId", Namespace="x-schema:FdtFFDataTypesSchema.xml"), DebuggerStepThrough, DesignerSerializationVisibility(DesignerSerializationVisibility.Visible)]
+        [XmlAttribute("nodeId", Namespace="x-schema:FdtFFDataTypesSchema.xml"), DesignerSerializationVisibility(DesignerSerializationVisibility.Visible)]
         public ushort fftypes_nodeId
         {
             get
@@ -209,7 +209,7 @@ namespace Fdt.Xml.FdtFFHseCommunicationSchema
             }
         }
 
-        [XmlAttribute("tag", Namespace="x-schema:FDTDataTypesSchema.xml"), DebuggerStepThrough, DesignerSerializationVisibility(DesignerSerializationVisibility.Visible)]
+        [XmlAttribute("tag", Namespace="x-schema:FDTDataTypesSchema.xml"), DesignerSerializationVisibility(DesignerSerializationVisibility.Visible)]
         public string tag
         {
             get
@@ -226,7 +226,7 @@ namespace Fdt.Xml.FdtFFHseCommunicationSchema
         /// The XmlEnum names must match the schema text exactly. The declaration order sets the
         /// numeric values, so reordering changes what an unset queryType means.
         /// </summary>
-        [DebuggerStepThrough, GeneratedCode("xsd", "4.0.30319.33440"), Serializable, XmlType(Namespace="x-schema:FdtFFHseCommunicationSchema.xml")]
+        [GeneratedCode("xsd", "4.0.30319.33440"), Serializable, XmlType("SmFindTagReplyQueryTypeEnum", Namespace="x-schema:FdtFFHseCommunicationSchema.xml")]
         public enum queryTypeEnum
         {
             [XmlEnum("queryPrimaryPD")]

@@ -1,7 +1,7 @@
 namespace Fdt.Xml.FdtFFHseCommunicationSchema
 {
     using System.Xml.Serialization;
-    using Solreria.CommonServices.Xml;
+    using CommonServices.Xml;
     /// <summary>
     /// Response to an HSE assignment-info request. The IP and DataLinkAddress elements are each
     /// left out when null.

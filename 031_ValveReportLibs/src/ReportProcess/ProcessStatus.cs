@@ -2,10 +2,9 @@ namespace ValveReportLibs.ReportProcess
 {
     public enum ProcessStatus
     {
-        Waiting,
-        InProgress,
-        Success,
-        Fail,
+        Created,
+        Processing,
+        Failed,
         Completed
     }
 }

@@ -12,8 +12,10 @@ using ValveReportLibs.Models;
 
 namespace ValveReportLibs.ReportTemplates;
 
+#if WINRT
 [WinRT.WinRTRuntimeClassName("Microsoft.UI.Xaml.Interop.IBindableIterable")]
 [WinRT.WinRTExposedType(typeof(WinRT.ValveReportLibsVtableClasses.ValveReportLibs_ReportTemplates_Group4SubReportWinRTTypeDetails))]
+#endif
 public class GroupBaseSubReport : XtraReport
 {
     private IContainer components = null;

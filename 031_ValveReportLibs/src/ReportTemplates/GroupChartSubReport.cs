@@ -5,8 +5,10 @@ using ValveReportLibs.Utils;
 
 namespace ValveReportLibs.ReportTemplates;
 
+#if WINRT
 [WinRT.WinRTRuntimeClassNameAttribute("Microsoft.UI.Xaml.Interop.IBindableIterable")]
 [WinRT.WinRTExposedTypeAttribute(typeof(WinRT.ValveReportLibsVtableClasses.ValveReportLibs_ReportTemplates_Group4SubReportWinRTTypeDetails))]
+#endif
 public class GroupChartSubReport : DevExpress.XtraReports.UI.XtraReport {
     public int? _seriesCount { get; set; } // 图表的数量
     public ChartAxisNames _chartAxisNames { get; set; } // 图表的各个坐标系名称，用于填写坐标系

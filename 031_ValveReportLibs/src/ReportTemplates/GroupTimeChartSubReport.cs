@@ -424,7 +424,7 @@ namespace ValveReportLibs.ReportTemplates
                         // Name of the corresponding axis
 
                         seriesView.AxisXName = "Secondary AxisX 1";
-                        XYDiagram xyDiagram = xrChart2.Diagram as XYDiagram;
+                        xyDiagram = xrChart2.Diagram as XYDiagram;
                         if (xyDiagram != null)
                         {
                             // The corresponding axis
@@ -434,7 +434,7 @@ namespace ValveReportLibs.ReportTemplates
                     if (_chartSeriesCfgs[i].AxisY == 2)
                     {
                         seriesView.AxisYName = "Secondary AxisY 1";
-                        XYDiagram xyDiagram = xrChart2.Diagram as XYDiagram;
+                        xyDiagram = xrChart2.Diagram as XYDiagram;
                         if (xyDiagram != null)
                         {
                             seriesView.AxisY = xyDiagram.SecondaryAxesY[0];

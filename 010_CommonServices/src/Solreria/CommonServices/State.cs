@@ -1,7 +1,7 @@
-using Solreria.CommonServices.Xml;
+using CommonServices.Xml;
 using System.Xml.Serialization;
 
-namespace Solreria.CommonServices
+namespace CommonServices
 {
 	/// <summary>
 	/// State restoration class

@@ -1,7 +1,7 @@
 using System;
 using System.Threading;
 
-namespace Solreria.CommonServices.Communication
+namespace CommonServices.Communication
 {
 	/// <summary>
 	/// The manager prepares the client before the server and releases in the opposite order,

@@ -1,10 +1,10 @@
 using System;
 using System.Threading;
 using System.Runtime.InteropServices;
-using Solreria.CommonServices.Enterprise.Data;
+using CommonServices.Enterprise.Data;
 
 
-namespace Solreria.CommonServices.Communication
+namespace CommonServices.Communication
 {
 	/// <summary>
 	/// Defines the base functionality of the Communication units (Master and Client)

@@ -3,7 +3,7 @@ using System.Drawing;
 using System.Runtime.InteropServices;
 
 
-namespace Solreria.CommonServices.Emergency
+namespace CommonServices.Emergency
 {
 	/// <summary>
 	/// Internal implementation of IEmergencyChoice.

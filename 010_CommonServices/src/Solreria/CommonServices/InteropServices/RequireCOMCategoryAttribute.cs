@@ -1,6 +1,6 @@
 using System;
 
-namespace Solreria.CommonServices.InteropServices
+namespace CommonServices.InteropServices
 {
 	/// <summary>
 	/// The attribute associates a class with certain COM categories.

@@ -1,11 +1,11 @@
 using System;
-using Solreria.CommonServices;
+using CommonServices;
 using System.Text;
 using System.Security;
 using System.Security.Permissions;
 
 
-namespace Solreria.CommonServices.License
+namespace CommonServices.License
 {
     /// <summary>
 	/// A sample implementation of a Custom Permission. This Permission can be

@@ -1,0 +1,13 @@
+// Stand-in for DevExpress.Drawing.DXStringTrimming (DevExpress reporting suite, not served).
+namespace DevExpress.Drawing
+{
+    public enum DXStringTrimming
+    {
+        None,
+        Character,
+        Word,
+        EllipsisCharacter,
+        EllipsisWord,
+        EllipsisPath
+    }
+}

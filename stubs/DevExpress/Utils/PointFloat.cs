@@ -1,0 +1,11 @@
+// Stand-in for DevExpress.Utils.PointFloat (DevExpress reporting suite, not served).
+namespace DevExpress.Utils
+{
+    /// <summary>A point in report units (1/100 inch).</summary>
+    public struct PointFloat
+    {
+        public PointFloat(float x, float y) { X = x; Y = y; }
+        public float X { get; set; }
+        public float Y { get; set; }
+    }
+}

@@ -1,0 +1,13 @@
+// Stand-in for DevExpress.XtraCharts.DashStyle (DevExpress reporting suite, not served).
+namespace DevExpress.XtraCharts
+{
+    public enum DashStyle
+    {
+        Empty,
+        Solid,
+        Dash,
+        Dot,
+        DashDot,
+        DashDotDot
+    }
+}

@@ -1,0 +1,16 @@
+// Stand-in for DevExpress.XtraCharts.DateTimeMeasureUnit (DevExpress reporting suite, not served).
+namespace DevExpress.XtraCharts
+{
+    public enum DateTimeMeasureUnit
+    {
+        Millisecond,
+        Second,
+        Minute,
+        Hour,
+        Day,
+        Week,
+        Month,
+        Quarter,
+        Year
+    }
+}

@@ -1,0 +1,12 @@
+// Stand-in for DevExpress.XtraCharts.LegendAlignmentHorizontal (DevExpress reporting suite, not served).
+namespace DevExpress.XtraCharts
+{
+    public enum LegendAlignmentHorizontal
+    {
+        LeftOutside,
+        Left,
+        Center,
+        Right,
+        RightOutside
+    }
+}

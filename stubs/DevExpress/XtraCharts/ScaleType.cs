@@ -1,0 +1,12 @@
+// Stand-in for DevExpress.XtraCharts.ScaleType (DevExpress reporting suite, not served).
+namespace DevExpress.XtraCharts
+{
+    public enum ScaleType
+    {
+        Qualitative,
+        Numerical,
+        DateTime,
+        TimeSpan,
+        Auto
+    }
+}

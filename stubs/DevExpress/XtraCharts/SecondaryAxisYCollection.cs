@@ -1,0 +1,8 @@
+// Stand-in for DevExpress.XtraCharts.SecondaryAxisYCollection (DevExpress reporting suite, not served).
+namespace DevExpress.XtraCharts
+{
+    public class SecondaryAxisYCollection : System.Collections.Generic.List<SecondaryAxisY>
+    {
+        public void AddRange(SecondaryAxisY[] items) => base.AddRange(items);
+    }
+}

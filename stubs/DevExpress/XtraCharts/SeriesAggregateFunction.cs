@@ -1,0 +1,14 @@
+// Stand-in for DevExpress.XtraCharts.SeriesAggregateFunction (DevExpress reporting suite, not served).
+namespace DevExpress.XtraCharts
+{
+    public enum SeriesAggregateFunction
+    {
+        Default,
+        None,
+        Average,
+        Sum,
+        Minimum,
+        Maximum,
+        Count
+    }
+}

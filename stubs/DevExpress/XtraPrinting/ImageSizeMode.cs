@@ -1,0 +1,13 @@
+// Stand-in for DevExpress.XtraPrinting.ImageSizeMode (DevExpress reporting suite, not served).
+namespace DevExpress.XtraPrinting
+{
+    public enum ImageSizeMode
+    {
+        Normal,
+        StretchImage,
+        AutoSize,
+        ZoomImage,
+        Squeeze,
+        Cover
+    }
+}

@@ -1,0 +1,8 @@
+// Stand-in for DevExpress.XtraReports.UI.ExpressionBindingCollection (DevExpress reporting suite, not served).
+namespace DevExpress.XtraReports.UI
+{
+    public class ExpressionBindingCollection : System.Collections.Generic.List<ExpressionBinding>
+    {
+        public void AddRange(ExpressionBinding[] items) => base.AddRange(items);
+    }
+}
