@@ -10,7 +10,7 @@ namespace AppDomainExtension
   using AppDomainExtension.Configuration;
   using AppDomainExtension.LifetimeWrapper;
   using AppDomainExtension.ObjectLoader;
-  using Fdt.ClrExtension;
+  using Cynorix.ClrExtension;
   using Fdt.Dtm;
   using Fdt.Dtm.Functions;
   using Fdt.Dtm.Ui;

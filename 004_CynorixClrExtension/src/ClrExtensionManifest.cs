@@ -1,6 +1,6 @@
 using System.Diagnostics.CodeAnalysis;
 using System.Runtime.Serialization;
-using Cynorix.Deployment;
+using Fdt.Deployment;
 
 namespace Cynorix.ClrExtension
 {
@@ -13,7 +13,7 @@ namespace Cynorix.ClrExtension
     /// instantiated to create the extension.
     /// </remarks>
     [DataContract]
-    public class ClrExtensionManifest : CynorixDatatype<ClrExtensionManifest>
+    public class ClrExtensionManifest : Fdt.FdtDatatype<ClrExtensionManifest>
     {
         /// <summary>
         /// Gets or sets the filename of the proxy assembly.
@@ -39,7 +39,7 @@ namespace Cynorix.ClrExtension
         [SuppressMessage("Microsoft.Design", "CA1002:DoNotExposeGenericLists", Justification = "Unfortunately, this is some published API.")]
         [SuppressMessage("Microsoft.Naming", "CA1709:IdentifiersShouldBeCasedCorrectly", Justification = "Unfortunately, this is some published API.")]
         [DataMember(IsRequired = true)]
-        public CynorixList<TargetCLR> TargetCLRVersions { get; set; }
+        public Fdt.FdtList<TargetCLR> TargetCLRVersions { get; set; }
 
         /// <summary>
         /// The CPU architecture against which the extension has been compiled.

@@ -1,6 +1,6 @@
 using System;
 using System.Runtime.Serialization;
-using Cynorix.Dtm;
+using Fdt.Dtm;
 
 namespace Cynorix.ClrExtension
 {

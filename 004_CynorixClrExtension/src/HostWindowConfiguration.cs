@@ -1,6 +1,6 @@
 using System;
 using System.Runtime.Serialization;
-using Cynorix.Dtm.Functions;
+using Fdt.Dtm.Functions;
 
 namespace Cynorix.ClrExtension
 {

@@ -7,7 +7,7 @@ namespace Cynorix.ClrExtension
     /// Serializable handle that identifies a host window by Guid.
     /// </summary>
     [DataContract]
-    public class HostWindowReference : CynorixDatatype<HostWindowReference>
+    public class HostWindowReference : Fdt.FdtDatatype<HostWindowReference>
     {
         /// <summary>
         /// Parameterless constructor leaves Reference as Guid.Empty.

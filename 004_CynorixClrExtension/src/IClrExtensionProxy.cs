@@ -1,4 +1,3 @@
-using Cynorix.Exceptions;
 
 namespace Cynorix.ClrExtension
 {

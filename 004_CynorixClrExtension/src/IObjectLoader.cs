@@ -1,7 +1,7 @@
 using System;
-using Cynorix.Dtm;
-using Cynorix.Dtm.Functions;
-using Cynorix.Dtm.Ui;
+using Fdt.Dtm;
+using Fdt.Dtm.Functions;
+using Fdt.Dtm.Ui;
 
 namespace Cynorix.ClrExtension
 {

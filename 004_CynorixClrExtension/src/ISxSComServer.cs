@@ -1,7 +1,6 @@
 using System;
 using System.Diagnostics.CodeAnalysis;
 using System.Runtime.InteropServices;
-using Cynorix.Interfaces;
 
 namespace Cynorix.ClrExtension
 {

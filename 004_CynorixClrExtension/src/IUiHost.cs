@@ -1,4 +1,4 @@
-using Cynorix.Dtm.Ui;
+using Fdt.Dtm.Ui;
 
 namespace Cynorix.ClrExtension
 {

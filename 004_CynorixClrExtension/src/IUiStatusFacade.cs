@@ -1,8 +1,8 @@
 using System;
 using System.Diagnostics.CodeAnalysis;
-using Cynorix.Dtm;
-using Cynorix.Dtm.DataAccess;
-using Cynorix.Dtm.Ui;
+using Fdt.Dtm;
+using Fdt.Dtm.DataAccess;
+using Fdt.Dtm.Ui;
 
 namespace Cynorix.ClrExtension
 {
@@ -71,7 +71,7 @@ namespace Cynorix.ClrExtension
         /// Standard Begin/End pattern reading the status from the device; progress reports along
         /// the way.
         /// </summary>
-        IAsyncResult BeginReadDeviceStatus(ProgressCallback progress, AsyncCallback callback, Object asyncState);
+        IAsyncResult BeginReadDeviceStatus(Fdt.ProgressCallback progress, AsyncCallback callback, Object asyncState);
 
         /// <summary>
         /// Must receive the IAsyncResult returned by BeginReadDeviceStatus.

@@ -1,5 +1,5 @@
 using System;
-using Cynorix.Deployment;
+using Fdt.Deployment;
 using System.Runtime.Serialization;
 
 namespace Cynorix.ClrExtension
@@ -23,10 +23,10 @@ namespace Cynorix.ClrExtension
         }
 
         [DataMember]
-        public TargetCLR TargetClr { get; }
+        public TargetCLR TargetClr { get; private set; }
 
         [DataMember]
-        public TargetPlatform TargetPlatform { get; }
+        public TargetPlatform TargetPlatform { get; private set; }
 
         /// <summary>
         /// Only major and minor count, so builds and revisions of one runtime share a worker.

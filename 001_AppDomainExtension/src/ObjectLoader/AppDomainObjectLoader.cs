@@ -8,7 +8,7 @@ namespace AppDomainExtension.ObjectLoader
   using System.Windows;
   using AppDomainExtension.Carriers.Parameter;
   using AppDomainExtension.Proxy;
-  using Fdt.ClrExtension;
+  using Cynorix.ClrExtension;
   using Fdt.Datatypes;
   using Fdt.Dtm;
   using Fdt.Dtm.Ui;

@@ -2,7 +2,7 @@ namespace AppDomainExtension.ObjectLoader
 {
   using System;
   using AppDomainExtension.Carriers.Parameter;
-  using Fdt.ClrExtension;
+  using Cynorix.ClrExtension;
   using Fdt.Dtm;
   using Fdt.Dtm.Functions;
   using Fdt.Dtm.Ui;

@@ -8,7 +8,7 @@ namespace Cynorix.ClrExtension.Exceptions
     /// boundaries.
     /// </summary>
     [Serializable]
-    public class ClrExtensionException : CynorixException
+    public class ClrExtensionException : Fdt.FdtException
     {
         public ClrExtensionException()
         {

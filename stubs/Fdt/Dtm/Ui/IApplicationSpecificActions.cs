@@ -4,5 +4,10 @@ namespace Fdt.Dtm.Ui
 {
     public interface IApplicationSpecificActions
     {
+        event ApplicationSpecificActionItemSetChangedHandler ApplicationSpecificActionItemSetChanged;
+
+        FdtList<ApplicationSpecificActionItem> ApplicationSpecificActionItemSet { get; }
+
+        void InvokeApplicationSpecificAction(int actionId);
     }
 }

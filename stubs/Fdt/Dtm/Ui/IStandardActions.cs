@@ -4,5 +4,10 @@ namespace Fdt.Dtm.Ui
 {
     public interface IStandardActions
     {
+        event StandardActionItemSetChangedHandler StandardActionItemSetChanged;
+
+        FdtList<StandardActionItem> ActionItemSet { get; }
+
+        void InvokeStandardAction(StandardActionId actionId);
     }
 }

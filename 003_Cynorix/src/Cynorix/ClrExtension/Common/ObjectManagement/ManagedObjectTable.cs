@@ -17,7 +17,7 @@ namespace Cynorix.ClrExtension.Common.ObjectManagement
     using Cynorix.ClrExtension.Common.ObjectManagement.Internals;
     using Cynorix.ClrExtension.Common.ObjectManagement.PassThroughInvocation;
     using Cynorix.ClrExtension.Common.ObjectManagement.RemoteProxies;
-    using Cynorix.ClrExtension.Common.Trace;
+    using Fdt;
     /// <summary>
     /// Manages the creation of interface proxies in all the CLR's Domains per Process.
     /// </summary>
@@ -234,7 +234,7 @@ namespace Cynorix.ClrExtension.Common.ObjectManagement
             {
                 // The target is itself a proxy to a third party, so the call is handed to that
                 // proxy's table instead of being run here.
-                if (managedObject.GetObject() is RemoteProxyBase remoteProxy)
+                if (managedObject.GetObject() is RemoteProxyBase remoteProxy && remoteProxy.ManagedObjectTable != this)
                 {
                     return this.ShortCutInvokeMethod(remoteProxy, method, parameterCarriers);
                 }

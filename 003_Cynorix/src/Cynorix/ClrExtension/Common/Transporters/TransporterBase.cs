@@ -206,6 +206,24 @@ namespace Cynorix.ClrExtension.Common.Transporters
         }
 
         /// <summary>
+        /// Sends the request and waits for its typed response; an error response of the other
+        /// party is thrown here.
+        /// </summary>
+        protected TResponse ExecuteSynchroneousRequest<TRequest, TResponse>(TRequest request)
+            where TRequest : TransporterRequest
+            where TResponse : TransporterResponse
+        {
+            TransporterResponse response = ExecuteSynchroneousRequest((TransporterRequest)request);
+            var errorResponse = response as InternalErrorResponse;
+            if (errorResponse != null)
+            {
+                throw new Exceptions.RemoteCallException(request.GetType().Name + " failed on the other party.", errorResponse.Error.ToException());
+            }
+
+            return (TResponse)response;
+        }
+
+        /// <summary>
         /// Called when a request is received from the other party.
         /// </summary>
         /// <param name="request">Request that is received.</param>

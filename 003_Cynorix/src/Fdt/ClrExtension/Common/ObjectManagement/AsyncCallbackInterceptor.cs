@@ -1,9 +1,10 @@
 using System;
-using Fdt.ClrExtension.Common.Messages;
-using Fdt.ClrExtension.Common.ObjectManagement.Interfaces;
+using Cynorix.ClrExtension.Common.Messages;
+using Cynorix.ClrExtension.Common.ObjectManagement.Interfaces;
+using Fdt;
 
 
-namespace Fdt.ClrExtension.Common.ObjectManagement
+namespace Cynorix.ClrExtension.Common.ObjectManagement
 {
     /// <summary>
     /// Turns asynchronous completion and progress callbacks into remote method calls addressed to
@@ -38,7 +39,7 @@ namespace Fdt.ClrExtension.Common.ObjectManagement
 
         private void ProgressCallback(ProgressInfo progressInfo, Object asyncState)
         {
-            var progressCallbackMethod = new MethodReference(MethodType.ReportProgressCallback, null);
+            var progressCallbackMethod = new MethodReference(MethodType.AsyncProgress, null);
             // The target is identified only by the async result id and the IAsyncResult type name;
             // no actual object reference is sent.
             var progressTarget = new ObjectReference(_asyncResultReference, typeof(IAsyncResult).AssemblyQualifiedName);
@@ -52,7 +53,7 @@ namespace Fdt.ClrExtension.Common.ObjectManagement
             if (asyncResult == null)
                 throw new ArgumentNullException("asyncResult");
 
-            var asyncCbMethod = new MethodReference(MethodType.AsyncCallback, null);
+            var asyncCbMethod = new MethodReference(MethodType.AsyncEndCallback, null);
             var asyncResultRef = new ObjectReference(_asyncResultReference, typeof(IAsyncResult).AssemblyQualifiedName);
 
             // Completion carries no parameters; the other side uses the target id to locate its
@@ -81,7 +82,7 @@ namespace Fdt.ClrExtension.Common.ObjectManagement
 
             private void ProgressCallback(ProgressInfo<TProgressInfo> progressInfo, Object asyncState)
             {
-                var progressCallbackMethod = new MethodReference(MethodType.ReportProgressCallback, null);
+                var progressCallbackMethod = new MethodReference(MethodType.AsyncProgress, null);
                 var progressTarget = new ObjectReference(_asyncInvokeId, typeof(IAsyncResult).AssemblyQualifiedName);
                 var progressInfo_Wrapper = ParameterCarrier.Create(progressInfo);
                 _remoteInvocation.InvokeMethod(progressTarget, progressCallbackMethod, new[] { progressInfo_Wrapper });

@@ -2,12 +2,12 @@ using System;
 using System.Collections.Generic;
 using System.Globalization;
 using System.Threading;
-using Fdt.ClrExtension.Common.Messages;
-using Fdt.ClrExtension.Common.ObjectManagement.Interfaces;
-using Fdt.ClrExtension.Common.Transporters;
+using Cynorix.ClrExtension.Common.Messages;
+using Cynorix.ClrExtension.Common.ObjectManagement.Interfaces;
+using Cynorix.ClrExtension.Common.Transporters;
 
 
-namespace Fdt.ClrExtension.Common.Proxy
+namespace Cynorix.ClrExtension.Common.Proxy
 {
     /// <summary>
     /// Client end of the channel to the helper process: outgoing calls are sent as synchronous

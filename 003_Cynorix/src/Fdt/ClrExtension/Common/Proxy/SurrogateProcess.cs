@@ -3,16 +3,16 @@ using System.Collections.Generic;
 using System.Diagnostics;
 using System.Globalization;
 using System.Threading;
-using Fdt.ClrExtension.Common.Messages;
-using Fdt.ClrExtension.Common.ObjectManagement;
-using Fdt.ClrExtension.Common.ObjectManagement.Interfaces;
+using Cynorix.ClrExtension.Common.Messages;
+using Cynorix.ClrExtension.Common.ObjectManagement;
+using Cynorix.ClrExtension.Common.ObjectManagement.Interfaces;
 using Fdt.Dtm;
 using Fdt.Dtm.Functions;
 using Fdt.Dtm.Ui;
 using Fdt.FrameComponent.Utilities.NativeMethods;
 
 
-namespace Fdt.ClrExtension.Common.Proxy
+namespace Cynorix.ClrExtension.Common.Proxy
 {
     /// <summary>
     /// Owns the helper process lifetime: starts it lazily on the first load, relays calls in both

@@ -1,0 +1,42 @@
+using System;
+using System.Runtime.Serialization;
+using Cynorix.ClrExtension.Common.ObjectManagement.Internals;
+
+namespace Cynorix.ClrExtension.Common.Messages
+{
+    /// <summary>
+    /// A transporter message packed for the wire: the message's type name and its data contract
+    /// form.
+    /// </summary>
+    [DataContract]
+    internal class TransporterEnvelope
+    {
+        public TransporterEnvelope(String messageType, String body)
+        {
+            MessageType = messageType;
+            Body = body;
+        }
+
+        [DataMember]
+        public String MessageType { get; private set; }
+
+        [DataMember]
+        public String Body { get; private set; }
+
+        public static TransporterEnvelope Package(TransporterMessage message)
+        {
+            if (message == null)
+            {
+                throw new ArgumentNullException("message");
+            }
+
+            Type type = message.GetType();
+            return new TransporterEnvelope(type.AssemblyQualifiedName, ParameterCarrier.Serialize(message, type));
+        }
+
+        public TransporterMessage Unpackage()
+        {
+            return (TransporterMessage)ParameterCarrier.Deserialize(Body, TypeParser.GetType(MessageType));
+        }
+    }
+}

@@ -1,0 +1,10 @@
+// Stand-in for Fdt.Dtm.ModuleTypeInfo of the FDT 2 standard.
+using System.Runtime.Serialization;
+namespace Fdt.Dtm
+{
+    /// <summary>Carries the type information of a module type in a topology export.</summary>
+    [DataContract]
+    public class ModuleTypeInfo
+    {
+    }
+}
