@@ -14,7 +14,10 @@ public class ReportStatus
         this.url = null;
         this.status = null;
     }
+    // The report service answers {"ReportId", "ResultCode"}.
+    [JsonProperty("ReportId")]
     public string url { get; set; }
+    [JsonProperty("ResultCode")]
     public string status { get; set; }
 }
 

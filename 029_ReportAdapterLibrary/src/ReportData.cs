@@ -6,7 +6,8 @@ using System.Runtime.InteropServices;
 
 using Newtonsoft.Json;
 
-using ReportAdapterLibrary.Models;
+using ValveReportLibs.EntityRequest;
+using ValveReportLibs.Models;
 using System.Drawing;
 using System.Globalization;
 

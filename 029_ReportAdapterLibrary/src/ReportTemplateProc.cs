@@ -27,7 +27,7 @@ namespace ReportAdapterLibrary
         /// DTM_Positioner_DA_65AA_02_ReportTemplate.json. reportData stays null when devType is
         /// empty, the file is missing or empty, or reading or parsing fails.
         /// </summary>
-        public static void LoadReportTemplateData(ModuleReportType reportType, string devType, string templateDir, out ReportTemplateData reportData)
+        public static void LoadReportTemplateData(ModuleReportType reportType, string devType, string templateDir, out TemplateData reportData)
         {
             reportData = null;
             if (string.IsNullOrEmpty(devType))
@@ -55,7 +55,7 @@ namespace ReportAdapterLibrary
 
                         if (!string.IsNullOrEmpty(tmpJsonData))
                         {
-                            reportData = JsonConvert.DeserializeObject<ReportTemplateData>(tmpJsonData);
+                            reportData = JsonConvert.DeserializeObject<TemplateData>(tmpJsonData);
                         }
                     }
                     catch(Exception)
