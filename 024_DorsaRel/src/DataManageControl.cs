@@ -1,7 +1,6 @@
 using System;
 using System.Runtime.InteropServices;
 using System.Xml.Schema;
-using MnDataAnalysisModule;
 using DorsaRel;
 using System.Windows.Forms;
 using DorsaRel.Config;

@@ -19,14 +19,14 @@ namespace DorsaRel
         public DiagView(Test test, String comment, String pressureUnit)
         {
             // Unmatched strings, including other casings, leave PSI.
-            EPressureUnitType pressureUnitType = EPressureUnitType.PSI;
+            EPressureUnitType pressureUnitType = EPressureUnitType.psi;
             switch (pressureUnit)
             {
                 case "psi":
-                    pressureUnitType = EPressureUnitType.PSI;
+                    pressureUnitType = EPressureUnitType.psi;
                     break;
                 case "bar":
-                    pressureUnitType = EPressureUnitType.Bar;
+                    pressureUnitType = EPressureUnitType.bar;
                     break;
                 case "kPa":
                     pressureUnitType = EPressureUnitType.kPa;

@@ -6,6 +6,7 @@ using DataAnalysisModule;
 using DorsaRel.Utils;
 using DorsaRel.Xml;
 using System.Globalization;
+using Common.UDC;
 namespace DorsaRel
 {
     public partial class ImportConfigDialogForm : Form

@@ -37,6 +37,22 @@ namespace A
         }
 
         /// <summary>
+        /// The sum of the X values.
+        /// </summary>
+        public double SumX
+        {
+            get { return this.sumX; }
+        }
+
+        /// <summary>
+        /// The number of points.
+        /// </summary>
+        public int Count
+        {
+            get { return this.points.Count; }
+        }
+
+        /// <summary>
         /// 计算斜率和截距
         /// </summary>
         /// <param name="slope">斜率系数b</param>

@@ -100,14 +100,14 @@ namespace A
                 }
                 else
                 {
-                    b inputLine = new b(inputPoints, true);
-                    b outputLine = new b(outputPoints, true);
+                    LeastSquaresMethod inputLine = new LeastSquaresMethod(inputPoints, true);
+                    LeastSquaresMethod outputLine = new LeastSquaresMethod(outputPoints, true);
                     double inputLineSlope = 0.0;
                     double inputLineOffset = 0.0;
                     double outputLineSlope = 0.0;
                     double outputLineOffset = 0.0;
-                    inputLine.A(out inputLineSlope, out inputLineOffset);
-                    outputLine.A(out outputLineSlope, out outputLineOffset);
+                    inputLine.Calculate(out inputLineSlope, out inputLineOffset);
+                    outputLine.Calculate(out outputLineSlope, out outputLineOffset);
                     // Both fitted lines nearly flat means x at y=0 and y=100 would be huge or
                     // infinite, so no bounds are reported.
                     if ((Math.Abs(inputLineSlope) < MinSlope) && (Math.Abs(outputLineSlope) < MinSlope))

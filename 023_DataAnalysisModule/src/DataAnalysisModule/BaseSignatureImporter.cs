@@ -19,6 +19,11 @@ namespace DataAnalysisModule
         private ISignatureCalculator m_Calculator;
 
         /// <summary>
+        /// The type code of a standard signature test.
+        /// </summary>
+        protected const string StandardSignature = ConversionUtil.SigType_Stand;
+
+        /// <summary>
         /// This must be set before any ImportSignatureFrom or CalculationResult call, because
         /// CalculationResult calls it without a null check.
         /// </summary>

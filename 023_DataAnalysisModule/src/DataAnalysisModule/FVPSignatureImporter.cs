@@ -18,6 +18,7 @@ namespace DataAnalysisModule
         protected override List<SignatureData> TransformFrom(string signatureDataFile)
         {
             string[] xmlDatas = new string[1];
+            xmlDatas[0] = System.IO.File.ReadAllText(signatureDataFile);
             List<SignatureData> signatureDatas = new List<SignatureData>();
             string fileName = System.IO.Path.GetFileName(signatureDataFile);
             foreach (string dataXml in xmlDatas)
@@ -29,7 +30,7 @@ namespace DataAnalysisModule
                 dataDocument.XmlResolver = null ;
                 dataDocument.LoadXml(dataXml);
                 signatureData.CreateTime = SignatureInformationExtractUtil.ExtractTime(dataDocument);
-                XmlNode typeNode = dataDocument.SelectSingleNode("/DMGSignature/SignatureType");
+                XmlNode typeNode = dataDocument.SelectSingleNode("/DMGSignature/SignatureType/text()");
                 // Step, hysteresis and ramp documents have their flat value list replaced by
                 // PressureFlow segments before the XML is stored; other types keep the XML as
                 // loaded.
@@ -77,6 +78,58 @@ namespace DataAnalysisModule
             }
             return signatureDatas;
         }
+        /// <summary>
+        /// Reads the signature document in the content, as the file overload reads a file.
+        /// </summary>
+        protected override List<SignatureData> TransformFrom(string signatureDataFileName, string signatureContent)
+        {
+            List<SignatureData> signatureDatas = new List<SignatureData>();
+            SignatureData signatureData = new SignatureData();
+            signatureData.UserName = Environment.UserName;
+            signatureData.Filename = System.IO.Path.GetFileName(signatureDataFileName);
+            XmlDocument dataDocument = new XmlDocument();
+            dataDocument.XmlResolver = null;
+            dataDocument.LoadXml(signatureContent);
+            signatureData.CreateTime = SignatureInformationExtractUtil.ExtractTime(dataDocument);
+            XmlNode typeNode = dataDocument.SelectSingleNode("/DMGSignature/SignatureType/text()");
+            bool success = true;
+            if (typeNode.Value == SignatureType.StepTest.ToString())
+            {
+                success = BuildStepTestResult(dataDocument);
+            }
+            else if (typeNode.Value == SignatureType.HysteresisTest.ToString())
+            {
+                success = BuildHysteresisTestResult(dataDocument);
+            }
+            else if (typeNode.Value == SignatureType.RampTest.ToString() || typeNode.Value == SignatureType.PressureSteepRampTest.ToString())
+            {
+                success = BuildRampTestResult(dataDocument);
+            }
+            if (!success)
+            {
+                return signatureDatas;
+            }
+            signatureData.Data = dataDocument.OuterXml;
+            signatureData.Type = SignatureInformationExtractUtil.ExtractType(dataDocument);
+            XmlNode validNode = dataDocument.SelectSingleNode("/DMGSignature/Validation");
+            if (validNode != null)
+            {
+                XmlAttribute tagAttr = validNode.Attributes["Tag"];
+                signatureData.Tag = tagAttr == null ? string.Empty : tagAttr.Value;
+            }
+            signatureDatas.Add(signatureData);
+            return signatureDatas;
+        }
+
+        /// <summary>
+        /// The load type has no place in these documents; the content is read as by the
+        /// two-argument overload.
+        /// </summary>
+        protected override List<SignatureData> TransformFrom(string signatureDataFileName, string signatureContent, string loadType)
+        {
+            return TransformFrom(signatureDataFileName, signatureContent);
+        }
+
         /// <summary>
         /// Splits the flat "pressure,flow,pressure,flow" list into one PressureFlow element per
         /// step, starting a new step whenever the pressure value changes.

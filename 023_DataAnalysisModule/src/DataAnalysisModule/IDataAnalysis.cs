@@ -50,7 +50,10 @@ namespace DataAnalysisModule
         AP,
         FVP,
         SVI1K,
-        SVI3
+        SVI3,
+        Unknow,
+        SVI1259,
+        FIELD_VIEW_LOGGING_33
     }
 
     [ComVisible(true)]
@@ -85,6 +88,16 @@ namespace DataAnalysisModule
         /// partial force closure test
         /// </summary>
         PFCTest = 4,
+
+        /// <summary>
+        /// hysteresis test of the FVP documents
+        /// </summary>
+        HysteresisTest = 5,
+
+        /// <summary>
+        /// pressure steep ramp test of the FVP documents
+        /// </summary>
+        PressureSteepRampTest = 6,
 
         #region Diag Tree
         /// <summary>

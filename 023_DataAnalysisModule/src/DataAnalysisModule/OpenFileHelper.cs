@@ -1,6 +1,7 @@
 using System.Diagnostics;
 using System.IO;
 using Microsoft.Win32;//注册表的头文件
+using NextGenReportLibrary;
 namespace DataAnalysisModule
 {
     public class OpenFileHelper

@@ -318,12 +318,12 @@ namespace DataAnalysisModule
                 int index = count2 - (i + 1);
                 points2.Add(new PointF(line2[index * 2], line2[index * 2 + 1]));
             }
-            LinearReg l1 = new LinearReg(points1, true);
-            LinearReg l2 = new LinearReg(points2, true);
+            A.LeastSquaresMethod l1 = new A.LeastSquaresMethod(points1, true);
+            A.LeastSquaresMethod l2 = new A.LeastSquaresMethod(points2, true);
 
             double a1 = 0.0, b1 = 0.0, a2 = 0.0, b2 = 0.0;
-            l1.GetCoefficients(out a1, out b1);
-            l2.GetCoefficients(out a2, out b2);
+            l1.Calculate(out a1, out b1);
+            l2.Calculate(out a2, out b2);
 
             // in1 and in2 average the x where the two lines reach y = 0 and y = 100. Either above
             // 9999 means a nearly flat fit, so NaN is returned.
@@ -337,13 +337,13 @@ namespace DataAnalysisModule
 
             // The start side checks for an exactly zero slope, while the end side below uses the
             // SIG_PRESION tolerance.
-            double out1 = a1 == 0.0 ? l1.ui / l1.uf : (start - b1) / a1;
-            double out2 = a2 == 0.0 ? l2.ui / l2.uf : (start - b2) / a2;
+            double out1 = a1 == 0.0 ? l1.SumX / l1.Count : (start - b1) / a1;
+            double out2 = a2 == 0.0 ? l2.SumX / l2.Count : (start - b2) / a2;
 
             double err1 = Math.Abs(out1 - out2);
 
-            out1 = Math.Abs(a1) < SIG_PRESION ? l1.ui / l1.uf : (end - b1) / a1;
-            out2 = Math.Abs(a2) < SIG_PRESION ? l2.ui / l2.uf : (end - b2) / a2;
+            out1 = Math.Abs(a1) < SIG_PRESION ? l1.SumX / l1.Count : (end - b1) / a1;
+            out2 = Math.Abs(a2) < SIG_PRESION ? l2.SumX / l2.Count : (end - b2) / a2;
 
             double err2 = Math.Abs(out1 - out2);
 
@@ -416,10 +416,10 @@ namespace DataAnalysisModule
                 points.Add(pt);
             }
 
-            LinearReg lin = new LinearReg(points, false);
+            A.LeastSquaresMethod lin = new A.LeastSquaresMethod(points, false);
 
             double a, b;
-            lin.GetCoefficients(out a, out b);
+            lin.Calculate(out a, out b);
 
             double[] recordErrors = new double[count];
             int rindex = 0;

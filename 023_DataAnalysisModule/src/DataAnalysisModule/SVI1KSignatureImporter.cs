@@ -88,6 +88,28 @@ namespace DataAnalysisModule
         }
 
         /// <summary>
+        /// Same as the two-argument overload; loadType is written into the guid attribute of each
+        /// Test element, as the fixed-width importer does.
+        /// </summary>
+        protected override List<SignatureData> TransformFrom(string signatureDataFileName, string signatureContent, string loadType)
+        {
+            List<SignatureData> signatureList = TransformFrom(signatureDataFileName, signatureContent);
+            foreach (SignatureData data in signatureList)
+            {
+                XmlDocument doc = new XmlDocument();
+                doc.XmlResolver = null;
+                doc.LoadXml(data.Data);
+                XmlElement testNode = doc.SelectSingleNode("//Test") as XmlElement;
+                if (testNode != null && testNode.HasAttribute("guid"))
+                {
+                    testNode.SetAttribute("guid", loadType);
+                    data.Data = doc.OuterXml;
+                }
+            }
+            return signatureList;
+        }
+
+        /// <summary>
         /// Writes each TestPoint's SPCVAL/IRANGE ratio, scaled by 1000, into a Count attribute; for
         /// example 4 / 20 * 1000 gives 200.
         /// </summary>

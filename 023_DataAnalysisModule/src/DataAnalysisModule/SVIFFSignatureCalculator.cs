@@ -37,6 +37,14 @@ namespace DataAnalysisModule
             ExtendedSignatureTestResultCalculator.CalculateTestResult(settingNode, generalResultsNode, stepNodes, SignatureSource.SVIFF, null);
         }
 
+        /// <summary>
+        /// As for the extended signature, SVIFF is always passed, and so is a null layout node.
+        /// </summary>
+        protected override void CalculateStandardSigTestResult(XmlNode settingNode, XmlElement generalResultsNode, List<XmlElement> stepNodes, XmlNode LayoutNode = null, SignatureSource source = SignatureSource.SVIFF)
+        {
+            StandardSignatureTestResultCalculator.CalculateTestResult(settingNode, generalResultsNode, stepNodes, SignatureSource.SVIFF, null);
+        }
+
         #endregion
 
     }

@@ -109,6 +109,28 @@ namespace DataAnalysisModule
         }
 
         /// <summary>
+        /// Same as the two-argument overload; loadType is written into the guid attribute of each
+        /// Test element, as the fixed-width importer does.
+        /// </summary>
+        protected override List<SignatureData> TransformFrom(string signatureDataFileName, string signatureContent, string loadType)
+        {
+            List<SignatureData> signatureList = TransformFrom(signatureDataFileName, signatureContent);
+            foreach (SignatureData data in signatureList)
+            {
+                XmlDocument doc = new XmlDocument();
+                doc.XmlResolver = null;
+                doc.LoadXml(data.Data);
+                XmlElement testNode = doc.SelectSingleNode("//Test") as XmlElement;
+                if (testNode != null && testNode.HasAttribute("guid"))
+                {
+                    testNode.SetAttribute("guid", loadType);
+                    data.Data = doc.OuterXml;
+                }
+            }
+            return signatureList;
+        }
+
+        /// <summary>
         /// Rescales each step's comma-separated reading pairs. The first value goes from raw counts
         /// to percent, for example 8192 / 16384 * 100 = 50. The second value is scaled the same
         /// way, or for the Cu type is multiplied by the pressure full scale.

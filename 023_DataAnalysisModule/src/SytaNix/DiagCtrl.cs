@@ -16,16 +16,6 @@ using C1.Win.C1SuperTooltip;
 
 namespace SytaNix
 {
-    public delegate void HideEventHandler();
-    public delegate void ShowOnlyEventHandler(DiagCtrl diagCtrl);
-    public delegate void ShowAllEventHandler();
-    public delegate void RemoveSignatureEventHandler(SignatureResultEntry signatureResultEntry);
-    public delegate void EmptySignatureEventHandler();
-    public delegate void LoadSignatureEventHandler(LoadSignatureType type);
-    public delegate void LoadInternalDataEventHandler();
-    public delegate void LoadExternalFileDataEventHandler();
-    public delegate void ShowAllGraphEventHandler();
-    public delegate void ClearDataEventHandler();
 
 
     public class DiagCtrl : UserControl

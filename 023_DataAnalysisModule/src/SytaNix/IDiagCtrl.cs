@@ -37,6 +37,8 @@ namespace SytaNix
         E_French = 9288,
         E_Italian = 1040,
         E_German = 1031,
+        E_Greek = 1032,
+        E_Portuguese = 2070,
     }
 
     [ComVisible(true)]

@@ -8,7 +8,6 @@ using DataAnalysisModule;
 using SytaNix;
 using SytaNix.Signature;
 using DorsaRel.Utils;
-using SytaNix.Common;
 
 namespace DorsaRel.Xml
 {

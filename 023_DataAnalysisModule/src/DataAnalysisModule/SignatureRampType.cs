@@ -1,0 +1,10 @@
+namespace DataAnalysisModule
+{
+    /// <summary>
+    /// Ramp type names written into the settings of imported ramp tests.
+    /// </summary>
+    public static class SignatureRampType
+    {
+        public const string Gradual = "Gradual";
+    }
+}

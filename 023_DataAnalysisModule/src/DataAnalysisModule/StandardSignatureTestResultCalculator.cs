@@ -1,0 +1,79 @@
+using System;
+using System.Collections.Generic;
+using System.Globalization;
+using System.Linq;
+using System.Xml;
+using SytaNix;
+
+namespace DataAnalysisModule
+{
+    /// <summary>
+    /// Standard signature results: the spring range and the friction of the two signature lines,
+    /// written to the general results.
+    /// </summary>
+    public static class StandardSignatureTestResultCalculator
+    {
+        private const string ResultFormat = "{0:F3}";
+
+        /// <summary>
+        /// Needs two steps whose Points hold pressure, position pairs, one line each way. The
+        /// spring range is the average pressure of both lines at the lowest and the highest
+        /// position they share; friction is half the pressure gap at the same position, in
+        /// pressure units (the _pres attributes) and in percent of the spring range span.
+        /// </summary>
+        public static void CalculateTestResult(XmlNode settingNode, XmlElement generalResultsElement, List<XmlElement> stepNodes, SignatureSource source, XmlNode LayoutNode)
+        {
+            if (stepNodes.Count < 2 || generalResultsElement == null)
+            {
+                return;
+            }
+            float[] line1 = ReadLine(stepNodes[0]);
+            float[] line2 = ReadLine(stepNodes[1]);
+            if (line1 == null || line2 == null)
+            {
+                return;
+            }
+            float[] result = SignatureTestResultCalculatorUtil.ComputeExtSig(line1, line2, -1f, -1f, 0f, 100f, true);
+            if (result == null)
+            {
+                return;
+            }
+            float lo = Math.Max(SignatureTestResultCalculatorUtil.MinY(line1), SignatureTestResultCalculatorUtil.MinY(line2));
+            float hi = Math.Min(SignatureTestResultCalculatorUtil.MaxY(line1), SignatureTestResultCalculatorUtil.MaxY(line2));
+            float lowSpring = (SignatureTestResultCalculatorUtil.InterpolateX(line1, lo) + SignatureTestResultCalculatorUtil.InterpolateX(line2, lo)) / 2f;
+            float highSpring = (SignatureTestResultCalculatorUtil.InterpolateX(line1, hi) + SignatureTestResultCalculatorUtil.InterpolateX(line2, hi)) / 2f;
+            float span = Math.Abs(highSpring - lowSpring);
+
+            float maxFriction = Math.Max(result[3], result[4]);
+            float minFriction = result[6];
+            float aveFriction = result[5];
+            Set(generalResultsElement, ModuleStringUtil.XPath.Signature.SpringRangeLow, lowSpring);
+            Set(generalResultsElement, ModuleStringUtil.XPath.Signature.SpringRangeHigh, highSpring);
+            Set(generalResultsElement, ModuleStringUtil.XPath.Signature.MaxFrictionPress, maxFriction);
+            Set(generalResultsElement, ModuleStringUtil.XPath.Signature.MinFrictionPress, minFriction);
+            Set(generalResultsElement, ModuleStringUtil.XPath.Signature.AverageFrictionPress, aveFriction);
+            if (span < SignatureTestResultCalculatorUtil.SIG_PRESION)
+            {
+                return;
+            }
+            Set(generalResultsElement, ModuleStringUtil.XPath.Signature.MaxFriction, maxFriction / span * 100f);
+            Set(generalResultsElement, ModuleStringUtil.XPath.Signature.MinFriction, minFriction / span * 100f);
+            Set(generalResultsElement, ModuleStringUtil.XPath.Signature.AverageFriction, aveFriction / span * 100f);
+        }
+
+        private static float[] ReadLine(XmlElement stepNode)
+        {
+            XmlNode points = stepNode.SelectSingleNode(BizPhysics.STEP_VALUES);
+            if (points == null)
+            {
+                return null;
+            }
+            return ToolUtility.ConvertCulturefloatArray(points.InnerText.TrimEnd(',').Split(new[] { ',' }, StringSplitOptions.RemoveEmptyEntries));
+        }
+
+        private static void Set(XmlElement element, string name, float value)
+        {
+            element.SetAttribute(name, string.Format(CultureInfo.InvariantCulture, ResultFormat, value));
+        }
+    }
+}

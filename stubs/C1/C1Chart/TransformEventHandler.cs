@@ -1,0 +1,5 @@
+// Stand-in for ComponentOne C1Chart (C1.Win.C1Chart), outside code not served by any registry.
+namespace C1.Win.C1Chart
+{
+    public delegate void TransformEventHandler(object sender, TransformEventArgs e);
+}

@@ -1,0 +1,57 @@
+using System.Collections.Generic;
+using System.IO;
+using SytaNix.Signature;
+using Xunit;
+using static DataAnalysisModule.Tests.SignatureDocuments;
+
+namespace DataAnalysisModule.Tests
+{
+    public class ImporterTests
+    {
+        [Fact]
+        public void Svi2ApImporterTurnsATestFileIntoSignatureDataWithResults()
+        {
+            string file = Path.Combine(Path.GetTempPath(), "svi2ap-signature-test.xml");
+            File.WriteAllText(file, StandardSignature());
+
+            List<SignatureData> datas = new SVI2APSignatureImporter().ImportSignatureFrom(file);
+
+            SignatureData data = Assert.Single(datas);
+            Assert.Equal("SIG-S", data.Type);
+            Assert.Equal("TAG1", data.Tag);
+            Assert.Equal("SN1", data.SerialNumber);
+            Assert.Equal("17", data.ManufacturerID);
+            Assert.Equal(2f, Number(Element(Load(data.Data), "//GeneralResults"), "lowSpringRange"), 2);
+        }
+
+        [Fact]
+        public void Svi2ApImporterKeepsOneOfTwoTestsOfTheSameTypeAndTime()
+        {
+            string bundle = "<Data>" + StandardSignature() + StandardSignature() + "</Data>";
+            string file = Path.Combine(Path.GetTempPath(), "svi2ap-bundle.ddf");
+            File.WriteAllText(file, bundle);
+
+            Assert.Single(new SVI2APSignatureImporter().ImportSignatureFrom(file));
+        }
+
+        [Fact]
+        public void FvpImporterSplitsAStepTestAtEachPressureChange()
+        {
+            string document = "<DMGSignature><SignatureType>StepTest</SignatureType>"
+                + "<Setting><StepTest Rate=\"1\"/></Setting>"
+                + "<Data><Values>10,1,10,2,20,3,20,4,30,5</Values></Data>"
+                + "<Validation Tag=\"FV1\"/></DMGSignature>";
+            string file = Path.Combine(Path.GetTempPath(), "fvp-step.xml");
+            File.WriteAllText(file, document);
+
+            SignatureData data = Assert.Single(new FVPSignatureImporter().ImportSignatureFrom(file));
+
+            Assert.Equal("FV1", data.Tag);
+            var segments = Load(data.Data).SelectNodes("//PressureFlow");
+            Assert.Equal(2, segments.Count);
+            Assert.Equal("30", ((System.Xml.XmlElement)segments[1]).GetAttribute("PressureTo"));
+            Assert.Equal("1", ((System.Xml.XmlElement)segments[1]).GetAttribute("Rate"));
+            Assert.Equal("30,5", segments[1].InnerText);
+        }
+    }
+}

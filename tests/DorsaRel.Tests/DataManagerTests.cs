@@ -1,0 +1,89 @@
+using System;
+using System.IO;
+using System.Linq;
+using System.Xml.Serialization;
+using DorsaRel.Utils;
+using DorsaRel.Xml;
+using Xunit;
+
+namespace DorsaRel.Tests
+{
+    public class DataManagerTests
+    {
+        private static string ExInfo(string storeName, string pressureLow)
+        {
+            return "<ViewSetting><ExInfo>"
+                + "<CfgInfo><Item Name=\"Pressure Low\" Category=\"2\" Value=\"" + pressureLow + "\"/>"
+                + "<Item Name=\"Not A Setting\" Category=\"2\" Value=\"1\"/></CfgInfo>"
+                + "<DevInfo><Item Name=\"DATAMANAGE_STORE_NAME\" Category=\"1\" Value=\"" + storeName + "\"/>"
+                + "<Item Name=\"HartVersion\" Category=\"3\" Value=\"26058\"/>"
+                + "<Item Name=\"Tag\" Category=\"3\" Value=\"PV-101\"/></DevInfo>"
+                + "<DataInfo/><RetInfo/></ExInfo></ViewSetting>";
+        }
+
+        private static XmlTransferData Parse(string exInfo)
+        {
+            return (XmlTransferData)new XmlSerializer(typeof(XmlTransferData)).Deserialize(new StringReader(exInfo));
+        }
+
+        /// <summary>
+        /// Removes what the data manager stored for the store name.
+        /// </summary>
+        private static void DeleteStore(string store)
+        {
+            string folder = Utility.GetCommAppDataFolder(Utility.DEVDATA_PATH);
+            foreach (string file in Directory.GetFiles(folder, store + "*"))
+            {
+                File.Delete(file);
+            }
+            foreach (string directory in Directory.GetDirectories(folder, store + "*"))
+            {
+                Directory.Delete(directory, true);
+            }
+        }
+
+        [Fact]
+        public void InitializeCreatesTheDevDataAndSynchronizeReturnsTheMergedExInfo()
+        {
+            string store = "test-" + Guid.NewGuid().ToString("N");
+            XmlDataManageHART manager = new XmlDataManageHART();
+            try
+            {
+                Assert.Equal("", manager.Initialize(ExInfo(store, "3")));
+                string devData = manager.GetCachePath();
+                Assert.True(File.Exists(devData));
+                Assert.EndsWith(store + ".devdata", devData);
+
+                string synced = manager.Synchronize(ExInfo(store, "5"));
+
+                XmlTransferData transfer = Parse(synced);
+                Assert.Equal("5", transfer.ExInfo.CfgInfo.items.Single(i => i.Name == "Pressure Low").Value);
+                Assert.DoesNotContain(transfer.ExInfo.CfgInfo.items, i => i.Name == "Not A Setting");
+                Assert.Equal("PV-101", transfer.ExInfo.DevInfo.items.Single(i => i.Name == "Tag").Value);
+                Assert.Equal("26058", manager.GetCache().DeviceInfo.PositionerInfo.DeviceType);
+            }
+            finally
+            {
+                DeleteStore(store);
+            }
+        }
+
+        [Fact]
+        public void InitializeWithAStoredDevDataReturnsItUnmerged()
+        {
+            string store = "test-" + Guid.NewGuid().ToString("N");
+            try
+            {
+                new XmlDataManageHART().Initialize(ExInfo(store, "3"));
+
+                string stored = new XmlDataManageHART().Initialize(ExInfo(store, "5"));
+
+                Assert.Equal("3", Parse(stored).ExInfo.CfgInfo.items.Single(i => i.Name == "Pressure Low").Value);
+            }
+            finally
+            {
+                DeleteStore(store);
+            }
+        }
+    }
+}
