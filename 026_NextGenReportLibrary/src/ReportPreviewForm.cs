@@ -84,26 +84,26 @@ namespace NextGenReportLibrary
             var newFontSize = 9.75f;
             switch (language)
             {
-                case SytaNix.ELanguage.German://Germany German(de - DE)
+                case SytaNix.ELanguage.E_German://Germany German(de - DE)
                     newFontSize = 8;
                     break;
-                case SytaNix.ELanguage.Greek://Greece Greek(el - GR)
+                case SytaNix.ELanguage.E_Greek://Greece Greek(el - GR)
                     break;
-                case SytaNix.ELanguage.Spanish://Spain Spanish(es - ES)
+                case SytaNix.ELanguage.E_Spanish://Spain Spanish(es - ES)
                     newFontSize = 8;
                     break;
-                case SytaNix.ELanguage.Italian://Italy Italian(it - IT)
+                case SytaNix.ELanguage.E_Italian://Italy Italian(it - IT)
                     newFontSize = 8;
                     break;
-                case SytaNix.ELanguage.Russian://russia RusRus(ru - RU)
+                case SytaNix.ELanguage.E_Russian://russia RusRus(ru - RU)
                     newFontSize = 8;
                     break;
-                case SytaNix.ELanguage.Portuguese:
+                case SytaNix.ELanguage.E_Portuguese:
                     newFontSize = 8;
                     break;
-                case SytaNix.ELanguage.ChineseSimplifiedPrc://China Chinese(zh - CN)
+                case SytaNix.ELanguage.E_Chinese://China Chinese(zh - CN)
                     break;
-                case SytaNix.ELanguage.English:// Us English(en - US)
+                case SytaNix.ELanguage.E_English:// Us English(en - US)
                     break;
                 default:
                     break;
@@ -148,7 +148,7 @@ namespace NextGenReportLibrary
                         // The interface results heading uses 12.25pt for Russian and the designer
                         // size otherwise.
                         if (SytaNix.ToolUtility.GetLanguageID(SytaNix.ViewDiagResult.m_TextMap) ==
-                            SytaNix.ELanguage.Russian)
+                            SytaNix.ELanguage.E_Russian)
                         {                            
                             label.Font = new Font(label.Font.FontFamily, 12.25f, label.Font.Style);
                         }

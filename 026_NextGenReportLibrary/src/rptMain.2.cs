@@ -2,18 +2,15 @@ using System;
 using System.Collections.Generic;
 using System.ComponentModel;
 using System.Windows.Forms;
-using GrapeCity.ActiveReports.Data;
 using GrapeCity.ActiveReports;
 using GrapeCity.ActiveReports.Chart;
 using System.IO;
 
-using MNDataManagement;
 
 using System.Drawing.Drawing2D;
 
 using System.Resources;
 
-using MNDataAnalysisModule;
 
 namespace NextGenReportLibrary
 {

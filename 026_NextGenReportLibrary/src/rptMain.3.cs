@@ -1,6 +1,4 @@
 using System.Windows.Forms;
-using GrapeCity.ActiveReports.Data;
-using GrapeCity.ActiveReports.Extensibility.Data;
 using GrapeCity.ActiveReports;
 
 namespace NextGenReportLibrary

@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using GrapeCity.ActiveReports;
 using GrapeCity.ActiveReports.Document;
 using GrapeCity.ActiveReports.Document.Section;
-using MOD.DataManagement;
 
 namespace NextGenReportLibrary
 {

@@ -2,8 +2,6 @@ using System.ComponentModel;
 using GrapeCity.ActiveReports;
 using GrapeCity.ActiveReports.Document.Section;
 using GrapeCity.ActiveReports.SectionReportModel;
-using MnDataManagement;
-using MnDataAnalysisModule;
 
 namespace NextGenReportLibrary
 {

@@ -5,7 +5,6 @@ using GrapeCity.ActiveReports;
 using System.IO;
 using System.Windows.Forms;
 using System.ComponentModel;
-using MnDataManagement.Model;
 
 namespace NextGenReportLibrary
 {

@@ -3,26 +3,11 @@ using System.Collections.Generic;
 using System.IO;
 using System.Windows.Forms;
 using GrapeCity.ActiveReports;
-using GrapeCity.ActiveReports.Barcode;
 using GrapeCity.ActiveReports.Chart;
-using GrapeCity.ActiveReports.Chart.Axis;
-using GrapeCity.ActiveReports.Chart.Base;
-using GrapeCity.ActiveReports.Chart.Grid;
-using GrapeCity.ActiveReports.Chart.SeriesGroup;
-using GrapeCity.ActiveReports.Chart.Style;
 using GrapeCity.ActiveReports.Document;
-using GrapeCity.ActiveReports.Document.Drawing;
 using GrapeCity.ActiveReports.Export.Html.Section;
 using GrapeCity.ActiveReports.Export.Pdf.Section;
-using GrapeCity.ActiveReports.PageReportModel;
-using GrapeCity.ActiveReports.Rendering.Components;
-using GrapeCity.ActiveReports.Rendering.IO;
 using GrapeCity.ActiveReports.SectionReportModel;
-using GrapeCity.ActiveReports.SectionReportModel.Charts;
-using GrapeCity.ActiveReports.Chart.Annotation;
-using GrapeCity.ActiveReports.Chart.Chart3D;
-using GrapeCity.ActiveReports.Chart.Chart3D.Support;
-using MnDataManagement;
 
 namespace NextGenReportLibrary
 {

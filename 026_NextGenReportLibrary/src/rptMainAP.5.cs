@@ -4,12 +4,8 @@ using System.ComponentModel;
 using GrapeCity.ActiveReports;
 using GrapeCity.ActiveReports.SectionReportModel;
 using GrapeCity.ActiveReports.Document.Section;
-using GrapeCity.ActiveReports.Extensibility.Document;
 using DDCssLib;
-using VALRABEX.DataManagement;
 using System.Windows.Forms;
-using rmDataManagementModule;
-using rmDataAnalysisModule;
 
 
 namespace NextGenReportLibrary

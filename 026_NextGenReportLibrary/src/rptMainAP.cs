@@ -23,7 +23,7 @@ namespace NextGenReportLibrary
         public string strPath;
         public PageHeader pageHeader;
         public PageFooter pageFooter;
-        private Picture fenroNor;
+        private Picture geLogo;
         private Label lblReportTitle;
         private Label LABEL_CONFIGURATIONINFORMATION;
         private Label LABEL_P_ENABLED;

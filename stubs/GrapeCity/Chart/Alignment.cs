@@ -1,0 +1,23 @@
+// Stand-in for GrapeCity ActiveReports (GrapeCity.ActiveReports.Chart), outside code not served by any registry.
+namespace GrapeCity.ActiveReports.Chart
+{
+    /// <summary>Where a legend or label sits.</summary>
+    public enum Alignment
+    {
+        Center,
+        Near,
+        Far,
+        Top,
+        Bottom,
+        Left,
+        Right,
+        East,
+        West,
+        North,
+        South,
+        TopLeft,
+        TopRight,
+        BottomLeft,
+        BottomRight
+    }
+}

@@ -1,0 +1,11 @@
+// Stand-in for GrapeCity ActiveReports (GrapeCity.ActiveReports.SectionReportModel), outside code not served by any registry.
+namespace GrapeCity.ActiveReports.SectionReportModel
+{
+    /// <summary>Image format a chart is rendered to.</summary>
+    public enum ImageTypes
+    {
+        Metafile,
+        Bitmap,
+        Png
+    }
+}
