@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.IO;
 using System.Windows.Forms;
 using System.Xml;
-using Fdt.Exceptions;
 using Fdt.Frame.ImportExport;
 using GaltaVia.FrameFccExtension.Converter;
 using GaltaVia.FrameFccExtension.Impl;

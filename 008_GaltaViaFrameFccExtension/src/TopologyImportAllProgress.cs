@@ -1,4 +1,3 @@
-using Fdt.Exceptions;
 using OEMFDTContainer.Runtime;
 using OEMFDTContainer.Runtime.Exceptions;
 using Fdt.Frame.ImportExport;

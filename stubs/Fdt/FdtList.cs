@@ -11,5 +11,15 @@ namespace Fdt
         public FdtList()
         {
         }
+
+        public FdtList(params T[] items)
+            : base(items)
+        {
+        }
+
+        public FdtList(IEnumerable<T> items)
+            : base(items)
+        {
+        }
     }
 }

@@ -10,8 +10,6 @@ using System.Xml;
 
 using GaltaVia.FrameUtil;
 using GaltaVia.FrameInterface;
-using GaltaVia.FrameInterface.Layout;
-using GaltaVia.FrameInterface.Control.NetworkView;
 using OEMFDTContainer.Runtime;
 using OEMFDTContainer.Runtime.Xml;
 using Exceptions = OEMFDTContainer.Runtime.Exceptions;
@@ -21,7 +19,6 @@ using Fdt.Dtm.Network;
 using ValVueInterfacesLib;
 using Fdt.Communication;
 using Jigfdt.Fdt100;
-using Fdt.Dtm.Services;
 using GaltaVia.FrameData;
 using GaltaVia.FrameData.Domain.ZENVOTRO;
 using System.IO;
@@ -3459,7 +3456,7 @@ namespace GaltaVia.FrameFccExtension.Impl
             this.m_errorReported = true;
         }
 
-        private void Events_DTMStateChanged(object sender, string dtmId, DTMStateEnum dtmState, CommunicationError error)
+        private void Events_DTMStateChanged(object sender, string dtmId, DTMStateEnum dtmState, OEMFDTContainer.Runtime.CommunicationError error)
         {
             this.IsDeviceOnline = false;
             if (this.DTMID != dtmId)

@@ -9,7 +9,6 @@ using GaltaVia.FrameStorageService;
 using GaltaVia.FrameFccExtension.ActiveX;
 
 using OEMFDTContainer.Runtime;
-using Fdt.Interfaces;
 
 namespace GaltaVia.FrameFccExtension.Impl
 {

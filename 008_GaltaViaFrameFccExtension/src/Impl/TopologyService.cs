@@ -315,7 +315,7 @@ namespace GaltaVia.FrameFccExtension.Impl
         /// <summary>
         /// Adapts a catalog entry to a type info provider and reuses the provider overload.
         /// </summary>
-        public bool ValidateFitDTM(DTMCatalogData.DeviceTypeInfoEntry deviceTypeInfo, string parentNodeId)
+        public bool ValidateFitDTM(OEMFDTContainer.Runtime.DTMCatalogData.DeviceTypeInfoEntry deviceTypeInfo, string parentNodeId)
         {
             return ValidateFitDTM(TypeInfoProvider.Create(deviceTypeInfo), parentNodeId);
         }

@@ -7,5 +7,20 @@ namespace Fdt.Communication
     [DataContract]
     public class AbortDetails
     {
+        public AbortDetails()
+        {
+        }
+
+        public AbortDetails(string message, string source)
+        {
+            Message = message;
+            Source = source;
+        }
+
+        [DataMember]
+        public string Message { get; set; }
+
+        [DataMember]
+        public string Source { get; set; }
     }
 }

@@ -7,5 +7,7 @@ namespace Fdt.Communication
     [DataContract]
     public abstract class DisconnectRequest : CommunicationMessage
     {
+        [DataMember]
+        public bool AbortPendingTransactions { get; set; }
     }
 }

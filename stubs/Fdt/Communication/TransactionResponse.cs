@@ -7,5 +7,7 @@ namespace Fdt.Communication
     [DataContract]
     public abstract class TransactionResponse : CommunicationMessage
     {
+        [DataMember]
+        public CommunicationError ErrorInformation { get; set; }
     }
 }

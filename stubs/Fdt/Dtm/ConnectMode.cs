@@ -5,6 +5,7 @@ namespace Fdt.Dtm
     public enum ConnectMode
     {
         Online,
-        OnlineExclusive
+        OnlineExclusive,
+        Simulation
     }
 }

@@ -1,5 +1,6 @@
 using System.Data.Common;
-using System.Data.Entity;
+using System.Linq;
+using Microsoft.EntityFrameworkCore;
 using SydaRio.FdtContainer.DbAdapter.Database;
 using Npgsql;
 
@@ -16,18 +17,17 @@ namespace SydaRio.FdtContainer.DbAdapter.Infrastructure.Context
         /// </summary>
         /// <param name="connectionString"></param> 
         public FDTContext(string connectionString)
-            : base(connectionString)
+            : base(new DbContextOptionsBuilder<FDTContext>().UseNpgsql(connectionString).Options)
         {
-            // A null initializer stops Entity Framework from creating or migrating the schema. The
-            // tables must already exist in the database.
-            System.Data.Entity.Database.SetInitializer<FDTContext>(null);
+            // Entity Framework Core creates and migrates no schema here. The tables must already
+            // exist in the database (sql/Fdt2Schema.sql).
         }
 
         /// <summary>
         /// Create entity field mappings with database
         /// </summary>
         /// <param name="modelBuilder"></param>
-        protected override void OnModelCreating(DbModelBuilder modelBuilder)
+        protected override void OnModelCreating(ModelBuilder modelBuilder)
         { 
             // Without this, Entity Framework maps the tables to the "dbo" schema, which PostgreSQL
             // databases normally do not have.
@@ -35,11 +35,10 @@ namespace SydaRio.FdtContainer.DbAdapter.Infrastructure.Context
 
             // Every decimal property is stored with precision 18 and scale 3, for example
             // 123456789012345.678.
-            modelBuilder.Properties<decimal>()
-                .Configure(config => {
-                    config.HasPrecision(18, 3);
-                }
-             );
+            foreach (var property in modelBuilder.Model.GetEntityTypes().SelectMany(t => t.GetProperties()).Where(p => p.ClrType == typeof(decimal)))
+            {
+                property.SetColumnType("numeric(18,3)");
+            }
         }
 
 
@@ -47,7 +46,7 @@ namespace SydaRio.FdtContainer.DbAdapter.Infrastructure.Context
 
         public DbSet<DTM> DTMs { get; set; }
 
-        public DbSet<DTMInstanceData> DTMInstanceDatas { get; set; }
+        public DbSet<SydaRio.FdtContainer.DbAdapter.Database.DTMInstanceData> DTMInstanceDatas { get; set; }
 
         public DbSet<Project> Projects { get; set; }
 

@@ -8,7 +8,7 @@ namespace SydaRio.FdtContainer.DbAdapter.Infrastructure.Repository
     /// Repository for DTM instance data records. It inherits all data operations from Repository
     /// and works on the FDTContext that is passed in.
     /// </summary>
-    public class DTMInstanceDataRepository : Repository<DTMInstanceData>, IDTMInstanceDataRepository
+    public class DTMInstanceDataRepository : Repository<SydaRio.FdtContainer.DbAdapter.Database.DTMInstanceData>, IDTMInstanceDataRepository
     {
         public DTMInstanceDataRepository(FDTContext context)
             : base(context)

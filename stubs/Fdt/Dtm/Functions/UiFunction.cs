@@ -5,7 +5,7 @@ using System.Runtime.Serialization;
 namespace Fdt.Dtm.Functions
 {
     [DataContract]
-    public class UiFunction
+    public class UiFunction : ExecutableFunction
     {
     }
 }

@@ -20,5 +20,20 @@ namespace Fdt.Dtm.Network
 
         [DataMember]
         public DeviceAddress Address { get; set; }
+
+        /// <summary>The same system tag under the name the communication DTM's code uses.</summary>
+        public Guid DtmSystemTag
+        {
+            get { return SystemTag; }
+            set { SystemTag = value; }
+        }
+
+        [DataMember]
+        public DeviceAddressSettingResult SettingResultInformation { get; set; }
+
+        public DeviceAddressInfo Clone()
+        {
+            return (DeviceAddressInfo)MemberwiseClone();
+        }
     }
 }

@@ -25,6 +25,11 @@ namespace Fdt.Dtm.CommonComponent.Contract.Configuration
 
         public BusCategory SupportedBus { get; private set; }
 
+        public override System.Collections.Generic.IEnumerable<BusCategory> BusCategories
+        {
+            get { return new[] { SupportedBus }; }
+        }
+
         public CommunicationCapability CommunicationCapability { get; private set; }
 
         public DeviceClassification Classification { get; private set; }

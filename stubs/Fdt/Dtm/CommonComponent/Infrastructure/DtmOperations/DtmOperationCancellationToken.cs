@@ -11,6 +11,14 @@ namespace Fdt.Dtm.CommonComponent.Infrastructure.DtmOperations
             get { return _cancellationRequested; }
         }
 
+        public void ThrowIfCancellationRequested()
+        {
+            if (_cancellationRequested)
+            {
+                throw new FdtOperationCancelledException("The operation was cancelled.");
+            }
+        }
+
         public void Cancel()
         {
             _cancellationRequested = true;

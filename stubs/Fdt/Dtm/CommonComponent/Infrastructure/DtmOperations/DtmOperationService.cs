@@ -2,18 +2,17 @@
 // DtmOperation property gives): starts operations on the calling thread, on a worker thread, or
 // on the user interface thread.
 using System.Threading;
-using System.Windows.Threading;
 using Fdt.Dtm.CommonComponent.Contract.DtmOperations;
 
 namespace Fdt.Dtm.CommonComponent.Infrastructure.DtmOperations
 {
     public class DtmOperationService
     {
-        private readonly Dispatcher _uiDispatcher;
+        private readonly SynchronizationContext _uiContext;
 
-        public DtmOperationService(Dispatcher uiDispatcher = null)
+        public DtmOperationService(SynchronizationContext uiContext = null)
         {
-            _uiDispatcher = uiDispatcher;
+            _uiContext = uiContext;
         }
 
         public DtmOperation Start(DtmOperation operation, DtmOperationExecutionType executionType)
@@ -23,19 +22,19 @@ namespace Fdt.Dtm.CommonComponent.Infrastructure.DtmOperations
 
         /// <summary>
         /// Async operations are queued and Start returns at once; every other kind has ended when
-        /// Start returns. Ui operations run through the user interface dispatcher when there is one.
+        /// Start returns. Ui operations run through the user interface thread's context when there is one.
         /// </summary>
         public DtmOperation Start(DtmOperation operation, DtmOperationExecutionType executionType, DtmOperationThreadType threadType)
         {
-            if (threadType == DtmOperationThreadType.Ui && _uiDispatcher != null && !_uiDispatcher.CheckAccess())
+            if (threadType == DtmOperationThreadType.Ui && _uiContext != null && SynchronizationContext.Current != _uiContext)
             {
                 if (executionType == DtmOperationExecutionType.Async)
                 {
-                    _uiDispatcher.BeginInvoke(new System.Action(operation.Run));
+                    _uiContext.Post(state => operation.Run(), null);
                 }
                 else
                 {
-                    _uiDispatcher.Invoke(new System.Action(operation.Run));
+                    _uiContext.Send(state => operation.Run(), null);
                 }
 
                 return operation;

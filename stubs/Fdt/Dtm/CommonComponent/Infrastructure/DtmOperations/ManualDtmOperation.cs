@@ -43,6 +43,11 @@ namespace Fdt.Dtm.CommonComponent.Infrastructure.DtmOperations
             Finish();
         }
 
+        public void SetCancelled()
+        {
+            SetCancelled(null);
+        }
+
         public void SetCancelled(string reason)
         {
             IsCancelled = true;

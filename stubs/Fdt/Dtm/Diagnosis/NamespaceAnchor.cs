@@ -1,0 +1,9 @@
+// Stand-in for the FDT 2 standard's namespace Fdt.Dtm.Diagnosis. The project's files name it only in using
+// directives and use none of its types, so it holds just this empty internal class that makes the
+// namespace exist.
+namespace Fdt.Dtm.Diagnosis
+{
+    internal static class NamespaceAnchor
+    {
+    }
+}

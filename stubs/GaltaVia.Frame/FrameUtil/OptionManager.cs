@@ -1,0 +1,40 @@
+// Stand-in for GaltaVia.FrameUtil.OptionManager of the frame shell: the program's option values,
+// read from the host program's app.config (appSettings, connection string "ValVueDatabase").
+using System.Configuration;
+
+namespace GaltaVia.FrameUtil
+{
+    public class OptionManager
+    {
+        private static readonly OptionManager Instance = new OptionManager();
+
+        private OptionManager()
+        {
+            ConnectionStringSettings setting = ConfigurationManager.ConnectionStrings["ValVueDatabase"];
+            ConnectionString = setting == null ? null : setting.ConnectionString;
+        }
+
+        public static OptionManager GetInstance()
+        {
+            return Instance;
+        }
+
+        /// <summary>
+        /// The PostgreSQL connection of the program's database.
+        /// </summary>
+        public string ConnectionString { get; set; }
+
+        /// <summary>
+        /// The folder where the channel files for the MTL support are written (app setting "MTLSupportLocation").
+        /// </summary>
+        public string MTLSupportLocation
+        {
+            get { return GetAppSettings("MTLSupportLocation"); }
+        }
+
+        public string GetAppSettings(string key)
+        {
+            return ConfigurationManager.AppSettings[key];
+        }
+    }
+}

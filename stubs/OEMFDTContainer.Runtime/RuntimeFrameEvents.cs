@@ -1,0 +1,14 @@
+// Stand-in for OEMFDTContainer.Runtime.RuntimeFrameEvents of the outside OEM FDT container runtime.
+namespace OEMFDTContainer.Runtime
+{
+    /// <summary>The events of the runtime frame.</summary>
+    public class RuntimeFrameEvents
+    {
+        public event ProgressEventHandler Progress;
+
+        public void OnProgress(object sender, ProgressEventArgs e)
+        {
+            Progress?.Invoke(sender, e);
+        }
+    }
+}
