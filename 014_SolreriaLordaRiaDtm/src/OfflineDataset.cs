@@ -12,7 +12,7 @@ namespace Solreria.LordaRia.Dtm
 	using SydaRio.DtmManager.Utilities;
 	using Solreria.LordaRia.Dtm.Shared;
 	using Solreria.LordaRia.Dtm.Shared.DtmUiMessages;
-    using Communication.Models;
+    using global::Communication.Models;
 
     /// <summary>
     /// Offline parameter set of the communication DTM. SetupParameters must run before any group or

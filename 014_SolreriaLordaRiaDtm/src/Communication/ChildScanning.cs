@@ -116,7 +116,7 @@ namespace Solreria.LordaRia.Dtm.Communication
                         HartLongAddress longAddress = new HartLongAddress();
                         // Devices are addressed by short polling address; the long address is left
                         // default.
-                        var deviceAddress = new HartDeviceAddress(dev.PollingAddress, dev.Tag, dev.Tag, HartDeviceAddress.AddressingModeSelection.UseShortAddress, longAddress);
+                        var deviceAddress = new HartDeviceAddress(dev.PollingAddress, dev.Tag, dev.Tag, HartDeviceAddress.AddressingModeSelection.ShortAddress, longAddress);
                         // For manufacturer 101 the short device type codes 238 and 170 are
                         // replaced by the expanded codes 26094 and 26026 before the scan info is
                         // built.

@@ -715,7 +715,7 @@ namespace Solreria.LordaRia.Dtm.Communication
                     tbConnectRequest.Address.LongAddress.Address3 = byte.Parse(items[2]);
                     tbConnectRequest.Address.LongAddress.Address4 = byte.Parse(items[3]);
                     tbConnectRequest.Address.LongAddress.Address5 = byte.Parse(items[4]);
-                    tbConnectRequest.Address.AddressingMode = Fdt.Dtm.Network.Hart.HartDeviceAddress.AddressingModeSelection.Long;
+                    tbConnectRequest.Address.AddressingMode = Fdt.Dtm.Network.Hart.HartDeviceAddress.AddressingModeSelection.LongAddress;
                 }
             }
             // The parent channel is connected for every connection. DisconnectFromSimulator

@@ -16,11 +16,9 @@ using SydaRio.DtmManager.FdtIntegration;
 using SydaRio.DtmManager.ParameterExposure;
 using Solreria.LordaRia.Dtm.Communication;
 using Solreria.LordaRia.Dtm.Communication.DeviceIO;
-using Solreria.LordaRia.Dtm.Communication.Diag;
 using Solreria.LordaRia.Dtm.Shared;
 using Solreria.LordaRia.Dtm.Shared.DialogResults;
 using Solreria.LordaRia.Dtm.Shared.DtmUiMessages;
-using Solreria.LordaRia.Dtm.Shared.DtmUiMessages.UserDefinedExceptions;
 using Solreria.LordaRia.Dtm.Shared.Models;
 using SydaRio.DtmManager.Parameter;
 
@@ -316,7 +314,7 @@ namespace Solreria.LordaRia.Dtm.ParameterExposure
                 response.HttpAddress = result.HttpAddress;
                 response.HttpPort = result.HttpPort;
                 response.IsConnected = ((OfflineDataset)DeviceModel.OfflineDataset).IsConnected();
-                response.AddressChangedResult = AddressChangedResult.Changed;
+                response.AddressChangedResult = AddressChangedResult.OK;
 
             }
 

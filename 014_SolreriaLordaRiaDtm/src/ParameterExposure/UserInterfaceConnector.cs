@@ -100,11 +100,12 @@ namespace Solreria.LordaRia.Dtm.ParameterExposure
             switch (functionId)
             {
                 case 5:
+                case 6:
                 case 7:
                 case 8:
                 case 9:
                 case 10:
-                // Id 99 is handled the same way as ids 5 and 7 to 10.
+                // Id 99 is handled the same way as ids 5 to 10.
                 case 99:
                     {
                         return new OfflineUiMessageHandler(DeviceModel);

@@ -4,8 +4,6 @@ namespace Solreria.LordaRia.Dtm.Ports
 	using Fdt;
 	using Fdt.Datatypes;
 	using Fdt.Datatypes.Hart;
-	using Fdt.Datatypes.Hart.Internal.Communication;
-	using Fdt.Datatypes.Hart.Internal.OnlineParameterAccess;
 	using Fdt.Dtm.CommonComponent.Contract.DtmOperations;
 	using Fdt.Dtm.CommonComponent.Infrastructure.DtmOperations;
 	using Fdt.Dtm.Network;

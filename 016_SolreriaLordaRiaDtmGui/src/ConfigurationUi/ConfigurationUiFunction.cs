@@ -7,7 +7,7 @@ using SydaRio.DtmManager.Utils;
 
 namespace Solreria.LordaRia.Dtm.Gui.ConfigurationUi
 {
-    [DtmUserInterfaceFunction(6)]
+    [DtmUserInterfaceFunction(5)]
     [DtmUserInterfaceFunctionControl(UiControlType.Wpf)]
     public class ConfigurationUiFunction : UiFunctionBase
     {

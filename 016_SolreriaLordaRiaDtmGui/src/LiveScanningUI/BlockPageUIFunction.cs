@@ -1,3 +1,4 @@
+using Fdt;
 using Fdt.Deployment;
 using Fdt.Dtm.CommonComponent.Contract.Configuration;
 using Fdt.Dtm.CommonComponent.Contract.DtmOperations;

@@ -1,7 +1,6 @@
 using System.Collections.Generic;
 using System.IO;
 using System.Xml;
-using MnAE.Logger;
 using System;
 
 namespace Solreria.LordaRia.Dtm.Communication.DeviceIO

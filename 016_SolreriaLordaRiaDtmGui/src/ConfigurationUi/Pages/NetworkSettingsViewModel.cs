@@ -13,7 +13,6 @@ using SydaRio.DtmManager;
 using Solreria.LordaRia.Dtm.Shared;
 using Solreria.LordaRia.Dtm.Shared.DtmUiMessages;
 using Solreria.LordaRia.Dtm.Shared.Models;
-using Solreria.LordaRia.Dtm.Shared.Utilities;
 using System.Windows;
 
 

@@ -8,10 +8,7 @@ using SydaRio.DtmManager.Gui.ViewModel;
 using SydaRio.DtmManager.ParameterExposure;
 
 using Solreria.LordaRia.Dtm.Shared;
-using Solreria.LordaRia.Dtm.Shared.DeviceCommunication;
 using Solreria.LordaRia.Dtm.Shared.DtmUiMessages;
-using Solreria.LordaRia.Dtm.Shared.Database;
-using Solreria.LordaRia.Dtm.Shared.Utilities;
 
 namespace Solreria.LordaRia.Dtm.Gui.ConfigurationUi.Pages
 {

@@ -1,0 +1,10 @@
+namespace Solreria.LordaRia.Dtm
+{
+    /// <summary>
+    /// Report ids of the DTM.
+    /// </summary>
+    public enum LordaRiaReports
+    {
+        OfflineParametersReport = 1
+    }
+}
