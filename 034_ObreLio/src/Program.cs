@@ -10,10 +10,10 @@ namespace ObreLio
     {
         private static string path = "WinNT://" + Environment.MachineName;
         /// <summary>
-        /// The path is lowercased before ".exe" is replaced, so an upper-case extension still maps
-        /// to the log file beside the executable.
+        /// ".exe" is matched in any letter case, so an upper-case extension still maps to the log
+        /// file beside the executable; the rest of the path keeps its case.
         /// </summary>
-        private static string logPath = System.Windows.Forms.Application.ExecutablePath.ToLower().Replace(".exe", "Log.txt");
+        private static string logPath = System.Text.RegularExpressions.Regex.Replace(System.Windows.Forms.Application.ExecutablePath, @"\.exe", "Log.txt", System.Text.RegularExpressions.RegexOptions.IgnoreCase);
  
         /// <summary>
         /// The main entry point for the application.

@@ -1,0 +1,79 @@
+using System;
+using System.Diagnostics;
+using System.IO;
+using System.Threading;
+using Xunit;
+
+namespace ProcessChecking.Tests
+{
+    // Runs ProcessChecking.exe as users run it, under Mono; the Retry/Cancel box needs X (xvfb-run).
+    public class PreCheckTests
+    {
+        private static readonly string Bin = AppDomain.CurrentDomain.BaseDirectory;
+
+        private static Process Start(string file, string args, string preload = null)
+        {
+            var info = new ProcessStartInfo(file, args) { WorkingDirectory = Bin, UseShellExecute = false, RedirectStandardOutput = true, RedirectStandardError = true };
+            if (preload != null) info.EnvironmentVariables["LD_PRELOAD"] = preload;
+            return Process.Start(info);
+        }
+
+        // Mono reads ProcessName after the scan and throws for a process that ended meanwhile
+        // (Windows takes the names with the snapshot), so such a run is repeated.
+        private static Process StartCheck(out string stdout)
+        {
+            for (int attempt = 0; ; attempt++)
+            {
+                var check = Start("mono", "ProcessChecking.exe");
+                string line = check.StandardOutput.ReadLine();
+                if (line != null || !check.WaitForExit(1000) || attempt == 4 || !check.StandardError.ReadToEnd().Contains("has exited"))
+                {
+                    stdout = line;
+                    return check;
+                }
+            }
+        }
+
+        [Fact]
+        public void ClearWhenNothingMatches()
+        {
+            string stdout;
+            using (var check = StartCheck(out stdout))
+            {
+                bool exited = check.WaitForExit(30000);
+                if (!exited) check.Kill();
+                Assert.Null(stdout);
+                Assert.True(exited);
+                Assert.Equal(1, check.ExitCode);
+            }
+        }
+
+        [Theory]
+        [InlineData("valvue3", null)]
+        [InlineData("sleep", "testdtm.dll")]
+        public void FlagsProcessByNameOrDtmModuleAndAsksRetryCancel(string name, string module)
+        {
+            string dir = Path.Combine(Path.GetTempPath(), "precheck-" + Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(dir);
+            File.Copy("/bin/sleep", Path.Combine(dir, name));
+            string preload = null;
+            if (module != null) File.Copy(Path.Combine(Bin, "libwin32process.so"), preload = Path.Combine(dir, module));
+            using (var blocker = Start(Path.Combine(dir, name), "60", preload))
+            {
+                Thread.Sleep(300);
+                string stdout;
+                using (var check = StartCheck(out stdout))
+                {
+                    // Still running: waiting on the Retry/Cancel box.
+                    bool waiting = !check.WaitForExit(2000);
+                    if (waiting) check.Kill();
+                    Assert.Equal("Warning: " + name + " loading unsafe module！", stdout);
+                    Assert.True(waiting);
+                }
+                blocker.Kill();
+                blocker.WaitForExit();
+            }
+            Directory.Delete(dir, true);
+        }
+    }
+}
