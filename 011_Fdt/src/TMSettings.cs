@@ -17,7 +17,7 @@ namespace Fdt
 		private bool m_InitialTraceToEventLog;
 
 		public TMSettings(string v_File)
-            : base(AppStorageType.LocalUserApp, v_File, UserGroupType.Current)
+            : base(AppStorageType.File, v_File, UserGroupType.CurrentUser)
         {}
 
 		public TMSettings()
@@ -41,7 +41,7 @@ namespace Fdt
 		/// </summary>
 		public static new TMSettings Load(Type v_Type, string v_Section)
 		{
-			return (TMSettings)Load(v_Type, v_Section, AppStorageType.LocalUserApp, UserGroupType.Current);
+			return (TMSettings)Load(v_Type, v_Section, AppStorageType.File, UserGroupType.CurrentUser);
 		}
 	}
 }

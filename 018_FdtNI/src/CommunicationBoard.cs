@@ -10,32 +10,27 @@ using System.Runtime.Remoting;
 
 using Jigfdt.Fdt100;
 using Fdt;
-using Fdt.DeviceManager.DeviceTypes;
 using Fdt.DeviceTypes;
 using Fdt.Xml;
 using Fdt.Xml.DTMFunctionsSchema;
-using Fdt.Xml.DTMHelpSchema;
 using Fdt.Xml.DTMInformationSchema;
-using Fdt.Xml.DTMParametersSchema;
 using Fdt.Xml.FDTApplicationIdSchema;
 using Fdt.Xml.FDTUserInformationSchema;
-using DtmInfo;
 using CommonServices;
 using CommonServices.License;
 using CommonServices.Enterprise.Data;
 using CommonServices.Communication;
 using CommonServices.InteropServices;
-using CommonServices.NIFBUS;
 
 using Fdt.NI;
 using Fdt.NI.BoardUtils;
 using Fdt.NI.Windows.Forms;
 using Fdt.NI.Communication;
-using Fdt.NI.WatchDog;
 using Fdt.NI.Security;
 
 using DTMFunctionsSchema = Fdt.Xml.DTMFunctionsSchema;
 using FDTDataTypesSchema = Fdt.Xml.FDTDataTypesSchema;
+using ApplicationId = Fdt.Xml.FDTApplicationIdSchema.ApplicationId;
 
 namespace Fdt.NI
 {
@@ -187,84 +182,84 @@ namespace Fdt.NI
             #region Create Local Security
             SecurityAtom sa = new SecurityAtom();
             sa.Action = c_ScreenIdentification;
-            sa.Target = ActionTargetEnum.TARGET_UI;
+            sa.Target = ActionTargetEnum.Screen;
             PersistentBag.Security.Add(sa);
 
             sa = new SecurityAtom();
             sa.Action = c_ScreenConfiguration;
-            sa.Target = ActionTargetEnum.TARGET_UI;
+            sa.Target = ActionTargetEnum.Screen;
             PersistentBag.Security.Add(sa);
 
             sa = new SecurityAtom();
             sa.Action = c_ScreenLiveList;
-            sa.Target = ActionTargetEnum.TARGET_UI;
+            sa.Target = ActionTargetEnum.Screen;
             PersistentBag.Security.Add(sa);
 
             sa = new SecurityAtom();
             sa.Action = c_ScreenDiagnostics;
-            sa.Target = ActionTargetEnum.TARGET_UI;
+            sa.Target = ActionTargetEnum.Screen;
             PersistentBag.Security.Add(sa);
 
             sa = new SecurityAtom();
             sa.Action = c_ScreenOD;
-            sa.Target = ActionTargetEnum.TARGET_UI;
+            sa.Target = ActionTargetEnum.Screen;
             PersistentBag.Security.Add(sa);
 
 
             sa = new SecurityAtom();
             sa.Action = c_SmIdentifyRequest;
-            sa.Target = ActionTargetEnum.TARGET_DM;
+            sa.Target = ActionTargetEnum.FFAction;
             PersistentBag.Security.Add(sa);
 
             sa = new SecurityAtom();
             sa.Action = c_SmSetPDTagRequest;
-            sa.Target = ActionTargetEnum.TARGET_DM;
+            sa.Target = ActionTargetEnum.FFAction;
             PersistentBag.Security.Add(sa);
 
             sa = new SecurityAtom();
             sa.Action = c_SmSetAddressRequest;
-            sa.Target = ActionTargetEnum.TARGET_DM;
+            sa.Target = ActionTargetEnum.FFAction;
             PersistentBag.Security.Add(sa);
 
             sa = new SecurityAtom();
             sa.Action = c_SmClearAddressRequest;
-            sa.Target = ActionTargetEnum.TARGET_DM;
+            sa.Target = ActionTargetEnum.FFAction;
             PersistentBag.Security.Add(sa);
 
             sa = new SecurityAtom();
             sa.Action = c_SmFindTagQuery;
-            sa.Target = ActionTargetEnum.TARGET_DM;
+            sa.Target = ActionTargetEnum.FFAction;
             PersistentBag.Security.Add(sa);
 
 
             sa = new SecurityAtom();
             sa.Action = c_FmsInitiateRequest;
-            sa.Target = ActionTargetEnum.TARGET_DM;
+            sa.Target = ActionTargetEnum.FFAction;
             PersistentBag.Security.Add(sa);
 
             sa = new SecurityAtom();
             sa.Action = c_FmsReadRequest;
-            sa.Target = ActionTargetEnum.TARGET_DM;
+            sa.Target = ActionTargetEnum.FFAction;
             PersistentBag.Security.Add(sa);
 
             sa = new SecurityAtom();
             sa.Action = c_FmsWriteRequest;
-            sa.Target = ActionTargetEnum.TARGET_DM;
+            sa.Target = ActionTargetEnum.FFAction;
             PersistentBag.Security.Add(sa);
 
             sa = new SecurityAtom();
             sa.Action = c_FmsAbortRequest;
-            sa.Target = ActionTargetEnum.TARGET_DM;
+            sa.Target = ActionTargetEnum.FFAction;
             PersistentBag.Security.Add(sa);
 
             sa = new SecurityAtom();
             sa.Action = c_FmsIdentifyRequest;
-            sa.Target = ActionTargetEnum.TARGET_DM;
+            sa.Target = ActionTargetEnum.FFAction;
             PersistentBag.Security.Add(sa);
 
             sa = new SecurityAtom();
             sa.Action = c_FmsGetOdRequest;
-            sa.Target = ActionTargetEnum.TARGET_DM;
+            sa.Target = ActionTargetEnum.FFAction;
             PersistentBag.Security.Add(sa);
             #endregion
 		}
@@ -296,7 +291,7 @@ namespace Fdt.NI
 			func.Status.separator = false;
 
             ActionAvailabilityEnum savedRights = SecurityUtil.GetAccess(listTemp, c_ScreenIdentification, levelEnum);
-            if (ActionAvailabilityEnum.eAA_HIDDEN != savedRights)
+            if (ActionAvailabilityEnum.Hidden != savedRights)
             {
                 this.AddFunction(func, typeof(ctrl_NIBoard));
             }
@@ -315,7 +310,7 @@ namespace Fdt.NI
             localDTMFunc1 = func;
 
             savedRights = SecurityUtil.GetAccess(listTemp, c_ScreenConfiguration, levelEnum);
-            if (ActionAvailabilityEnum.eAA_HIDDEN != savedRights)
+            if (ActionAvailabilityEnum.Hidden != savedRights)
             {
                 this.AddFunction(func, typeof(ctrl_NIBoard));
             }
@@ -330,7 +325,7 @@ namespace Fdt.NI
             func.Status.separator = false;
 
             savedRights = SecurityUtil.GetAccess(listTemp, c_ScreenLiveList, levelEnum);
-            if (ActionAvailabilityEnum.eAA_HIDDEN != savedRights)
+            if (ActionAvailabilityEnum.Hidden != savedRights)
             {
                 this.AddFunction(func, typeof(ctrl_NIBoard));
             }
@@ -345,7 +340,7 @@ namespace Fdt.NI
             func.Status.separator = false;
 
             savedRights = SecurityUtil.GetAccess(listTemp, c_ScreenDiagnostics, levelEnum);
-            if (ActionAvailabilityEnum.eAA_HIDDEN != savedRights)
+            if (ActionAvailabilityEnum.Hidden != savedRights)
             {
                 this.AddFunction(func, typeof(ctrl_NIBoard));
             }
@@ -360,7 +355,7 @@ namespace Fdt.NI
             func.Status.separator = false;
 
             savedRights = SecurityUtil.GetAccess(listTemp, c_ScreenOD, levelEnum);
-            if (ActionAvailabilityEnum.eAA_HIDDEN != savedRights)
+            if (ActionAvailabilityEnum.Hidden != savedRights)
             {
                 this.AddFunction(func, typeof(ctrl_NIBoard));
             }
@@ -385,7 +380,7 @@ namespace Fdt.NI
             stdFunction.Status =        localDTMFunc1.Status;
 
             stdFunction.ApplicationId = new ApplicationId();
-            stdFunction.ApplicationId.applicationId = ApplicationId.applicationIdEnum.ebIdMasterImplementation;
+            stdFunction.ApplicationId.applicationId = ApplicationId.applicationIdEnum.fdtConfiguration;
 
             this.AddFunction(stdFunction, typeof(ctrl_NIBoard));
             #endregion

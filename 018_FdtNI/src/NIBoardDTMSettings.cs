@@ -3,12 +3,9 @@ using System.Runtime.InteropServices;
 using System.Xml.Serialization;
 
 using Fdt.Xml;
-using Fdt.Xml.DTMHelpSchema;
 using Fdt.Xml.DTMFunctionsSchema;
 using Fdt.Xml.DTMInformationSchema;
 
-using DtmInfo;
-using Fdt.Xml.DTMParametersSchema;
 
 namespace Fdt.NI
 {

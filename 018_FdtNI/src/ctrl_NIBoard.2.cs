@@ -13,11 +13,8 @@ using System.Xml;
 using System.Xml.Schema;
 using CommonServices.InteropServices;
 
-using Solreria.BackgroundCommunication;
-using Solreria.DeviceCommunication.BackgroundCommunication;
 
 using CommonServices.Xml;
-using CommonServices.ID;
 using CommonServices.Windows.Forms;
 using CommonServices.Enterprise.Data;
 
@@ -92,7 +89,7 @@ namespace Fdt.NI
 				listViewGrid_ActualDevices.ImageTemplate.Add("PhysicalDevice%" + DeviceTypeEnum.h1Device.ToString() + "Connected", 0);
 				listViewGrid_ActualDevices.ImageTemplate.Add("PhysicalDevice%" + DeviceTypeEnum.h1Device.ToString() + "Disconnected", 1);
 				listViewGrid_ActualDevices.ImageTemplate.Add("PhysicalDevice%" + DeviceTypeEnum.h1Device.ToString() + "Warning", 2);
-				listViewGrid_ActualDevices.ImageTemplate.Add("PhysicalDevice%" + DeviceTypeEnum.h1Device.ToString() + "Scanning", PhysicalDevice.ICON_DEVICE_SCANNING);
+				listViewGrid_ActualDevices.ImageTemplate.Add("PhysicalDevice%" + DeviceTypeEnum.h1Device.ToString() + "Scanning", ctrl_NIBoard.ICON_DEVICE_SCANNING);
 				listViewGrid_ActualDevices.ImageTemplate.Add("PhysicalDevice%" + DeviceTypeEnum.interfaceDevice.ToString() + "Connected", 0);
 				listViewGrid_ActualDevices.ImageTemplate.Add("PhysicalDevice%" + DeviceTypeEnum.interfaceDevice.ToString() + "Disconnected", 1);
 
@@ -101,7 +98,7 @@ namespace Fdt.NI
 				listViewGrid_ActualDevicesStatistics.ImageTemplate.Add("PhysicalDevice%" + DeviceTypeEnum.h1Device.ToString() + "Connected", 0);
 				listViewGrid_ActualDevicesStatistics.ImageTemplate.Add("PhysicalDevice%" + DeviceTypeEnum.h1Device.ToString() + "Disconnected", 1);
 				listViewGrid_ActualDevicesStatistics.ImageTemplate.Add("PhysicalDevice%" + DeviceTypeEnum.h1Device.ToString() + "Warning", 2);
-				listViewGrid_ActualDevicesStatistics.ImageTemplate.Add("PhysicalDevice%" + DeviceTypeEnum.h1Device.ToString() + "Scanning", PhysicalDevice.ICON_DEVICE_SCANNING);
+				listViewGrid_ActualDevicesStatistics.ImageTemplate.Add("PhysicalDevice%" + DeviceTypeEnum.h1Device.ToString() + "Scanning", ctrl_NIBoard.ICON_DEVICE_SCANNING);
 				listViewGrid_ActualDevicesStatistics.ImageTemplate.Add("PhysicalDevice%" + DeviceTypeEnum.interfaceDevice.ToString() + "Connected", 0);
 				listViewGrid_ActualDevicesStatistics.ImageTemplate.Add("PhysicalDevice%" + DeviceTypeEnum.interfaceDevice.ToString() + "Disconnected", 1);
 
@@ -143,12 +140,12 @@ namespace Fdt.NI
 				cyTreeView_ODTopology.ImageTemplate.Add("PhysicalDevice%" + DeviceTypeEnum.h1Device.ToString() + "Connected", 0);
 				cyTreeView_ODTopology.ImageTemplate.Add("PhysicalDevice%" + DeviceTypeEnum.h1Device.ToString() + "Disconnected", 1);
 				cyTreeView_ODTopology.ImageTemplate.Add("PhysicalDevice%" + DeviceTypeEnum.h1Device.ToString() + "Warning", 2);
-				cyTreeView_ODTopology.ImageTemplate.Add("PhysicalDevice%" + DeviceTypeEnum.h1Device.ToString() + "Scanning", PhysicalDevice.ICON_DEVICE_SCANNING);
+				cyTreeView_ODTopology.ImageTemplate.Add("PhysicalDevice%" + DeviceTypeEnum.h1Device.ToString() + "Scanning", ctrl_NIBoard.ICON_DEVICE_SCANNING);
 				cyTreeView_ODTopology.ImageTemplate.Add("PhysicalDevice%" + DeviceTypeEnum.interfaceDevice.ToString() + "Connected", 0);
 				cyTreeView_ODTopology.ImageTemplate.Add("PhysicalDevice%" + DeviceTypeEnum.interfaceDevice.ToString() + "Disconnected", 1);
 
-				cyTreeView_ODTopology.ImageTemplate.Add("Block%", Block.ICON_BLOCK);
-				cyTreeView_ODTopology.ImageTemplate.Add("VFDevice%", VFDevice.ICON_VFD);
+				cyTreeView_ODTopology.ImageTemplate.Add("Block%", ctrl_NIBoard.ICON_BLOCK);
+				cyTreeView_ODTopology.ImageTemplate.Add("VFDevice%", ctrl_NIBoard.ICON_VFD);
 				cyTreeView_ODTopology.ImageTemplate.Add("PhysicalDeviceContainer%", 8);
 				cyTreeView_ODTopology.ImageTemplate.Add("VFDeviceContainer%", 8);
 				cyTreeView_ODTopology.ImageTemplate.Add("BlockContainer%", 8);
@@ -211,14 +208,14 @@ namespace Fdt.NI
 
 				//Screen level
 				action = SecurityUtil.GetAccess(securities, "Identification", userLevel);
-				// Invisible removes the tab. Disabled keeps it but disables its top-level
+				// Hidden removes the tab. Disable keeps it but disables its top-level
 				// controls. Any other result leaves the tab as it is.
 				switch (action)
 				{
-					case ActionAvailabilityEnum.Invisible:
+					case ActionAvailabilityEnum.Hidden:
 						tabControl1.TabPages.Remove(tabPage_Identification);
 						break;
-					case ActionAvailabilityEnum.Disabled:
+					case ActionAvailabilityEnum.Disable:
 						foreach (Control ctl in tabPage_Identification.Controls)
 						{
 							ctl.Enabled = false;
@@ -229,10 +226,10 @@ namespace Fdt.NI
 				action = SecurityUtil.GetAccess(securities, "Configuration", userLevel);
 				switch (action)
 				{
-					case ActionAvailabilityEnum.Invisible:
+					case ActionAvailabilityEnum.Hidden:
 						tabControl1.TabPages.Remove(tabPage_Configuration);
 						break;
-					case ActionAvailabilityEnum.Disabled:
+					case ActionAvailabilityEnum.Disable:
 						foreach (Control ctl in tabPage_Configuration.Controls)
 						{
 							ctl.Enabled = false;
@@ -243,10 +240,10 @@ namespace Fdt.NI
 				action = SecurityUtil.GetAccess(securities, "LiveList", userLevel);
 				switch (action)
 				{
-					case ActionAvailabilityEnum.Invisible:
+					case ActionAvailabilityEnum.Hidden:
 						tabControl1.TabPages.Remove(tabPage_LiveList);
 						break;
-					case ActionAvailabilityEnum.Disabled:
+					case ActionAvailabilityEnum.Disable:
 						foreach (Control ctl in tabPage_LiveList.Controls)
 						{
 							ctl.Enabled = false;
@@ -257,10 +254,10 @@ namespace Fdt.NI
 				action = SecurityUtil.GetAccess(securities, "Diagnostics", userLevel);
 				switch (action)
 				{
-					case ActionAvailabilityEnum.Invisible:
+					case ActionAvailabilityEnum.Hidden:
 						tabControl1.TabPages.Remove(tabPage_Diagnostics);
 						break;
-					case ActionAvailabilityEnum.Disabled:
+					case ActionAvailabilityEnum.Disable:
 						foreach (Control ctl in tabPage_Diagnostics.Controls)
 						{
 							ctl.Enabled = false;
@@ -271,10 +268,10 @@ namespace Fdt.NI
 				action = SecurityUtil.GetAccess(securities, "Static Dictionary", userLevel);
 				switch (action)
 				{
-					case ActionAvailabilityEnum.Invisible:
+					case ActionAvailabilityEnum.Hidden:
 						tabControl1.TabPages.Remove(tabPage_OD);
 						break;
-					case ActionAvailabilityEnum.Disabled:
+					case ActionAvailabilityEnum.Disable:
 						foreach (Control ctl in tabPage_OD.Controls)
 						{
 							ctl.Enabled = false;
@@ -283,22 +280,22 @@ namespace Fdt.NI
 				}
 
 				//Action level
-				SetGUIActions(NIBoardDTM.c_EditLink, btnAddLink, true);
-				SetGUIActions(NIBoardDTM.c_EditImages, btnAddImage, true);
+				SetGUIActions(ctrl_NIBoard.c_EditLink, btnAddLink, true);
+				SetGUIActions(ctrl_NIBoard.c_EditImages, btnAddImage, true);
 
-				action = SecurityUtil.GetAccess(securities, NIBoardDTM.c_EditDeviceComments, userLevel);
+				action = SecurityUtil.GetAccess(securities, ctrl_NIBoard.c_EditDeviceComments, userLevel);
 				// The comment boxes are editable only when access is exactly Enabled. Every other
 				// result makes them read-only.
-				rtxDeviceTypeComments.ReadOnly = !(action == ActionAvailabilityEnum.Enabled);
+				rtxDeviceTypeComments.ReadOnly = !(action == ActionAvailabilityEnum.Enable);
 
-				action = SecurityUtil.GetAccess(securities, NIBoardDTM.c_EditInstanceComments, userLevel);
-				rtxDeviceInstanceComments.ReadOnly = !(action == ActionAvailabilityEnum.Enabled);
+				action = SecurityUtil.GetAccess(securities, ctrl_NIBoard.c_EditInstanceComments, userLevel);
+				rtxDeviceInstanceComments.ReadOnly = !(action == ActionAvailabilityEnum.Enable);
 
-				action = SecurityUtil.GetAccess(securities, NIBoardDTM.c_RequestStatistic, userLevel);
+				action = SecurityUtil.GetAccess(securities, ctrl_NIBoard.c_RequestStatistic, userLevel);
 
 				// Request-statistic controls follow the access result both ways, so they are
 				// re-enabled when access is Enabled.
-				bool enabled = ActionAvailabilityEnum.Enabled == action;
+				bool enabled = ActionAvailabilityEnum.Enable == action;
 				foreach (Control ctl in tabPage_FMSRequestsDiagnostic.Controls)
 				{
 					ctl.Enabled = enabled;
@@ -359,7 +356,7 @@ namespace Fdt.NI
 		}
 
 		/// <summary>
-		/// Disabled and Invisible are treated the same: the control stays visible but is disabled.
+		/// Disable and Hidden are treated the same: the control stays visible but is disabled.
 		/// For any other access value the caller's default applies.
 		/// </summary>
 		private void SetGUIActions(string action, Control ctrl, bool defaultenable)
@@ -370,8 +367,8 @@ namespace Fdt.NI
 
 			switch (action1)
 			{
-				case ActionAvailabilityEnum.Disabled:
-				case ActionAvailabilityEnum.Invisible: ctrl.Enabled = false; break;
+				case ActionAvailabilityEnum.Disable:
+				case ActionAvailabilityEnum.Hidden: ctrl.Enabled = false; break;
 				default: ctrl.Enabled = defaultenable; break;
 			}
 		}
@@ -387,8 +384,8 @@ namespace Fdt.NI
 
 			switch (action1)
 			{
-				case ActionAvailabilityEnum.Disabled:
-				case ActionAvailabilityEnum.Invisible: mi.Enabled = false; break;
+				case ActionAvailabilityEnum.Disable:
+				case ActionAvailabilityEnum.Hidden: mi.Enabled = false; break;
 				default: mi.Enabled = defaultenable; break;
 			}
 		}

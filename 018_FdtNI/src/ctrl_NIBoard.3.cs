@@ -354,48 +354,48 @@ namespace Fdt.NI
 
             SecurityAtom sa = new SecurityAtom();
             sa.Action = c_ChangePDTag;
-            sa.Target = ActionTargetEnum.GUIAction;
+            sa.Target = ActionTargetEnum.ScreenAction;
             // Add throws on a duplicate key, so every action constant here must be distinct.
             defaultSecurityAtoms.Add(c_ChangePDTag, sa);
 
             sa = new SecurityAtom();
             sa.Action = c_ChangePDAddress;
-            sa.Target = ActionTargetEnum.GUIAction;
+            sa.Target = ActionTargetEnum.ScreenAction;
             defaultSecurityAtoms.Add(c_ChangePDAddress, sa);
 
             sa = new SecurityAtom();
             sa.Action = c_RequestStatistic;
-            sa.Target = ActionTargetEnum.GUIAction;
+            sa.Target = ActionTargetEnum.ScreenAction;
             defaultSecurityAtoms.Add(c_RequestStatistic, sa);
 
             sa = new SecurityAtom();
             sa.Action = c_ParameterStatistic;
-            sa.Target = ActionTargetEnum.GUIAction;
+            sa.Target = ActionTargetEnum.ScreenAction;
             defaultSecurityAtoms.Add(c_ParameterStatistic, sa);
 
             sa = new SecurityAtom();
             sa.Action = c_EditLink;
-            sa.Target = ActionTargetEnum.GUIAction;
+            sa.Target = ActionTargetEnum.ScreenAction;
             defaultSecurityAtoms.Add(c_EditLink, sa);
 
             sa = new SecurityAtom();
             sa.Action = c_EditImages;
-            sa.Target = ActionTargetEnum.GUIAction;
+            sa.Target = ActionTargetEnum.ScreenAction;
             defaultSecurityAtoms.Add(c_EditImages, sa);
 
             sa = new SecurityAtom();
             sa.Action = c_UpdateFirmware;
-            sa.Target = ActionTargetEnum.GUIAction;
+            sa.Target = ActionTargetEnum.ScreenAction;
             defaultSecurityAtoms.Add(c_UpdateFirmware, sa);
 
             sa = new SecurityAtom();
             sa.Action = c_EditDeviceComments;
-            sa.Target = ActionTargetEnum.GUIAction;
+            sa.Target = ActionTargetEnum.ScreenAction;
             defaultSecurityAtoms.Add(c_EditDeviceComments, sa);
 
             sa = new SecurityAtom();
             sa.Action = c_EditInstanceComments;
-            sa.Target = ActionTargetEnum.GUIAction;
+            sa.Target = ActionTargetEnum.ScreenAction;
             defaultSecurityAtoms.Add(c_EditInstanceComments, sa);
 
             //clear out containers
@@ -407,9 +407,9 @@ namespace Fdt.NI
             ArrayList securityAtoms = ((NIBoardDTMPersistentBag)m_GUIOwner.PersistentBag).Security;
             foreach (SecurityAtom atom in securityAtoms)
             {
-                // Global atoms never remove defaults, because the defaults are all GUI actions and
+                // FFAction atoms never remove defaults, because the defaults are all GUI actions and
                 // global entries are keyed separately.
-                if (atom.Target == ActionTargetEnum.Global)
+                if (atom.Target == ActionTargetEnum.FFAction)
                 {
                     SecurityAtomRook rook = new SecurityAtomRook(atom);
                     // BeginEdit followed straight by EndEdit commits the wrapper's initial state
@@ -433,7 +433,7 @@ namespace Fdt.NI
                     defaultSecurityAtoms.Remove(atom.Action);
                 }
                 else
-                    if (atom.Target == ActionTargetEnum.GUIAction)
+                    if (atom.Target == ActionTargetEnum.ScreenAction)
                     {
                         SecurityAtomRook rook = new SecurityAtomRook(atom);
                         rook.BeginEdit();
@@ -453,14 +453,14 @@ namespace Fdt.NI
                 SecurityAtomRook rook = new SecurityAtomRook(atom);
                 rook.BeginEdit();
                 rook.EndEdit();
-                // Only Screen and GUIAction targets are routed. A default of any other target
+                // Only Screen and ScreenAction targets are routed. A default of any other target
                 // would be persisted and wired but shown in no list.
                 if (atom.Target == ActionTargetEnum.Screen)
                 {
                     m_ScreenSecurity.Add(rook);
                 }
                 else
-                if (atom.Target == ActionTargetEnum.GUIAction)
+                if (atom.Target == ActionTargetEnum.ScreenAction)
                 {
                     m_GUIActionSecurity.Add(rook);
                 }

@@ -1,6 +1,5 @@
 using CommonServices;
 using Fdt;
-using Fdt.Communication.GUI;
 using Fdt.NI;
 using Fdt.NI.Communication;
 using Fdt.NI.Windows.Forms;
@@ -585,11 +584,11 @@ namespace Fdt.NI
       }
       else
       {
-        // Online parameters are bound only when the user's level grants ReadWrite for
+        // Online parameters are bound only when the user's level grants Enable for
         // c_ParameterStatistic. With less access the previous PhysicalDevice stays in place,
         // although the data is still refreshed.
-        FDTUserInformationSchema.FDTUserInformation.userLevelEnum level = this.m_GUIOwner.UserInfo.FDTUserInformation.userLevel;
-        if (Fdt.NI.Security.SecurityUtil.GetAccess(this.m_GUIOwner.PersistentBag.Security, c_ParameterStatistic, level) == Fdt.NI.Security.ActionAvailabilityEnum.ReadWrite)
+        Xml.FDTUserInformationSchema.FDTUserInformation.userLevelEnum level = this.m_GUIOwner.UserInfo.FDTUserInformation.userLevel;
+        if (Fdt.NI.Security.SecurityUtil.GetAccess(this.m_GUIOwner.PersistentBag.Security, c_ParameterStatistic, level) == Fdt.NI.Security.ActionAvailabilityEnum.Enable)
         {
           int selectedIndex = this.listViewGrid_ActualDevicesStatistics.SelectedIndices[0];
           this.onlineParameters1.PhysicalDevice = fdtChannel.ActualDevices[selectedIndex];

@@ -9,6 +9,7 @@ namespace Fdt.NI
 
 	using CommonServices;
 	using CommonServices.InteropServices;
+	using RegistrationServices = CommonServices.InteropServices.RegistrationServices;
 	using CommonServices.Windows.Forms;
 	using Utilities.Controls;
 

@@ -16,9 +16,7 @@ namespace FrameExportImport
             if (arg.Length > 0) // there are arguments at export
             {
                
-                // GetTempPath already ends in a separator, so the result holds a doubled
-                // backslash, which Windows accepts.
-                string path = Path.GetTempPath() + "\\ValVue3ProjectXml";
+                string path = Path.Combine(Path.GetTempPath(), "ValVue3ProjectXml");
                 if (!Directory.Exists(path))
                     Directory.CreateDirectory(path);
 
@@ -27,7 +25,7 @@ namespace FrameExportImport
                  
 
                 // The output file name is fixed, so each export overwrites the previous one.
-                ITopologyExportProgress b_exportHandler = new TopologyExportAllProgress(path + "\\" + "ValVue3ProjectXml_3_60_3.xml", ei);
+                ITopologyExportProgress b_exportHandler = new TopologyExportAllProgress(Path.Combine(path, "ValVue3ProjectXml_3_60_3.xml"), ei);
                 
                 // The process ends inside ExportEnd through Environment.Exit rather than by
                 // returning here.

@@ -26,7 +26,7 @@ namespace Fdt.Communication
     {
         #region Member
         LinkedTMContainer m_LinkedTMs;
-        FDTDataTypesSchema.BusCategories m_BusCategories = null;
+        Xml.FDTDataTypesSchema.BusCategories m_BusCategories = null;
         #endregion Member
         #region Construction
 
@@ -36,13 +36,13 @@ namespace Fdt.Communication
 
         }
 
-        public FdtChannel(string channelTag, FDTDataTypesSchema.BusCategories busCategories, TaskPool RequestTaskPool)
+        public FdtChannel(string channelTag, Xml.FDTDataTypesSchema.BusCategories busCategories, TaskPool RequestTaskPool)
             : this(new FdtChannelEntity(), channelTag, busCategories, RequestTaskPool)
         {
 
         }
 
-        public FdtChannel(string channelTag, FDTDataTypesSchema.BusCategories busCategories, int MaxRunningRequests, bool TaskPoolAutomatic)
+        public FdtChannel(string channelTag, Xml.FDTDataTypesSchema.BusCategories busCategories, int MaxRunningRequests, bool TaskPoolAutomatic)
             : this(new FdtChannelEntity(), channelTag, busCategories, MaxRunningRequests, TaskPoolAutomatic)
         {
 
@@ -54,14 +54,14 @@ namespace Fdt.Communication
             m_LinkedTMs = new LinkedTMContainer(this);
         }
 
-        protected FdtChannel(object entity, string channelTag, FDTDataTypesSchema.BusCategories busCategories, TaskPool RequestTaskPool)
+        protected FdtChannel(object entity, string channelTag, Xml.FDTDataTypesSchema.BusCategories busCategories, TaskPool RequestTaskPool)
             : base(entity, channelTag, RequestTaskPool)
         {
             m_BusCategories = busCategories;
             m_LinkedTMs = new LinkedTMContainer(this);
         }
 
-        protected FdtChannel(object entity, string channelTag, FDTDataTypesSchema.BusCategories busCategories, int MaxRunningRequests, bool TaskPoolAutomatic)
+        protected FdtChannel(object entity, string channelTag, Xml.FDTDataTypesSchema.BusCategories busCategories, int MaxRunningRequests, bool TaskPoolAutomatic)
             : this(entity, channelTag, busCategories, new TaskPool(MaxRunningRequests, TaskPoolAutomatic))
         {
            
@@ -95,7 +95,7 @@ namespace Fdt.Communication
         [Browsable(false)]
 		[Bindable(false)]
 		[ListBindable(false)]
-		public FDTDataTypesSchema.BusCategories SupportedBusCategories
+		public Xml.FDTDataTypesSchema.BusCategories SupportedBusCategories
         {
             get
             {
@@ -120,7 +120,7 @@ namespace Fdt.Communication
         {
             // Plain substring search of the bus categories XML, so any id that appears anywhere in
             // that text counts as supported; a null SupportedBusCategories throws here.
-            return SupportedBusCategories.GetXML().IndexOf(ProtocolId) >= 0;
+            return SupportedBusCategories.GetXML(null).IndexOf(ProtocolId) >= 0;
         }
         #region IFdtChannelCheck
         /// <summary>
@@ -132,7 +132,7 @@ namespace Fdt.Communication
             bool returnValue = false; 
             // The frame is parsed against the FF H1 communication schema whatever protocol the
             // session uses.
-            FdtFFH1CommunicationSchema.FDT fdt = (FdtFFH1CommunicationSchema.FDT)XmlSettingsBase.CreateObject(fieldbusFrame, typeof(FdtFFH1CommunicationSchema.FDT), TypeManager.SchemaPath);
+            Xml.FdtFFH1CommunicationSchema.FDT fdt = (Xml.FdtFFH1CommunicationSchema.FDT)XmlSettingsBase.CreateObject(fieldbusFrame, typeof(Xml.FdtFFH1CommunicationSchema.FDT), TypeManager.SchemaPath);
             if (fdt.SequenceStart == null)
                 throw new Exception(TypeManager.GetResourceString("WrongRequest") + "SequenceStart");
 
@@ -151,7 +151,7 @@ namespace Fdt.Communication
         protected virtual bool OnSequenceEnd(string fieldbusFrame)
         {
             bool returnValue = false; 
-            FdtFFH1CommunicationSchema.FDT fdt = (FdtFFH1CommunicationSchema.FDT)XmlSettingsBase.CreateObject(fieldbusFrame, typeof(FdtFFH1CommunicationSchema.FDT), TypeManager.SchemaPath);
+            Xml.FdtFFH1CommunicationSchema.FDT fdt = (Xml.FdtFFH1CommunicationSchema.FDT)XmlSettingsBase.CreateObject(fieldbusFrame, typeof(Xml.FdtFFH1CommunicationSchema.FDT), TypeManager.SchemaPath);
             if (fdt.SequenceEnd == null)
                 throw new Exception(TypeManager.GetResourceString("WrongRequest") + "SequenceEnd");
 
@@ -168,7 +168,7 @@ namespace Fdt.Communication
         protected virtual bool OnSequenceBegin(string fieldbusFrame)
         {
             bool returnValue = false; 
-            FdtFFH1CommunicationSchema.FDT fdt = (FdtFFH1CommunicationSchema.FDT)XmlSettingsBase.CreateObject(fieldbusFrame, typeof(FdtFFH1CommunicationSchema.FDT), TypeManager.SchemaPath);
+            Xml.FdtFFH1CommunicationSchema.FDT fdt = (Xml.FdtFFH1CommunicationSchema.FDT)XmlSettingsBase.CreateObject(fieldbusFrame, typeof(Xml.FdtFFH1CommunicationSchema.FDT), TypeManager.SchemaPath);
             if (fdt.SequenceBegin == null)
                 throw new Exception(TypeManager.GetResourceString("WrongRequest") + "SequenceBegin");
 
@@ -241,7 +241,7 @@ namespace Fdt.Communication
 
         protected virtual string OnGetSupportedProtocols()
         {
-            return SupportedBusCategories.GetXML();
+            return SupportedBusCategories.GetXML(null);
         }
 
         protected virtual bool OnTransactionRequest(string invokeId, object fieldbusFrame)
@@ -480,9 +480,9 @@ namespace Fdt.Communication
             {
                 string parameterXML = ((IDtmParameter)handleLinkedObject).GetParameters("FDT");
 
-                DTMParameterSchema.FDT parameters = (DTMParameterSchema.FDT)XmlSettingsBase.CreateObject(parameterXML, typeof(DTMParameterSchema.FDT), null);
+                Xml.DTMParameterSchema.FDT parameters = (Xml.DTMParameterSchema.FDT)XmlSettingsBase.CreateObject(parameterXML, typeof(Xml.DTMParameterSchema.FDT), null);
 
-                foreach (FDTDataTypesSchema.BusCategory bc in parameters.DtmDeviceType.BusCategories.BusCategory)
+                foreach (Xml.FDTDataTypesSchema.BusCategory bc in parameters.DtmDeviceType.BusCategories.BusCategory)
                 {
                     // The child's bus category is upper-cased before the substring test, so the
                     // channel's XML must hold it in upper case to match.

@@ -1,7 +1,7 @@
 using System.Collections;
 using System.Collections.Generic;
 using CommonServices.Enterprise.Data;
-using Jigfdt.fdt100;
+using Jigfdt.Fdt100;
 
 namespace Fdt.Communication
 {

@@ -311,17 +311,17 @@ namespace Fdt.Communication
                 // TaskInfo must be an FdtTransaction, or the cast throws InvalidCastException.
                 FdtTransaction fdtTransaction = (FdtTransaction)task.TaskInfo;
 
-                // A request state other than Error, Response or Timeout leaves every counter
+                // A request state other than Failed, Succeed or TimedOut leaves every counter
                 // unchanged, so Started can exceed the sum of the outcome counters.
                 switch (fdtTransaction.RequestState)
                 {
-                    case CommonServices.Communication.RequestStateEnum.Error:
+                    case CommonServices.Communication.RequestStateEnum.Failed:
                         System.Threading.Interlocked.Increment(ref ((Entity)m_entity).Failed);
                         break;
-                    case CommonServices.Communication.RequestStateEnum.Response:
+                    case CommonServices.Communication.RequestStateEnum.Succeed:
                         System.Threading.Interlocked.Increment(ref ((Entity)m_entity).Succeed);
                         break;
-                    case CommonServices.Communication.RequestStateEnum.Timeout:
+                    case CommonServices.Communication.RequestStateEnum.TimedOut:
                         System.Threading.Interlocked.Increment(ref ((Entity)m_entity).TimedOut);
                         break;
                 }
@@ -330,10 +330,10 @@ namespace Fdt.Communication
                 // can raise both Succeed and ResponseFailed.
                 switch (fdtTransaction.ResponseState)
                 {
-                    case CommonServices.Communication.RequestStateEnum.Error:
+                    case CommonServices.Communication.RequestStateEnum.Failed:
                         System.Threading.Interlocked.Increment(ref ((Entity)m_entity).ResponseFailed);
                         break;
-                    case CommonServices.Communication.RequestStateEnum.Timeout:
+                    case CommonServices.Communication.RequestStateEnum.TimedOut:
                         System.Threading.Interlocked.Increment(ref ((Entity)m_entity).ResponseTimedOut);
                         break;
                 }

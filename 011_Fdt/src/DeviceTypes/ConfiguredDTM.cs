@@ -3,12 +3,9 @@ using System.ComponentModel;
 using System.Xml.Serialization;
 
 using CommonServices.Xml;
-using CommonServices.Security;
 
-using Fdt.Xml.CommonTypesSchema;
 using Fdt.Xml.DTMParameterSchema;
 using Fdt.Xml.FDTDataTypesSchema;
-using Fdt.Xml.CatalogSchema;
 using Fdt.Xml.DTMInformationSchema;
 using Fdt.Xml.FdtFFH1ManagementSchema;
 

@@ -10,15 +10,15 @@ using System.Runtime.InteropServices;
 using System.Resources;
 
 
-using DTMInformationSchema = Solreria.Fdt.Xml.DTMInformationSchema;
-using DTMParameterSchema = Solreria.Fdt.Xml.DTMParameterSchema;
-using FDTUserInformationSchema = Solreria.Fdt.Xml.FDTUserInformationSchema;
-using DTMFunctionCallSchema = Solreria.Fdt.Xml.DTMFunctionCallSchema;
-using DTMInitSchema = Solreria.Fdt.Xml.DTMInitSchema;
-using DTMSystemTagListSchema = Solreria.Fdt.Xml.DTMSystemTagListSchema;
-using Solreria.Fdt.Xml.DTMFunctionsSchema;
-using Solreria.Fdt.Xml.FDTDataTypesSchema;
-using Solreria.Fdt.Communication;
+using DTMInformationSchema = Fdt.Xml.DTMInformationSchema;
+using DTMParameterSchema = Fdt.Xml.DTMParameterSchema;
+using FDTUserInformationSchema = Fdt.Xml.FDTUserInformationSchema;
+using DTMFunctionCallSchema = Fdt.Xml.DTMFunctionCallSchema;
+using DTMInitSchema = Fdt.Xml.DTMInitSchema;
+using DTMSystemTagListSchema = Fdt.Xml.DTMSystemTagListSchema;
+using Fdt.Xml.DTMFunctionsSchema;
+using Fdt.Xml.FDTDataTypesSchema;
+using Fdt.Communication;
 using CommonServices.Communication;
 using CommonServices.Enterprise.Data;
 using CommonServices.Diagnostics;
@@ -39,10 +39,10 @@ namespace Fdt.DeviceTypes
         // <summary>
         // Communication manager that implements a given protocol
         // </summary>
-        protected Solreria.CommonServices.Communication.IManager m_CommunicationManager;
+        protected CommonServices.Communication.IManager m_CommunicationManager;
 
         private DTMInformationSchema.FDT m_DtmInfo;
-        private Solreria.Fdt.Xml.DTMParameterSchema.FDT m_DtmParameters;
+        private Fdt.Xml.DTMParameterSchema.FDT m_DtmParameters;
 
         #endregion
 
@@ -91,7 +91,7 @@ namespace Fdt.DeviceTypes
         // <summary>
         // Return Communication Controller
         // </summary>
-        public  Solreria.CommonServices.Communication.IManager CommunicationManager
+        public  CommonServices.Communication.IManager CommunicationManager
         {
             get { return m_CommunicationManager; }
 
@@ -811,7 +811,7 @@ namespace Fdt.DeviceTypes
 
         #region IDtmParameter Members
         #region IDtmParameter Methods
-        protected virtual void OnSetParameters(Solreria.Fdt.Xml.DTMParameterSchema.FDT newParameters)
+        protected virtual void OnSetParameters(Fdt.Xml.DTMParameterSchema.FDT newParameters)
         {
         }
         protected virtual void OnGetParameters(DTMParameterSchema.FDT parameters)
@@ -862,7 +862,7 @@ namespace Fdt.DeviceTypes
                     return false;
 
                 // Observers cannot set parameters
-                if (this.UserInfo.FDTUserInformation.userLevel == FDTUserInformationSchema.FDTUserInformation.userLevelEnum.fdtUserLevelObserver)
+                if (this.UserInfo.FDTUserInformation.userLevel == FDTUserInformationSchema.FDTUserInformation.userLevelEnum.observer)
                     return false;
  
                 DTMParameterSchema.FDT newParameters = (DTMParameterSchema.FDT)XmlSettingsBase.CreateObject(FdtXmlDocument, typeof(DTMParameterSchema.FDT), null);
@@ -926,8 +926,8 @@ namespace Fdt.DeviceTypes
 
                 // Preload method is executes (Must be after parameters are stamped with DeviceTypeInformation, since preload
                 // method may access this member)
-                this.DtmParameters.storageState = DTMParameterSchema.FDT.storageStateEnum.fdtStateOffline;
-                this.DtmParameters.dataSetState = DTMParameterSchema.FDT.dataSetStateEnum.fdtStateCreated;
+                this.DtmParameters.storageState = DTMParameterSchema.FDT.storageStateEnum.persistent;
+                this.DtmParameters.dataSetState = DTMParameterSchema.FDT.dataSetStateEnum.@default;
 
                 // When no device is present, a default device tag is set. Channel references are
                 // rebuilt from the current channels on every call, so stale ones never remain.
@@ -1187,16 +1187,16 @@ namespace Fdt.DeviceTypes
         #endregion
 
         #region Communication Callback Handlers
-        private void m_CommunicationManager_CommunicationStateChanged(IController sender, Solreria.CommonServices.Communication.CommunicationStateEventArgs e)
+        private void m_CommunicationManager_CommunicationStateChanged(IController sender, CommonServices.Communication.CommunicationStateEventArgs e)
         {
             switch (e.TargetState)
             {
-                case CommunicationStatesEnum.Connecting:
+                case CommunicationStatesEnum.OnlinePending:
                     // Hack to make us online (all events are generated)
                     while (StateManager.IsInTransition) ;
 
                     // Busy-waits until no transition is open, then steps ConnectRequest through at
-                    // once and leaves ConnectResponse open. The Connected case closes that open
+                    // once and leaves ConnectResponse open. The Online case closes that open
                     // transition, so these calls must stay in this order.
                     this.StateManager.BeginTransition("ConnectRequest");
                     // we will block here...
@@ -1205,24 +1205,24 @@ namespace Fdt.DeviceTypes
                     this.StateManager.BeginTransition("ConnectResponse");
                     break;
 
-                case CommunicationStatesEnum.Connected:
-                    // Closes the ConnectResponse transition that was left open in the Connecting
+                case CommunicationStatesEnum.Online:
+                    // Closes the ConnectResponse transition that was left open in the OnlinePending
                     // case, landing the state machine in "Online".
                     this.StateManager.EndTransition("Online");
                     break;
 
-                case CommunicationStatesEnum.Disconnecting:
+                case CommunicationStatesEnum.OfflinePending:
                     // At runtime, if the controller is in the running state, then
                     // this controller has begun disconnecting without a disconnect request
                     // which must be an abort or link failure
-                    if (e.PreviousState == CommunicationStatesEnum.Connected)
+                    if (e.PreviousState == CommunicationStatesEnum.Online)
                     {
                         // Hack to make us offline (all events are generated)
                         while (StateManager.IsInTransition) ;
 
-                        // Only a drop from Connected takes this path, the same way the Connecting
-                        // case does. DisconnectResponse stays open until the Disconnected or
-                        // Timeout case ends it in "CommunicationSet".
+                        // Only a drop from Online takes this path, the same way the OnlinePending
+                        // case does. DisconnectResponse stays open until the Offline or
+                        // Uncertain case ends it in "CommunicationSet".
                         this.StateManager.BeginTransition("DisconnectRequest");
                         // we will block here...
                         this.StateManager.EndTransition();
@@ -1230,13 +1230,13 @@ namespace Fdt.DeviceTypes
                         this.StateManager.BeginTransition("DisconnectResponse");
                     }
                     // else
-                    // do nothing, the Disconnecting, Disconnected state machine pair will
+                    // do nothing, the OfflinePending, Offline state machine pair will
                     // take us back to the correct don't know/configured
                     break;
 
-                case CommunicationStatesEnum.Disconnected:
-                case CommunicationStatesEnum.Timeout:
-                    // Disconnected and Timeout both end the open transition in "CommunicationSet"
+                case CommunicationStatesEnum.Offline:
+                case CommunicationStatesEnum.Uncertain:
+                    // Offline and Uncertain both end the open transition in "CommunicationSet"
                     // before the host is notified, so the host sees the settled state.
                     this.StateManager.EndTransition("CommunicationSet");
 
@@ -1245,9 +1245,9 @@ namespace Fdt.DeviceTypes
                     try
                     {
                         // An error message goes to the host only when the controller drops
-                        // straight from Connecting. The manager's own error text is preferred over
+                        // straight from OnlinePending. The manager's own error text is preferred over
                         // the fixed message when it is set.
-                        if (e.PreviousState == CommunicationStatesEnum.Connecting)
+                        if (e.PreviousState == CommunicationStatesEnum.OnlinePending)
                         {
                             // Notify the container of any failures that result from the controller
                             // being unable to connect to the intended device

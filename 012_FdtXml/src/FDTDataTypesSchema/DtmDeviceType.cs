@@ -292,6 +292,9 @@ namespace Fdt.Xml.FDTDataTypesSchema
 			[XmlEnum("dtmSpecific")]
 			dtmSpecific,
 			
+			[XmlEnum("master")]
+			master,
+			
 		}
 		
 	}

@@ -7,11 +7,10 @@ using FF.FMS.NIFBUSDefinitions;
 using CommonServices.Enterprise.Data;
 using CommonServices.Enterprise.Design;
 
-using Jgf.Attributes;
 
 using Fdt.Communication;
 
-using NIBLOCKTYPE = FF.FMS.NIFBUSDefinitions.nifBlockInfo.NIBLOCKTYPE;
+using NIBLOCKTYPE = FF.FMS.NIFBUSDefinitions.BlockTypeEnum;
 using NIFBUS;
 using Fdt.NI.Communication;
 using Fdt.NI.BoardUtils.Design;
@@ -31,7 +30,7 @@ namespace Fdt.NI.BoardUtils
 		/// </summary>
 		public Block() : base( new Block.BlockEntity() ) {}
 
-		public Block( NIFBUSDefinitions.nifBlockInfo blockInfo ) : this()
+		public Block( FF.FMS.NIFBUSDefinitions.nifBlockInfo blockInfo ) : this()
 		{
 			( (Block.BlockEntity)m_entity ).blockInfo = blockInfo;
 		}
@@ -42,7 +41,7 @@ namespace Fdt.NI.BoardUtils
 		[Bindable( false )]
 		[Browsable( false )]
 		[Category( "General" )]
-		public NIFBUSDefinitions.nifBlockInfo nifInfo
+		public FF.FMS.NIFBUSDefinitions.nifBlockInfo nifInfo
 		{
 			get
 			{
@@ -150,7 +149,7 @@ namespace Fdt.NI.BoardUtils
 		[ComVisible( false )]
 		public class BlockEntity : PhysicalComponentEntity
 		{
-			public NIFBUSDefinitions.nifBlockInfo blockInfo;
+			public FF.FMS.NIFBUSDefinitions.nifBlockInfo blockInfo;
 
 			public BlockEntity() : base() {}
 

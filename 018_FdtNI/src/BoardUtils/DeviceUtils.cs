@@ -1,6 +1,5 @@
 using System;
 using System.ComponentModel.Design;
-using Fdt.DTM;
 using Fdt.Xml;
 using CommonServices;
 
@@ -56,8 +55,13 @@ namespace Fdt.NI.BoardUtils
     /// Device session interface
     /// </summary>
     [System.Runtime.InteropServices.ComVisible(false)]
-    public interface IPDSession
+    public interface IPDSession : ISession
     {
+        /// <summary>
+        /// VFD attached to this session
+        /// </summary>
+        VFDevice VFDevice { get; }
+
         /// <summary>
         /// PhysicalDevice object
         /// </summary>

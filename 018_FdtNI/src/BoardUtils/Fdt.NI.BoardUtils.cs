@@ -1,6 +1,6 @@
 using System.Collections.Generic;
 using CommonServices.Enterprise.Data;
-using Solreria.FF;
+using FF;
 using System.Runtime.InteropServices;
 
 namespace Fdt.NI.BoardUtils

@@ -12,10 +12,11 @@ using System.Threading;
 using Fdt.NI.Communication;
 using System.IO;
 using System.Diagnostics;
+using NIFBUS;
 
 namespace Fdt.NI.BoardUtils
 {
-	[Solreria.CommonServices.Enterprise.Design.PropertyViewer(typeof(Design.ctrl_InterfaceProperties))]
+	[CommonServices.Enterprise.Design.PropertyViewer(typeof(Design.ctrl_InterfaceProperties))]
 	[DefaultProperty("DeviceID")]
 	[ComVisible(false)]
 	public class InterfaceDevice : DeviceComponent
@@ -150,7 +151,7 @@ namespace Fdt.NI.BoardUtils
 				uint LinkId = ((Entity)m_entity).InterfaceConnectionId;
 				Error = NIBoardManager.nifOpenLink(sessionId, 0, interfaceName, linkID, out LinkId);
 				((Entity)m_entity).InterfaceConnectionId = LinkId;
-				if (Error == (int)nifError.NIF_STATUS_OK)
+				if (Error == (int)nifErrorEnum.E_OK)
 				{
 					#region Start the Topology Check
 					m_PDAvailabilityThread = new Thread(this.CheckTopologyChange);
@@ -225,7 +226,7 @@ namespace Fdt.NI.BoardUtils
 					{
 						Error = NIBoardManager.nifGetDeviceList(((Entity)m_entity).InterfaceConnectionId, out devInfo, ref DeviceCount);
 					}
-					while (Error == (int)nifError.NIF_WRN_NO_RESP);
+					while (Error == (int)nifErrorEnum.E_TIMEOUT);
 					if (devInfo != null)
 						Trace.WriteLine(String.Format("PDList Changed pdcount={0}", devInfo.Length), "PD Settings");
 					else
@@ -233,7 +234,7 @@ namespace Fdt.NI.BoardUtils
 
 					// Aborting this thread lands in the ThreadAbortException handler, which
 					// publishes an empty list and ends the loop.
-					if (Error != (int)nifError.NIF_STATUS_OK || devInfo == null)
+					if (Error != (int)nifErrorEnum.E_OK || devInfo == null)
 						Thread.CurrentThread.Abort();
 
 					HybridDictionary curdevInfo = new HybridDictionary();
@@ -491,7 +492,7 @@ namespace Fdt.NI.BoardUtils
 						throw new Exception(String.Format("nifOpenPhysicalDevice return error {0}!", Error));
 
 					nifVFDInfo[] vfdInfo;
-					Error = NIBoardManager.nifGetVFDList(PDDesc, out vfdInfo, (byte)(nifVFDListFilter.NIF_VL_NETWORK | nifVFDListFilter.NIF_VL_MANAGEMENT), 1000);	// Read the VFD List
+					Error = NIBoardManager.nifGetVFDList(PDDesc, out vfdInfo);	// Read the VFD List
 					if (Error != 0)
 						throw new Exception(String.Format("nifGetVFDList return error {0}!", Error));
 
@@ -551,7 +552,7 @@ namespace Fdt.NI.BoardUtils
 									try
 									{
 										nifBlockInfo[] bInfo;
-										Error = NIBoardManager.nifGetBlockList(VFDDesc, (byte)nifBlockFilter.NIB_BLK_RESOURCE, out bInfo);
+										Error = NIBoardManager.nifGetBlockList(VFDDesc, (byte)BlockTypeEnum.RESOURCE_BLOCK, out bInfo);
 										if (Error != 0)
 											throw new Exception(String.Format("nifGetBlockList return error {0}!", Error));
 
@@ -770,7 +771,7 @@ namespace Fdt.NI.BoardUtils
 				return;
 			int Error=0;
 			nifBlockInfo[] bInfo;
-			Error = NIBoardManager.nifGetBlockList(vfdDesc, (byte)nifBlockFilter.NIB_BLK_ALL, out bInfo);
+			Error = NIBoardManager.nifGetBlockList(vfdDesc, (byte)(BlockTypeEnum.FUNCTION_BLOCK | BlockTypeEnum.TRANSDUCER_BLOCK | BlockTypeEnum.RESOURCE_BLOCK), out bInfo);
 			if (Error != 0)
 				throw new Exception(String.Format("nifGetBlockList return error {0}!", Error));
 
@@ -799,7 +800,7 @@ namespace Fdt.NI.BoardUtils
 				handler(this, e);
 		}
 
-		public void SessionAdded(Session.IPDSession pdSession, PDSession wrapSession)
+		public void SessionAdded(IPDSession pdSession, PDSession wrapSession)
 		{
 			PhysicalDevice pdevice = this.PhysicalDevices.GetByDeviceID(pdSession.PDevice.DeviceID);
 			if (pdevice != null)
@@ -811,7 +812,7 @@ namespace Fdt.NI.BoardUtils
 			}
 		}
 
-		public void SessionRemoved(Session.IPDSession session)
+		public void SessionRemoved(IPDSession session)
 		{
 			PhysicalDevice pdevice = this.PhysicalDevices.GetByDeviceID(session.PDevice.DeviceID);
 			if (pdevice != null)
@@ -865,6 +866,7 @@ namespace Fdt.NI.BoardUtils
 		{ get { return attachedFdtChannels.Count > 0; } }
 	}
 
+#if INTERFACEDEVICE_CREATINGDEVICEARGS // declared in DeviceUtils.cs and CreatingDeviceArgs.cs; those are built
 	public delegate void CreatingDeviceHandler(object sender, CreatingDeviceArgs e);
 
 	public class CreatingDeviceArgs : EventArgs
@@ -879,4 +881,5 @@ namespace Fdt.NI.BoardUtils
 			m_Device = device;
 		}
 	}
+#endif
 }

@@ -3,7 +3,6 @@ using System.Collections;
 using System.ComponentModel;
 using System.Runtime.InteropServices;
 
-using Jgf.Attributes;
 
 using CommonServices.Enterprise.Data;
 using CommonServices.Enterprise.Design;

@@ -11,12 +11,9 @@ using CommonServices.Communication;
 using CommonServices.Enterprise;
 using CommonServices.Enterprise.Data;
 using CommonServices.Enterprise.Design;
-using Fdt.NI.BoardUtils.Communication;
 using Fdt.NI.BoardUtils.Design;
 using FF;
 using System.ComponentModel;
-using FdtCommon;
-using Fdt.NI.BoardUtils.Design.DownloadDialog;
 
 
 namespace Fdt.NI.BoardUtils

@@ -10,7 +10,6 @@ using FF.FMS.NIFBUSDefinitions;
 using CommonServices.Enterprise.Data;
 using CommonServices.Enterprise.Design;
 
-using Jgf.Attributes;
 
 using Fdt.Communication;
 
@@ -47,7 +46,7 @@ namespace Fdt.NI.BoardUtils
 		/// <summary>
 		/// This replaces the whole info record, including any tag set before.
 		/// </summary>
-		public VFDevice( NIFBUSDefinitions.nifVFDInfo structVfdInfo ) : this()
+		public VFDevice( FF.FMS.NIFBUSDefinitions.nifVFDInfo structVfdInfo ) : this()
 		{
 			( (VFDevice.Entity)m_entity ).vfdInfo = structVfdInfo;
 		}
@@ -386,7 +385,7 @@ namespace Fdt.NI.BoardUtils
 		[ComVisible( false )]
 		public class Entity : DeviceComponent.PhysicalComponentEntity
 		{
-			public NIFBUSDefinitions.nifVFDInfo vfdInfo;
+			public FF.FMS.NIFBUSDefinitions.nifVFDInfo vfdInfo;
 
 			public Entity() : base()
 			{

@@ -2,10 +2,8 @@ using System;
 using System.Collections.Generic;
 using System.Text;
 
-using CommonServices.Logging;
 using Fdt.Communication;
 using FF.FMS;
-using FF.FAS;
 
 namespace Fdt.NI.Communication 
 {	
@@ -27,18 +25,18 @@ namespace Fdt.NI.Communication
 			// The specific codes below become an FmsException only for "nifReadObject" or
 			// "nifWriteObject", matched case-sensitively. For any other function, exception stays
 			// null and falls through to the generic Exception. A null function name throws
-			// NullReferenceException in those cases, but not for FF_NIF_E_FAILURE or default.
+			// NullReferenceException in those cases, but not for E_OTHER or default.
 			switch (nifError)
 			{
 				// Always a generic Exception, whatever the function.
-				case (int)NIFBUSDefinitions.nifErrorEnum.FF_NIF_E_FAILURE:
+				case (int)FF.FMS.NIFBUSDefinitions.nifErrorEnum.E_OTHER:
 				{
 					exception = new Exception(string.Format("Function:{0} returns with error {1}",
 						nifFunctionName,
 						nifErrorMsg));
 					break;
 				}
-				case (int)NIFBUSDefinitions.nifErrorEnum.FF_NIF_I_ACTIVE_PENDING:
+				case (int)FF.FMS.NIFBUSDefinitions.nifErrorEnum.E_METHOD_ALREADY_EXECUTING:
 				{					
 					// European docs Table 130 page 196 Application error 
 					if (nifFunctionName.Equals("nifReadObject") ||
@@ -52,7 +50,7 @@ namespace Fdt.NI.Communication
 					}
 					break;
 				}				
-				case (int)NIFBUSDefinitions.nifErrorEnum.FF_NIF_E_ACCESS_DENIED:
+				case (int)FF.FMS.NIFBUSDefinitions.nifErrorEnum.E_OBJECT_ACCESS_DENIED:
 				{					
 					// European docs Table 126 page 190 Resource error
 					if (nifFunctionName.Equals("nifReadObject") ||
@@ -66,7 +64,7 @@ namespace Fdt.NI.Communication
 					}
 					break;
 				}
-				case (int)NIFBUSDefinitions.nifErrorEnum.FF_NIF_E_INVALID_ARG:
+				case (int)FF.FMS.NIFBUSDefinitions.nifErrorEnum.E_BAD_ARGUMENT:
 				{					
 					// European docs Table 124 page 186 Initiate error - Parameter not suppported communication element
 					if (nifFunctionName.Equals("nifReadObject") ||
@@ -80,10 +78,10 @@ namespace Fdt.NI.Communication
 					}
 					break;
 				}				
-				// FF_NIF_E_IN_USE, FF_NIF_E_ILLEGAL_OP and FF_NIF_E_ILLEGAL_CLASS all give the
+				// E_OBJECT_STATE_CONFLICT, E_CONFIG_ERROR and E_OBJECT_ACCESS_UNSUPPORTED all give the
 				// same pair (6, 3). Only the message text, which holds the error name, tells them
 				// apart.
-				case (int)NIFBUSDefinitions.nifErrorEnum.FF_NIF_E_IN_USE:
+				case (int)FF.FMS.NIFBUSDefinitions.nifErrorEnum.E_OBJECT_STATE_CONFLICT:
 				{					
 					// European docs Table 130 page 196 Application error - Object in use
 					if (nifFunctionName.Equals("nifReadObject") ||
@@ -97,7 +95,7 @@ namespace Fdt.NI.Communication
 					}
 					break;
 				}
-				case (int)NIFBUSDefinitions.nifErrorEnum.FF_NIF_E_INVALID_POINTER:
+				case (int)FF.FMS.NIFBUSDefinitions.nifErrorEnum.E_OBJECT_UNDEFINED:
 				{					
 					// European docs Table 130 page 196 Application error - Definition error
 					if (nifFunctionName.Equals("nifReadObject") ||
@@ -111,7 +109,7 @@ namespace Fdt.NI.Communication
 					}
 					break;
 				}
-				case (int)NIFBUSDefinitions.nifErrorEnum.FF_NIF_E_INVALID_POSITION:
+				case (int)FF.FMS.NIFBUSDefinitions.nifErrorEnum.E_DATA_NEVER_WRITABLE:
 				{					
 					// European docs Table 130 page 196 Application error - Read only object write attempt
 					if (nifFunctionName.Equals("nifReadObject") ||
@@ -125,7 +123,7 @@ namespace Fdt.NI.Communication
 					}
 					break;
 				}                                
-				case (int)NIFBUSDefinitions.nifErrorEnum.FF_NIF_E_NO_MEMORY:
+				case (int)FF.FMS.NIFBUSDefinitions.nifErrorEnum.E_DEVICE_OUT_OF_MEMORY:
 				{					
 					// European docs Table 126 page 190 Nonvolatile memory error - DD memory full
 					if (nifFunctionName.Equals("nifReadObject") ||
@@ -139,7 +137,7 @@ namespace Fdt.NI.Communication
 					}
 					break;
 				}
-				case (int)NIFBUSDefinitions.nifErrorEnum.FF_NIF_E_NOT_ENOUGH_SPACE:
+				case (int)FF.FMS.NIFBUSDefinitions.nifErrorEnum.E_RESOURCES:
 				{					
 					// European docs Table 126 page 190 Resource error - Not enough memory
 					if (nifFunctionName.Equals("nifReadObject") ||
@@ -153,7 +151,7 @@ namespace Fdt.NI.Communication
 					}
 					break;
 				}
-				case (int)NIFBUSDefinitions.nifErrorEnum.FF_NIF_E_NOT_FOUND:
+				case (int)FF.FMS.NIFBUSDefinitions.nifErrorEnum.E_NOT_FOUND:
 				{					
 					// European docs Table 126 page 190 Resource error - Not enough memory
 					if (nifFunctionName.Equals("nifReadObject") ||
@@ -167,7 +165,7 @@ namespace Fdt.NI.Communication
 					}
 					break;
 				}
-				case (int)NIFBUSDefinitions.nifErrorEnum.FF_NIF_E_ILLEGAL_OP:
+				case (int)FF.FMS.NIFBUSDefinitions.nifErrorEnum.E_CONFIG_ERROR:
 				{					
 					// European docs Table 130 page 196 Application error - Type conflict
 					if (nifFunctionName.Equals("nifReadObject") ||
@@ -181,7 +179,7 @@ namespace Fdt.NI.Communication
 					}
 					break;
 				}
-				case (int)NIFBUSDefinitions.nifErrorEnum.FF_NIF_E_ILLEGAL_CLASS:
+				case (int)FF.FMS.NIFBUSDefinitions.nifErrorEnum.E_OBJECT_ACCESS_UNSUPPORTED:
 				{					
 					// European docs Table 130 page 196 Application error - Type conflict
 					if (nifFunctionName.Equals("nifReadObject") ||
@@ -227,12 +225,11 @@ namespace Fdt.NI.Communication
 			StringBuilder ret = new StringBuilder();
 			// For a value not in the enum, the text is "unknown error" and the number is still
 			// appended below.
-			if (Enum.IsDefined(typeof(NIFBUSDefinitions.nifErrorEnum), error))
+			if (Enum.IsDefined(typeof(FF.FMS.NIFBUSDefinitions.nifErrorEnum), error))
 			{             
-                ret.Append(Enum.GetName(typeof(NIFBUSDefinitions.nifErrorEnum), error)); 
-				// Removes the first two characters of the name, so FF_NIF_E_FAILURE becomes
-				// "_NIF_E_FAILURE". After the underscore replacement this is " NIF E FAILURE",
-				// with a leading space.
+                ret.Append(Enum.GetName(typeof(FF.FMS.NIFBUSDefinitions.nifErrorEnum), error)); 
+				// Removes the first two characters of the name, so E_BAD_ARGUMENT becomes
+				// "BAD_ARGUMENT". After the underscore replacement this is "BAD ARGUMENT".
 				ret.Remove(0, 2);
 				ret.Replace('_', ' ');
 			}
@@ -244,11 +241,34 @@ namespace Fdt.NI.Communication
 			ret.Append(" (");
 			ret.Append(error);
 			ret.Append(")");
-			// The final form is quoted, e.g. "' NIF E FAILURE (n)'" or "'unknown error (n)'",
+			// The final form is quoted, e.g. "'BAD ARGUMENT (n)'" or "'unknown error (n)'",
 			// where n is the raw code.
 			ret.Insert(0, "'");
 			ret.Append("'");
 			return ret.ToString();
+		}
+
+		/// <summary>
+		/// FMS error classes of an error response (IEC 61158-6 FMS ErrorClass).
+		/// </summary>
+		public enum FMS_errClass : short
+		{
+			vfdState = 0,
+			applicationReference = 1,
+			definition = 2,
+			resource = 3,
+			service = 4,
+			access = 5,
+			od = 6,
+			other = 7
+		}
+
+		/// <summary>
+		/// FMS error codes; code 0 means "other" in every error class.
+		/// </summary>
+		public enum FMS_errCode : short
+		{
+			other = 0
 		}
 	}
 }

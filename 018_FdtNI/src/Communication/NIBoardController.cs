@@ -9,7 +9,6 @@ using CommonServices.Communication;
 using Jigfdt.Fdt100;
 using Fdt.Communication;
 using FF.FMS;
-using FF.FAS;
 using NIFBUS;
 using Fdt.NI.BoardUtils;
 
@@ -139,10 +138,10 @@ namespace Fdt.NI.Communication
 		public void ScanFBUSInterfaces()
 		{
 			// Get a list of all interfaces
-			NIFBUSDefinitions.nifInterfaceInfo[] interfaceList = NIBoardManager.GetInterfaceList();
+			FF.FMS.NIFBUSDefinitions.nifInterfaceInfo[] interfaceList = NIBoardManager.GetInterfaceList();
 
 			InterfaceDevice device;
-			foreach (NIFBUSDefinitions.nifInterfaceInfo info in interfaceList)
+			foreach (FF.FMS.NIFBUSDefinitions.nifInterfaceInfo info in interfaceList)
 			{
 				// Create a new NI Board device
 				device = new InterfaceDevice(info.interfaceName, info.deviceID);
@@ -152,7 +151,7 @@ namespace Fdt.NI.Communication
 				device.EndEdit();
 
 				// Add the device to the channel collection
-				m_BoardChannels.Add(device);
+				((System.Collections.IList)m_BoardChannels).Add(device);
 			}
 		}
 		

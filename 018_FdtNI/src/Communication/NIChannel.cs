@@ -423,12 +423,12 @@ namespace Fdt.NI.Communication
                     }
                     // Only connected H1 devices are reported. Other device types and disconnected
                     // entries are left out of the scan result.
-                    if (pDv.DeviceType == DeviceTypeEnum.deviceH1 && pDv.Connected)
+                    if (pDv.DeviceType == DeviceTypeEnum.h1Device && pDv.Connected)
                     {
                         devRes = new Fdt.Xml.DtmFFSchema.FoundationFieldbusH1Device();
                         devRes.devID = pDv.DeviceID;
                         devRes.tag = pDv.PDTag;
-                        devRes.deviceType = deviceTypeEnum.devicelink;
+                        devRes.deviceType = deviceTypeEnum.h1Device;
                         devRes.DataLinkAddress = new Fdt.Xml.FdtFFDataTypesSchema.DataLinkAddress();
                         // The node address goes into the data-link address with link and selector
                         // fixed at 0, matching the single-link addressing used elsewhere in this
@@ -566,7 +566,7 @@ namespace Fdt.NI.Communication
             FDTUserInformation.userLevelEnum superiorUserLevel = TypeManager.UserInfo.FDTUserInformation.userLevel;
             // Access is checked against the host's security settings for the current user level. A
             // refusal throws before any response data is built.
-            if ((SecurityUtil.GetAccess(TypeManager.PersistentBag.Security, "SmIdentifyRequest", superiorUserLevel) != ActionAvailabilityEnum.Allowed))
+            if ((SecurityUtil.GetAccess(TypeManager.PersistentBag.Security, "SmIdentifyRequest", superiorUserLevel) != ActionAvailabilityEnum.Enable))
                 throw new Exception(String.Format("Access Denied for {0}", superiorUserLevel.ToString()));
             IRequest req = reqInfo.Request;
             IResponse resp = reqInfo.Response;
@@ -625,7 +625,7 @@ namespace Fdt.NI.Communication
             // time to settle before the next SM step.
             int timeOut = 5000;
             FDTUserInformation.userLevelEnum superiorUserLevel = TypeManager.UserInfo.FDTUserInformation.userLevel;
-            if ((SecurityUtil.GetAccess(TypeManager.PersistentBag.Security, "SmSetPDTagRequest", superiorUserLevel) != ActionAvailabilityEnum.Allowed))
+            if ((SecurityUtil.GetAccess(TypeManager.PersistentBag.Security, "SmSetPDTagRequest", superiorUserLevel) != ActionAvailabilityEnum.Enable))
                 throw new Exception(String.Format("Access Denied for {0}", superiorUserLevel.ToString()));
             IRequest req = reqInfo.Request;
             IResponse resp = reqInfo.Response;
@@ -647,8 +647,8 @@ namespace Fdt.NI.Communication
                 Fdt.Xml.FdtFFH1CommunicationSchema.FDT respDt = (Fdt.Xml.FdtFFH1CommunicationSchema.FDT)resp.ResponseData;
                 respDt.SmStandardResponse = new Fdt.Xml.FdtFFH1CommunicationSchema.SmStandardResponse();
                 respDt.SmStandardResponse.communicationReference = reqInfo.Session.SessionId;
-                respDt.SmStandardResponse.reasonCode = Fdt.Xml.FdtFFH1CommunicationSchema.SmStandardResponse.reasonCodeEnum.none;
-                respDt.SmStandardResponse.smServiceID = Fdt.Xml.FdtFFH1CommunicationSchema.SmStandardResponse.smServiceIDEnum.smSetPDTag;
+                respDt.SmStandardResponse.reasonCode = Fdt.Xml.FdtFFH1CommunicationSchema.SmStandardResponse.reasonCodeEnum.success;
+                respDt.SmStandardResponse.smServiceID = Fdt.Xml.FdtFFH1CommunicationSchema.SmStandardResponse.smServiceIDEnum.SmSetPDTag;
                 pd = BoardInterface.PhysicalDevices.GetByDeviceID(reqDt.SmSetPDTagRequest.devID);
                 // pdDesc always starts at 0 here, so the device is always opened. needClose then
                 // makes sure nifClose runs in finally.
@@ -660,7 +660,7 @@ namespace Fdt.NI.Communication
                     if (nifError != 0)
                     {
                         Trace.WriteLineIf(TypeManager.generalTraceSwitch.TraceInfo, String.Format("nifOpenPhysicalDevice return error {0}!", nifError));
-                        respDt.SmStandardResponse.reasonCode = Fdt.Xml.FdtFFH1CommunicationSchema.SmStandardResponse.reasonCodeEnum.lowLevelProtocolerrorDetectedByTheLinkLayer;
+                        respDt.SmStandardResponse.reasonCode = Fdt.Xml.FdtFFH1CommunicationSchema.SmStandardResponse.reasonCodeEnum.errorDLLReasonUnspecified;
                         return;
                     }
                     needClose = true;
@@ -696,7 +696,7 @@ namespace Fdt.NI.Communication
                 if (nifError != 0)
                 {
                     Trace.WriteLineIf(TypeManager.generalTraceSwitch.TraceInfo, String.Format("nifClear return error {0}!", nifError));
-                    respDt.SmStandardResponse.reasonCode = Fdt.Xml.FdtFFH1CommunicationSchema.SmStandardResponse.reasonCodeEnum.errorForService;
+                    respDt.SmStandardResponse.reasonCode = Fdt.Xml.FdtFFH1CommunicationSchema.SmStandardResponse.reasonCodeEnum.remoteErrorSMIBWriteFailed;
                     PostFunctionEvent(audit, String.Format("nifClear ... FAILED with nifError={0}", nifError));
                     return;
                 }
@@ -711,7 +711,7 @@ namespace Fdt.NI.Communication
                 if (nifError != 0)
                 {
                     Trace.WriteLineIf(TypeManager.generalTraceSwitch.TraceInfo, String.Format("nifSetTag return error {0}!", nifError));
-                    respDt.SmStandardResponse.reasonCode = Fdt.Xml.FdtFFH1CommunicationSchema.SmStandardResponse.reasonCodeEnum.lowLevelProtocolerrorDetectedByTheDataLinkLayer;
+                    respDt.SmStandardResponse.reasonCode = Fdt.Xml.FdtFFH1CommunicationSchema.SmStandardResponse.reasonCodeEnum.errorDLLReasonUnspecified;
                     PostFunctionEvent(audit, String.Format("nifSetTag ... FAILED with nifError={0}", nifError));
                     return;
                 }
@@ -730,7 +730,7 @@ namespace Fdt.NI.Communication
                     if (nifError != 0)
                     {
                         Trace.WriteLineIf(TypeManager.generalTraceSwitch.TraceInfo, String.Format("nifSetTag return error {0}!", nifError));
-                        respDt.SmStandardResponse.reasonCode = Fdt.Xml.FdtFFH1CommunicationSchema.SmStandardResponse.reasonCodeEnum.lowLevelProtocolerrorDetectedByTheProtocolMachine;
+                        respDt.SmStandardResponse.reasonCode = Fdt.Xml.FdtFFH1CommunicationSchema.SmStandardResponse.reasonCodeEnum.remoteErrorInvalidState;
                         PostFunctionEvent(audit, String.Format("nifSetAddress ... FAILED with nifError={0}", nifError));
                         return;
                     }
@@ -793,7 +793,7 @@ namespace Fdt.NI.Communication
                 }
             }
             FDTUserInformation.userLevelEnum superiorUserLevel = TypeManager.UserInfo.FDTUserInformation.userLevel;
-            if ((SecurityUtil.GetAccess(TypeManager.PersistentBag.Security, "SmSetAddressRequest", superiorUserLevel) != ActionAvailabilityEnum.Allowed))
+            if ((SecurityUtil.GetAccess(TypeManager.PersistentBag.Security, "SmSetAddressRequest", superiorUserLevel) != ActionAvailabilityEnum.Enable))
                 throw new Exception(String.Format("Access Denied for {0}", superiorUserLevel.ToString()));
 
             IRequest req = reqInfo.Request;
@@ -818,8 +818,8 @@ namespace Fdt.NI.Communication
                 Fdt.Xml.FdtFFH1CommunicationSchema.FDT respDt = (Fdt.Xml.FdtFFH1CommunicationSchema.FDT)resp.ResponseData;
                 respDt.SmStandardResponse = new Fdt.Xml.FdtFFH1CommunicationSchema.SmStandardResponse();
                 respDt.SmStandardResponse.communicationReference = reqInfo.Session.SessionId;
-                respDt.SmStandardResponse.reasonCode = Fdt.Xml.FdtFFH1CommunicationSchema.SmStandardResponse.reasonCodeEnum.none;
-                respDt.SmStandardResponse.smServiceID = Fdt.Xml.FdtFFH1CommunicationSchema.SmStandardResponse.smServiceIDEnum.smSetAdrress;
+                respDt.SmStandardResponse.reasonCode = Fdt.Xml.FdtFFH1CommunicationSchema.SmStandardResponse.reasonCodeEnum.success;
+                respDt.SmStandardResponse.smServiceID = Fdt.Xml.FdtFFH1CommunicationSchema.SmStandardResponse.smServiceIDEnum.SmSetAddress;
 
                 // Here the device is looked up by tag. Mode 0 on the open below addresses it by
                 // tag, not by device ID.
@@ -830,7 +830,7 @@ namespace Fdt.NI.Communication
                     if (nifError != 0)
                     {
                         Trace.WriteLineIf(TypeManager.generalTraceSwitch.TraceInfo, String.Format("nifOpenPhysicalDevice return error {0}!", nifError));
-                        respDt.SmStandardResponse.reasonCode = Fdt.Xml.FdtFFH1CommunicationSchema.SmStandardResponse.reasonCodeEnum.lowLevelProtocolerrorDetectedByTheLinkLayer;
+                        respDt.SmStandardResponse.reasonCode = Fdt.Xml.FdtFFH1CommunicationSchema.SmStandardResponse.reasonCodeEnum.errorDLLReasonUnspecified;
                         return;
                     }
                     needClose = true;
@@ -854,7 +854,7 @@ namespace Fdt.NI.Communication
                 if (nifError != 0)
                 {
                     Trace.WriteLineIf(TypeManager.generalTraceSwitch.TraceInfo, String.Format("nifSetTag return error {0}!", nifError));
-                    respDt.SmStandardResponse.reasonCode = Fdt.Xml.FdtFFH1CommunicationSchema.SmStandardResponse.reasonCodeEnum.lowLevelProtocolerrorDetectedByTheProtocolMachine;
+                    respDt.SmStandardResponse.reasonCode = Fdt.Xml.FdtFFH1CommunicationSchema.SmStandardResponse.reasonCodeEnum.remoteErrorInvalidState;
                     PostFunctionEvent(audit, String.Format("nifSetAddress ... FAILED with nifError={0}", nifError));
                     return;
                 }
@@ -913,7 +913,7 @@ namespace Fdt.NI.Communication
                 }
             }
             FDTUserInformation.userLevelEnum superiorUserLevel = TypeManager.UserInfo.FDTUserInformation.userLevel;
-            if ((SecurityUtil.GetAccess(TypeManager.PersistentBag.Security, "SmFindTagQuery", superiorUserLevel) != ActionAvailabilityEnum.Allowed))
+            if ((SecurityUtil.GetAccess(TypeManager.PersistentBag.Security, "SmFindTagQuery", superiorUserLevel) != ActionAvailabilityEnum.Enable))
                 throw new Exception(String.Format("Access Denied for {0}", superiorUserLevel.ToString()));
 
             IRequest req = reqInfo.Request;
@@ -932,8 +932,8 @@ namespace Fdt.NI.Communication
                 Fdt.Xml.FdtFFH1CommunicationSchema.FDT respDt = (Fdt.Xml.FdtFFH1CommunicationSchema.FDT)resp.ResponseData;
                 respDt.SmStandardResponse = new Fdt.Xml.FdtFFH1CommunicationSchema.SmStandardResponse();
                 respDt.SmStandardResponse.communicationReference = reqInfo.Session.SessionId;
-                respDt.SmStandardResponse.smServiceID = Fdt.Xml.FdtFFH1CommunicationSchema.SmStandardResponse.smServiceIDEnum.smFindTag;
-                respDt.SmStandardResponse.reasonCode = Fdt.Xml.FdtFFH1CommunicationSchema.SmStandardResponse.reasonCodeEnum.none;
+                respDt.SmStandardResponse.smServiceID = Fdt.Xml.FdtFFH1CommunicationSchema.SmStandardResponse.smServiceIDEnum.SmFindTagQuery;
+                respDt.SmStandardResponse.reasonCode = Fdt.Xml.FdtFFH1CommunicationSchema.SmStandardResponse.reasonCodeEnum.success;
                 respDt.SmFindTagReply = new Fdt.Xml.FdtFFH1CommunicationSchema.SmFindTagReply();
                 respDt.SmFindTagReply.communicationReference = reqDt.SmFindTagQuery.communicationReference;
                 // The reply echoes the queried data-link address. The node ID is overwritten
@@ -946,7 +946,7 @@ namespace Fdt.NI.Communication
                     pDevice = BoardInterface.PhysicalDevices.GetByTag(reqDt.SmFindTagQuery.SmQueryPhysicalDevice.tag);
                     if (pDevice == null)
                     {
-                        respDt.SmStandardResponse.reasonCode = Fdt.Xml.FdtFFH1CommunicationSchema.SmStandardResponse.reasonCodeEnum.noneFound;
+                        respDt.SmStandardResponse.reasonCode = Fdt.Xml.FdtFFH1CommunicationSchema.SmStandardResponse.reasonCodeEnum.deviceFailedRespondWhoHasPDTag;
                     }
                     else
                     {
@@ -974,7 +974,7 @@ namespace Fdt.NI.Communication
                     }
                     if (vfDevice == null)
                     {
-                        respDt.SmStandardResponse.reasonCode = Fdt.Xml.FdtFFH1CommunicationSchema.SmStandardResponse.reasonCodeEnum.noneFound;
+                        respDt.SmStandardResponse.reasonCode = Fdt.Xml.FdtFFH1CommunicationSchema.SmStandardResponse.reasonCodeEnum.deviceFailedRespondWhoHasPDTag;
                     }
                     else
                     {
@@ -1020,7 +1020,7 @@ namespace Fdt.NI.Communication
 
                     if (fBlock == null)
                     {
-                        respDt.SmStandardResponse.reasonCode = Fdt.Xml.FdtFFH1CommunicationSchema.SmStandardResponse.reasonCodeEnum.noneFound;
+                        respDt.SmStandardResponse.reasonCode = Fdt.Xml.FdtFFH1CommunicationSchema.SmStandardResponse.reasonCodeEnum.deviceFailedRespondWhoHasPDTag;
                     }
                     else
                     {
@@ -1059,7 +1059,7 @@ namespace Fdt.NI.Communication
             }
             int timeOut = 5000;
             FDTUserInformation.userLevelEnum superiorUserLevel = TypeManager.UserInfo.FDTUserInformation.userLevel;
-            if ((SecurityUtil.GetAccess(TypeManager.PersistentBag.Security, "SmClearAddressRequest", superiorUserLevel) != ActionAvailabilityEnum.Allowed))
+            if ((SecurityUtil.GetAccess(TypeManager.PersistentBag.Security, "SmClearAddressRequest", superiorUserLevel) != ActionAvailabilityEnum.Enable))
                 throw new Exception(String.Format("Access Denied for {0}", superiorUserLevel.ToString()));
 
             IRequest req = reqInfo.Request;
@@ -1083,10 +1083,10 @@ namespace Fdt.NI.Communication
                 Fdt.Xml.FdtFFH1CommunicationSchema.FDT respDt = (Fdt.Xml.FdtFFH1CommunicationSchema.FDT)resp.ResponseData;
                 respDt.SmStandardResponse = new Fdt.Xml.FdtFFH1CommunicationSchema.SmStandardResponse();
                 respDt.SmStandardResponse.communicationReference = reqInfo.Session.SessionId;
-                respDt.SmStandardResponse.reasonCode = Fdt.Xml.FdtFFH1CommunicationSchema.SmStandardResponse.reasonCodeEnum.none;
+                respDt.SmStandardResponse.reasonCode = Fdt.Xml.FdtFFH1CommunicationSchema.SmStandardResponse.reasonCodeEnum.success;
                 // The service ID reported here is the set-address one, the same value as in
                 // DoSmSetAddressRequest.
-                respDt.SmStandardResponse.smServiceID = Fdt.Xml.FdtFFH1CommunicationSchema.SmStandardResponse.smServiceIDEnum.smSetAdrress;
+                respDt.SmStandardResponse.smServiceID = Fdt.Xml.FdtFFH1CommunicationSchema.SmStandardResponse.smServiceIDEnum.SmSetAddress;
 
                 pd = BoardInterface.PhysicalDevices.GetByDeviceID(reqDt.SmClearAddressRequest.devID);
                 if (pdDesc == 0)
@@ -1095,7 +1095,7 @@ namespace Fdt.NI.Communication
                     if (nifError != 0)
                     {
                         Trace.WriteLineIf(TypeManager.generalTraceSwitch.TraceInfo, String.Format("nifOpenPhysicalDevice return error {0}!", nifError));
-                        respDt.SmStandardResponse.reasonCode = Fdt.Xml.FdtFFH1CommunicationSchema.SmStandardResponse.reasonCodeEnum.lowLevelProtocolerrorDetectedByTheLinkLayer;
+                        respDt.SmStandardResponse.reasonCode = Fdt.Xml.FdtFFH1CommunicationSchema.SmStandardResponse.reasonCodeEnum.errorDLLReasonUnspecified;
                         return;
                     }
                     needClose = true;
@@ -1125,7 +1125,7 @@ namespace Fdt.NI.Communication
                 if (nifError != 0)
                 {
                     Trace.WriteLineIf(TypeManager.generalTraceSwitch.TraceInfo, String.Format("nifClear return error {0}!", nifError));
-                    respDt.SmStandardResponse.reasonCode = Fdt.Xml.FdtFFH1CommunicationSchema.SmStandardResponse.reasonCodeEnum.errorForService;
+                    respDt.SmStandardResponse.reasonCode = Fdt.Xml.FdtFFH1CommunicationSchema.SmStandardResponse.reasonCodeEnum.remoteErrorSMIBWriteFailed;
                     PostFunctionEvent(audit, String.Format("nifClear ... FAILED with nifError={0}", nifError));
                     return;
                 }
@@ -1172,7 +1172,7 @@ namespace Fdt.NI.Communication
         public void DoFmsInitiateRequest(CommonServices.Communication.ITransactionContext reqInfo)
         {
             FDTUserInformation.userLevelEnum superiorUserLevel = TypeManager.UserInfo.FDTUserInformation.userLevel;
-            if ((SecurityUtil.GetAccess(TypeManager.PersistentBag.Security, "FmsInitiateRequest", superiorUserLevel) != ActionAvailabilityEnum.Allowed))
+            if ((SecurityUtil.GetAccess(TypeManager.PersistentBag.Security, "FmsInitiateRequest", superiorUserLevel) != ActionAvailabilityEnum.Enable))
                 throw new Exception(String.Format("Access Denied for {0}", superiorUserLevel.ToString()));
             if (TypeManager.StateManager.State == "GoingOnline")
             {
@@ -1272,7 +1272,7 @@ namespace Fdt.NI.Communication
         public void DoFmsReadRequest(CommonServices.Communication.ITransactionContext reqInfo)
         {
             FDTUserInformation.userLevelEnum superiorUserLevel = TypeManager.UserInfo.FDTUserInformation.userLevel;
-            if ((SecurityUtil.GetAccess(TypeManager.PersistentBag.Security, "FmsReadRequest", superiorUserLevel) != ActionAvailabilityEnum.Allowed))
+            if ((SecurityUtil.GetAccess(TypeManager.PersistentBag.Security, "FmsReadRequest", superiorUserLevel) != ActionAvailabilityEnum.Enable))
                 throw new Exception(String.Format("Access Denied for {0}", superiorUserLevel.ToString()));
 
             IRequest req = reqInfo.Request;
@@ -1353,7 +1353,7 @@ namespace Fdt.NI.Communication
         public void DoFmsWriteRequest(CommonServices.Communication.ITransactionContext reqInfo)
         {
             FDTUserInformation.userLevelEnum superiorUserLevel = TypeManager.UserInfo.FDTUserInformation.userLevel;
-            if ((SecurityUtil.GetAccess(TypeManager.PersistentBag.Security, "FmsWriteRequest", superiorUserLevel) != ActionAvailabilityEnum.Allowed))
+            if ((SecurityUtil.GetAccess(TypeManager.PersistentBag.Security, "FmsWriteRequest", superiorUserLevel) != ActionAvailabilityEnum.Enable))
                 throw new Exception(String.Format("Access Denied for {0}", superiorUserLevel.ToString()));
 
             IRequest req = reqInfo.Request;
@@ -1416,7 +1416,7 @@ namespace Fdt.NI.Communication
 
                 respDt.FmsStandardResponse = new Fdt.Xml.FdtFFFmsSchema.FmsStandardResponse();
                 respDt.FmsStandardResponse.communicationReference = reqInfo.Session.SessionId;
-                respDt.FmsStandardResponse.responseType = Fdt.Xml.FdtFFFmsSchema.FmsStandardResponse.responseTypeEnum.positive;
+                respDt.FmsStandardResponse.responseType = Fdt.Xml.FdtFFFmsSchema.FmsStandardResponse.responseTypeEnum.FmsWrite;
             }
             catch (Exception ex)
             {
@@ -1445,7 +1445,7 @@ namespace Fdt.NI.Communication
         public void DoFmsAbortRequest(CommonServices.Communication.ITransactionContext reqInfo)
         {
             FDTUserInformation.userLevelEnum superiorUserLevel = TypeManager.UserInfo.FDTUserInformation.userLevel;
-            if ((SecurityUtil.GetAccess(TypeManager.PersistentBag.Security, "FmsAbortRequest", superiorUserLevel) != ActionAvailabilityEnum.Allowed))
+            if ((SecurityUtil.GetAccess(TypeManager.PersistentBag.Security, "FmsAbortRequest", superiorUserLevel) != ActionAvailabilityEnum.Enable))
                 throw new Exception(String.Format("Access Denied for {0}", superiorUserLevel.ToString()));
             IRequest req = reqInfo.Request;
             IResponse resp = reqInfo.Response;
@@ -1462,7 +1462,7 @@ namespace Fdt.NI.Communication
                 reqInfo.Session.Controller.RemoveSession(reqInfo.Session.SessionId);
                 respDt.FmsStandardResponse = new Fdt.Xml.FdtFFFmsSchema.FmsStandardResponse();
                 respDt.FmsStandardResponse.communicationReference = reqInfo.Session.SessionId;
-                respDt.FmsStandardResponse.responseType = Fdt.Xml.FdtFFFmsSchema.FmsStandardResponse.responseTypeEnum.error;
+                respDt.FmsStandardResponse.responseType = Fdt.Xml.FdtFFFmsSchema.FmsStandardResponse.responseTypeEnum.FmsAbort;
 
             }
             finally
@@ -1476,7 +1476,7 @@ namespace Fdt.NI.Communication
         public void DoFmsIdentifyRequest(CommonServices.Communication.ITransactionContext reqInfo)
         {
             FDTUserInformation.userLevelEnum superiorUserLevel = TypeManager.UserInfo.FDTUserInformation.userLevel;
-            if ((SecurityUtil.GetAccess(TypeManager.PersistentBag.Security, "FmsIdentifyRequest", superiorUserLevel) != ActionAvailabilityEnum.Allowed))
+            if ((SecurityUtil.GetAccess(TypeManager.PersistentBag.Security, "FmsIdentifyRequest", superiorUserLevel) != ActionAvailabilityEnum.Enable))
                 throw new Exception(String.Format("Access Denied for {0}", superiorUserLevel.ToString()));
             IRequest req = reqInfo.Request;
             IResponse resp = reqInfo.Response;
@@ -1525,7 +1525,7 @@ namespace Fdt.NI.Communication
         public void DoFmsGetOdRequest(CommonServices.Communication.ITransactionContext reqInfo)
         {
             FDTUserInformation.userLevelEnum superiorUserLevel = TypeManager.UserInfo.FDTUserInformation.userLevel;
-            if ((SecurityUtil.GetAccess(TypeManager.PersistentBag.Security, "FmsGetOdRequest", superiorUserLevel) != ActionAvailabilityEnum.Allowed))
+            if ((SecurityUtil.GetAccess(TypeManager.PersistentBag.Security, "FmsGetOdRequest", superiorUserLevel) != ActionAvailabilityEnum.Enable))
                 throw new Exception(String.Format("Access Denied for {0}", superiorUserLevel.ToString()));
             IRequest req = reqInfo.Request;
             IResponse resp = reqInfo.Response;
@@ -1643,7 +1643,7 @@ namespace Fdt.NI.Communication
                     PDSession pdSes = new PDSession((IPDSession)session);
                     pdSes.BeginEdit();
                     pdSes.EndEdit();
-                    pDev.PDSessions.Add(pdSes);
+                    ((IList)pDev.PDSessions).Add(pdSes);
                     session.TaskStarting += new TaskEventHandler(pDev.OnTaskStarting);
                     session.TaskFinished += new TaskEventHandler(pDev.OnTaskFinished);
                 }
@@ -1684,7 +1684,7 @@ namespace Fdt.NI.Communication
                     PDSession pdSes = pDev.PDSessions.GetBySessionID(session.SessionId);
                     if (pdSes != null)
                     {
-                        pDev.PDSessions.Remove(pdSes);
+                        ((IList)pDev.PDSessions).Remove(pdSes);
                     }
                 }
                 foreach (ConfiguredDTM dtm in LinkedObjects)
@@ -2026,7 +2026,7 @@ namespace Fdt.NI.Communication
                         strName = String.Empty;
                     }
                     pd = new PDParameter(strName, index, subindex);
-                    pdses.PDevice.PDParameters.Add(pd);
+                    ((IList)pdses.PDevice.PDParameters).Add(pd);
                 }
             }
             if (pd != null)
@@ -2083,7 +2083,7 @@ namespace Fdt.NI.Communication
                     if (strName == null)
                         strName = String.Empty;
                     pd = new PDParameter(strName, index, subindex);
-                    pdses.PDevice.PDParameters.Add(pd);
+                    ((IList)pdses.PDevice.PDParameters).Add(pd);
                 }
             }
             if (pd != null)

@@ -3,9 +3,7 @@ using System.Runtime.InteropServices;
 using Jigfdt.Fdt100;
 using Fdt.Communication;
 using Fdt.Communication.H1;
-using Fdt.DeviceInformation;
 using FF.FMS;
-using FF.FAS;
 
 namespace Fdt.NI.Communication 
 {	

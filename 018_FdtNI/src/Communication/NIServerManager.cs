@@ -7,22 +7,17 @@ using System.Windows.Forms;
 
 using CommonServices;
 using CommonServices.InteropServices;
-using CommonServices.NIFBUS;
 using CommonServices.Communication;
 using CommonServices.Enterprise.Data;
 
 using Jigfdt.Fdt100;
 
 using Fdt.Communication;
-using Fdt.DeviceManager.DeviceTypes;
 using Fdt.DeviceTypes;
-using Fdt.FdtManager;
 using Fdt.NI.Communication;
 using Fdt.NI.Windows.Forms;
 using Fdt.Xml.DTMFunctionsSchema;
 using Fdt.Xml.DTMInformationSchema;
-using Fdt.Xml.DTMParametersSchema;
-using Fdt.Xml.FDTApplicationTypeSchema;
 using Fdt.Xml.FDTDataTypesSchema;
 using Fdt.Xml.FDTUserInformationSchema;
 using Fdt.NI;
@@ -98,7 +93,7 @@ namespace Fdt.NI.Communication
 			ArrayList channels = new ArrayList(FdtChannels);
 			foreach (NIChannel channel in channels)
 			{
-				while(channel.BoardInterface == null && ((CommonServices.Communication.IController)channel).State != CommunicationStatesEnum.Failed)
+				while(channel.BoardInterface == null && ((CommonServices.Communication.IController)channel).State != CommunicationStatesEnum.Uncertain)
 				{
 					frmChannelExceptionOptions frmOptions = new frmChannelExceptionOptions();
 					frmOptions.lbChannelTag.Text = channel.Name;

@@ -1,5 +1,7 @@
 // Stand-in for GaltaVia.FrameUtil.OptionManager of the frame shell: the program's option values,
-// read from the host program's app.config (appSettings, connection string "ValVueDatabase").
+// read from the host program's app.config (appSettings, connection string "ValVueDatabase"; without
+// that connection string, the environment variable VALVUEDB_CONNECTION).
+using System;
 using System.Configuration;
 
 namespace GaltaVia.FrameUtil
@@ -11,7 +13,7 @@ namespace GaltaVia.FrameUtil
         private OptionManager()
         {
             ConnectionStringSettings setting = ConfigurationManager.ConnectionStrings["ValVueDatabase"];
-            ConnectionString = setting == null ? null : setting.ConnectionString;
+            ConnectionString = setting == null ? Environment.GetEnvironmentVariable("VALVUEDB_CONNECTION") : setting.ConnectionString;
         }
 
         public static OptionManager GetInstance()

@@ -6,8 +6,9 @@ using GaltaVia.FrameInterface;
 using GaltaVia.FrameUtil;
 namespace GaltaVia.FrameShellApplication
 {
-    /// <summary>The shell: it creates its services and loads the FDT add-in named by the app setting
-    /// "FDTServiceAddIn" (an assembly-qualified type name).</summary>
+    /// <summary>The shell: it works in its program folder, creates its services, loads the FDT add-in
+    /// named by the app setting "FDTServiceAddIn" (an assembly-qualified type name) and opens the
+    /// project named by the app setting "ProjectName".</summary>
     public class WorkSpace
     {
         private static readonly WorkSpace Instance = new WorkSpace();
@@ -32,6 +33,7 @@ namespace GaltaVia.FrameShellApplication
         /// </summary>
         public void PreStartUp()
         {
+            Environment.CurrentDirectory = AppDomain.CurrentDomain.BaseDirectory;
             OptionManager options = OptionManager.GetInstance();
             int role;
             int.TryParse(options.GetAppSettings("UserRole"), out role);
@@ -54,7 +56,8 @@ namespace GaltaVia.FrameShellApplication
         }
 
         /// <summary>
-        /// Loads the FDT add-in, registers it as the FDT service and initializes it.
+        /// Loads the FDT add-in, registers it as the FDT service and initializes it; with a project
+        /// named, starts the runtime and opens that project (a new one when it is not stored yet).
         /// </summary>
         public void StartUp()
         {
@@ -66,6 +69,12 @@ namespace GaltaVia.FrameShellApplication
             var fdtService = (IFDTService)Activator.CreateInstance(Type.GetType(addInType, true));
             _container.Register<IFDTService>(fdtService);
             fdtService.Initialize(_container);
+            string projectName = OptionManager.GetInstance().GetAppSettings("ProjectName");
+            if (!string.IsNullOrEmpty(projectName))
+            {
+                fdtService.StartRuntime();
+                fdtService.OpenProject(projectName);
+            }
         }
     }
 }

@@ -8,7 +8,6 @@ namespace Fdt.Communication.H1
 	using CommonServices.Diagnostics;
 	using Xml.FDTDataTypesSchema;
     using Xml.FdtFFH1CommunicationSchema;
-	using Message;
 
 	/// <summary>
 	/// This class the H1 channel to maintain a communication session with the interface.
@@ -92,15 +91,15 @@ namespace Fdt.Communication.H1
 					communicationResponse.CommunicationError = new CommunicationError();
                     if (transaction.RequestError is NotSupportedException)
                     {
-                        communicationResponse.CommunicationError.communicationError = CommunicationError.communicationErrorEnum.REQUEST_FAILED;
+                        communicationResponse.CommunicationError.communicationError = CommunicationError.communicationErrorEnum.notSupportedFeature;
                     }
                     else if (transaction.RequestError is TimeOutException)
                     {
-                        communicationResponse.CommunicationError.communicationError = CommunicationError.communicationErrorEnum.TIMEDOUT;
+                        communicationResponse.CommunicationError.communicationError = CommunicationError.communicationErrorEnum.timeout;
                     }
                     else
                     {
-                        communicationResponse.CommunicationError.communicationError = CommunicationError.communicationErrorEnum.RESPONSECODE;
+                        communicationResponse.CommunicationError.communicationError = CommunicationError.communicationErrorEnum.unknownError;
                     }
                     
 					communicationResponse.CommunicationError.tag = ((IController)this).Id;

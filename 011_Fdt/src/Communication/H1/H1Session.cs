@@ -7,7 +7,6 @@ namespace Fdt.Communication.H1
 	using CommonServices.Diagnostics;
     using Xml.FdtFFH1CommunicationSchema;
     using CommonServices.Communication;
-    using Message;
 
 	/// <summary>
     /// This class implements the fdt communication session for a device for H1.

@@ -24,16 +24,16 @@ namespace Fdt.NI.Security
                 if (atom.Action == action)
 					switch(level)
 					{
-						case FDTUserInformation.userLevelEnum.Observer:
+						case FDTUserInformation.userLevelEnum.observer:
 							return atom.Observer;
 
-						case FDTUserInformation.userLevelEnum.Operator:
+						case FDTUserInformation.userLevelEnum.@operator:
 							return atom.Operator;
 
-						case FDTUserInformation.userLevelEnum.Maintenance:
+						case FDTUserInformation.userLevelEnum.maintenance:
 							return atom.Maintenance;
 
-						case FDTUserInformation.userLevelEnum.Planning:
+						case FDTUserInformation.userLevelEnum.planningEngineer:
 							return atom.Planning;
 					}
 			}

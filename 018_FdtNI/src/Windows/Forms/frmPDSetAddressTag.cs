@@ -3,7 +3,6 @@ namespace Fdt.NI.Windows.Forms
 	using System;
 	using System.Drawing;
 	using System.Windows.Forms;
-	using CommonServices.Trace;
 	using CommonServices.Windows.Forms;
 	using NIBoardServices = NIFBUS.NIBoardServices;
 	using CommonServices;

@@ -6,7 +6,7 @@ namespace Fdt.Windows.Forms
 	using System.Windows.Forms;
 	using System.Collections.Specialized;
 	using CommonServices.Enterprise.Data;
-	using Solreria.Utilities.Controls;
+	using Utilities.Controls;
 	using NIFBUS;
 	using Fdt.NI.BoardUtils;
 
