@@ -6,6 +6,7 @@ using System.Xml;
 using Fdt.Frame.ImportExport;
 using GaltaVia.FrameFccExtension.Converter;
 using GaltaVia.FrameFccExtension.Impl;
+using GaltaVia.FrameShellApplication.Util;
 using GaltaVia.FrameInterface;
 using GaltaVia.FrameUtil;
 using GaltaVia.FrameWidgets;

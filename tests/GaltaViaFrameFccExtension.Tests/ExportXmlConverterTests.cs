@@ -4,6 +4,7 @@ using System.Linq;
 using System.Runtime.Serialization;
 using Fdt.Frame.ImportExport;
 using GaltaVia.FrameFccExtension.Converter;
+using GaltaVia.FrameShellApplication.Util;
 using Xunit;
 
 namespace GaltaViaFrameFccExtension.Tests

@@ -7,7 +7,6 @@ using System.Xml;
 using System.Xml.Linq;
 using Fdt.Dtm;
 using Fdt.Frame.ImportExport;
-using GaltaVia.FrameShellApplication.Util;
 
 namespace GaltaVia.FrameFccExtension.Converter
 {
