@@ -92,6 +92,17 @@ namespace VelreZaControllers.Tests
         }
 
         [Fact]
+        public async Task TaskReport_CompletesWithTheTaskGroups()
+        {
+            var reportId = (string)(await PostAsync(TwoGroupRequest("task", 1033, "Task Run 7")))["reportId"];
+
+            Assert.Equal(HttpStatusCode.OK, await WaitForReportAsync(reportId));
+            var text = await DownloadPdfTextAsync(reportId);
+            Assert.Contains("Task Run 7", text);
+            Assert.Contains("Single acting", text);
+        }
+
+        [Fact]
         public async Task OtherLanguageWithoutLanguagePack_KeepsTheGivenTexts()
         {
             var answer = await PostAsync(TwoGroupRequest("general", 2052, "Valve 815 Report"));
