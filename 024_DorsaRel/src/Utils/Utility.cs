@@ -134,24 +134,12 @@ namespace DorsaRel.Utils
         /// </summary>
         public static float FloatCultureParse(string value)
         {
-            float result;
-            if (value != null
-                && (float.TryParse(value.Trim(), NumberStyles.Float, CultureInfo.InvariantCulture, out result)
-                    || float.TryParse(value.Trim(), NumberStyles.Float, CultureInfo.CurrentCulture, out result)))
-            {
-                return result;
-            }
-            throw new FormatException(value);
+            return SytaNix.ToolUtility.FloatCultureParse(value);
         }
 
         public static float[] ConvertCulturefloatArray(string[] values)
         {
-            float[] result = new float[values.Length];
-            for (int i = 0; i < values.Length; i++)
-            {
-                result[i] = FloatCultureParse(values[i]);
-            }
-            return result;
+            return SytaNix.ToolUtility.ConvertCulturefloatArray(values);
         }
 
         /// <summary>
