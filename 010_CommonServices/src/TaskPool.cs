@@ -260,8 +260,8 @@ namespace CommonServices
 			task.State = TaskWorkStateEnum.Started;
 			task.OnTaskStarting();
 
-			Outcome outcome = new Outcome();
-			if (!Run(task, delegate { outcome.Error = Perform(task); }, task.TaskTimeOut))
+			Exception error = null;
+			if (!Run(task, delegate { error = Perform(task); }, task.TaskTimeOut))
 			{
 				if (Commit(task, TaskWorkStateEnum.TimedOut, null))
 				{
@@ -269,7 +269,7 @@ namespace CommonServices
 				}
 				return;
 			}
-			if (!Commit(task, outcome.Error == null ? TaskWorkStateEnum.Succeed : TaskWorkStateEnum.Failed, outcome.Error)
+			if (!Commit(task, error == null ? TaskWorkStateEnum.Succeed : TaskWorkStateEnum.Failed, error)
 				|| task.ResponseProcedure == null)
 			{
 				return;
@@ -283,7 +283,7 @@ namespace CommonServices
 				}
 				task.ResponseState = TaskResponseStateEnum.Started;
 			}
-			Outcome response = new Outcome();
+			Exception responseError = null;
 			bool answered = Run(task, delegate
 			{
 				try
@@ -296,7 +296,7 @@ namespace CommonServices
 				}
 				catch (Exception ex)
 				{
-					response.Error = ex;
+					responseError = ex;
 				}
 			}, task.ResponseTimeOut);
 			lock (m_Sync)
@@ -309,9 +309,9 @@ namespace CommonServices
 				{
 					task.ResponseState = TaskResponseStateEnum.TimedOut;
 				}
-				else if (response.Error != null)
+				else if (responseError != null)
 				{
-					task.ResponseException = response.Error;
+					task.ResponseException = responseError;
 					task.ResponseState = TaskResponseStateEnum.Failed;
 				}
 				else
@@ -445,11 +445,6 @@ namespace CommonServices
 					throw new Exception(string.Format("Task {0} of {1} ended {2}", sub.TaskId, bulk.TaskId, sub.State), sub.UnhandledException);
 				}
 			}
-		}
-
-		private class Outcome
-		{
-			public Exception Error;
 		}
 
 		#endregion

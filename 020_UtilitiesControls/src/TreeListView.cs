@@ -18,7 +18,6 @@ namespace Utilities.Controls
 		private PropertyDescriptor m_ListProperty;
 		private TreeListViewItemCollection.TreeListViewItemCollectionComparer m_Comparer = new TreeListViewItemCollection.TreeListViewItemCollectionComparer();
 		private bool m_ShowPlusMinus = true;
-		private TreeListViewItemCollection m_TreeItems = new TreeListViewItemCollection();
 
 		public TreeListView()
 		{
@@ -106,13 +105,6 @@ namespace Utilities.Controls
 			}
 		}
 
-		/// <summary>The rows in tree order.</summary>
-		[Browsable(false)]
-		public TreeListViewItemCollection TreeItems
-		{
-			get { return m_TreeItems; }
-		}
-
 		private void DataSource_ListChanged(object sender, ListChangedEventArgs e)
 		{
 			if (InvokeRequired)
@@ -127,7 +119,6 @@ namespace Utilities.Controls
 			try
 			{
 				Items.Clear();
-				m_TreeItems.Clear();
 
 				IList list = GetList(m_DataSource);
 				if (list != null && m_DataProperties != null && m_DataProperties.Count > 0)
@@ -157,7 +148,6 @@ namespace Utilities.Controls
 			foreach (ListViewItem row in rows)
 			{
 				Items.Add(row);
-				m_TreeItems.Add(row);
 
 				IList children = m_ListProperty == null ? null : GetList(m_ListProperty.GetValue(row.Tag));
 				if (children != null && children.Count > 0)

@@ -5,20 +5,10 @@ using System.Windows.Forms;
 namespace Utilities.Controls
 {
 	/// <summary>
-	/// The items of a TreeListView in tree order: each item is followed by its children.
+	/// Holds the comparer that orders the sibling rows of a TreeListView.
 	/// </summary>
-	public class TreeListViewItemCollection : CollectionBase
+	public class TreeListViewItemCollection
 	{
-		public ListViewItem this[int index]
-		{
-			get { return (ListViewItem)List[index]; }
-		}
-
-		public int Add(ListViewItem item)
-		{
-			return List.Add(item);
-		}
-
 		/// <summary>
 		/// Orders items by the text of one column, ascending or descending; with SortOrder.None
 		/// every pair compares equal and the order is kept.

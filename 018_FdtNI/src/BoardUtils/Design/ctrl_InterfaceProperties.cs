@@ -1,35 +1,12 @@
 using System.Runtime.InteropServices;
-using System.Windows.Forms;
-using CommonServices.Enterprise.Design;
 
 namespace Fdt.NI.BoardUtils.Design
 {
 	/// <summary>
-	/// Property viewer of an interface board: shows the selected component's properties in a grid.
+	/// Property viewer of an interface board.
 	/// </summary>
 	[ComVisible(false)]
-	public class ctrl_InterfaceProperties : UserControl, IDataComponentPropertyViewer
+	public class ctrl_InterfaceProperties : ctrl_ComponentProperties
 	{
-		private PropertyGrid propertyGrid;
-		private object m_DataComponent;
-
-		public ctrl_InterfaceProperties()
-		{
-			propertyGrid = new PropertyGrid();
-			propertyGrid.Dock = DockStyle.Fill;
-			propertyGrid.ToolbarVisible = false;
-			propertyGrid.HelpVisible = false;
-			Controls.Add(propertyGrid);
-		}
-
-		public object DataComponent
-		{
-			get { return m_DataComponent; }
-			set
-			{
-				m_DataComponent = value;
-				propertyGrid.SelectedObject = value;
-			}
-		}
 	}
 }

@@ -1,35 +1,12 @@
 using System.Runtime.InteropServices;
-using System.Windows.Forms;
-using CommonServices.Enterprise.Design;
 
 namespace Fdt.NI.BoardUtils.Design
 {
 	/// <summary>
-	/// Property viewer of a virtual field device: shows the selected component's properties in a grid.
+	/// Property viewer of a virtual field device.
 	/// </summary>
 	[ComVisible(false)]
-	public class ctrl_VFDProperties : UserControl, IDataComponentPropertyViewer
+	public class ctrl_VFDProperties : ctrl_ComponentProperties
 	{
-		private PropertyGrid propertyGrid;
-		private object m_DataComponent;
-
-		public ctrl_VFDProperties()
-		{
-			propertyGrid = new PropertyGrid();
-			propertyGrid.Dock = DockStyle.Fill;
-			propertyGrid.ToolbarVisible = false;
-			propertyGrid.HelpVisible = false;
-			Controls.Add(propertyGrid);
-		}
-
-		public object DataComponent
-		{
-			get { return m_DataComponent; }
-			set
-			{
-				m_DataComponent = value;
-				propertyGrid.SelectedObject = value;
-			}
-		}
 	}
 }
