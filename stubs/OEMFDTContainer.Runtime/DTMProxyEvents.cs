@@ -16,27 +16,5 @@ namespace OEMFDTContainer.Runtime
         {
             DTMStateChanged?.Invoke(sender, dtmId, dtmState, error);
         }
-
-        public void OnDTMError(object sender, string dtmId, string message)
-        {
-            DTMError?.Invoke(sender, dtmId, message);
-        }
-
-        public void OnDTMDownloadFinished(object sender, string dtmId, bool success)
-        {
-            DTMDownloadFinished?.Invoke(sender, dtmId, success);
-        }
-
-        public void OnDTMUploadFinished(object sender, string dtmId, bool success)
-        {
-            DTMUploadFinished?.Invoke(sender, dtmId, success);
-        }
-
-        public void OnDTMAuditTrail(object sender, string dtmId, string xmlLogEntry)
-        {
-            DTMAuditTrailStart?.Invoke(sender, dtmId);
-            DTMAuditTrail?.Invoke(sender, dtmId, xmlLogEntry);
-            DTMAuditTrailEnd?.Invoke(sender, dtmId);
-        }
     }
 }

@@ -4,6 +4,5 @@ namespace OEMFDTContainer.Runtime
     /// <summary>Options of a topology export.</summary>
     public class ExportBehavior
     {
-        public bool ExportDatasets { get; set; }
     }
 }

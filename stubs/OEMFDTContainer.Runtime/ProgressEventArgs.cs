@@ -23,12 +23,9 @@ namespace OEMFDTContainer.Runtime
         public ProgressEventArgs(ProgressType progressingType, int progress, string message, bool show)
             : this(progressingType, message, progress)
         {
-            Show = show;
         }
 
         public ProgressType ProgressingType { get; private set; }
-
-        public bool Show { get; private set; }
 
         public string Message { get; private set; }
 

@@ -5,10 +5,5 @@ namespace OEMFDTContainer.Runtime
     public class RuntimeFrameEvents
     {
         public event ProgressEventHandler Progress;
-
-        public void OnProgress(object sender, ProgressEventArgs e)
-        {
-            Progress?.Invoke(sender, e);
-        }
     }
 }

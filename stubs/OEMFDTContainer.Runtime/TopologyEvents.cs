@@ -23,10 +23,5 @@ namespace OEMFDTContainer.Runtime
         {
             NodeRemoved?.Invoke(sender, nodeId, parentNodeId);
         }
-
-        public void OnProgress(object sender, ProgressEventArgs e)
-        {
-            Progress?.Invoke(sender, e);
-        }
     }
 }

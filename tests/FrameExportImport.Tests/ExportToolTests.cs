@@ -5,14 +5,9 @@ using System.Linq;
 using System.Xml.Linq;
 using Fdt.Dtm;
 using Fdt.Frame.ImportExport;
-using GaltaVia.FrameFccExtension;
-using GaltaVia.FrameFccExtension.Impl;
 using GaltaVia.FrameInterface;
-using GaltaVia.FrameShellApplication;
 using GaltaVia.FrameShellApplication.Util;
-using Npgsql;
-using OEMFDTContainer.Runtime;
-using SydaRio.FdtContainer.DbAdapter;
+using GaltaViaFrameFccExtension.Tests;
 using Xunit;
 
 namespace FrameExportImport.Tests
@@ -21,50 +16,8 @@ namespace FrameExportImport.Tests
     /// The export tool run as users run it, with an argument, on a project with DTMs stored in the
     /// PostgreSQL project database named by VALVUEDB_CONNECTION.
     /// </summary>
-    public class ExportToolTests : IDisposable
+    public class ExportToolTests : NewProjectTests
     {
-        private readonly string _projectName = "Export " + Guid.NewGuid();
-        private readonly FDTService _fdtService = new FDTService();
-
-        public ExportToolTests()
-        {
-            Environment.CurrentDirectory = AppDomain.CurrentDomain.BaseDirectory;
-            using (var connection = new NpgsqlConnection(Environment.GetEnvironmentVariable("VALVUEDB_CONNECTION")))
-            using (var command = new NpgsqlCommand(File.ReadAllText(Path.Combine("sql", "Fdt2Schema.sql")), connection))
-            {
-                connection.Open();
-                try
-                {
-                    command.ExecuteNonQuery();
-                }
-                catch (PostgresException e) when (e.SqlState == "23505" || e.SqlState == "42P07")
-                {
-                    // Another test run created the tables at the same moment.
-                }
-            }
-            var container = new ContainerService();
-            container.Register<IResourceService>(new ResourceService());
-            container.Register<IExceptionManager>(new ExceptionManager());
-            container.Register<ISecurityService>(new SecurityService(new SecurityUser { UserName = "engineer" }, new SecurityRole { RoleEnum = 3, RoleName = "Planning" }));
-            _fdtService.Initialize(container);
-            _fdtService.StartRuntime();
-            _fdtService.CreateProject(_projectName);
-        }
-
-        public void Dispose()
-        {
-            var database = (DBAdapter2)_fdtService.Environment.Database;
-            _fdtService.ProjectService.DisposeRequest(true);
-            database.DeleteProjectRecord(_projectName);
-            database.Dispose();
-        }
-
-        private IDTMItem AddDtm(string name, DtmCategory category)
-        {
-            var typeInfo = new Fdt12xTypeInfoProvider { Name = name, DTMType = category, DtmProgId = name + ".DTM", XmlDeviceTypeInfo = "<DtmDeviceType />" };
-            return ((DTMListService)_fdtService.ProjectService.DTMListService).AddDTM(typeInfo);
-        }
-
         [Fact]
         public void ExportWithAnArgumentWritesTheOpenProjectsTopology()
         {

@@ -1,15 +1,6 @@
-using System;
-using System.IO;
 using System.Linq;
 using Fdt.Dtm;
-using GaltaVia.FrameFccExtension;
-using GaltaVia.FrameFccExtension.Impl;
 using GaltaVia.FrameInterface;
-using GaltaVia.FrameShellApplication;
-using GaltaVia.FrameUtil;
-using Npgsql;
-using OEMFDTContainer.Runtime;
-using SydaRio.FdtContainer.DbAdapter;
 using Xunit;
 
 namespace GaltaViaFrameFccExtension.Tests
@@ -18,52 +9,8 @@ namespace GaltaViaFrameFccExtension.Tests
     /// The add-in started on the runtime stand-in with a new project in the PostgreSQL project
     /// database named by VALVUEDB_CONNECTION.
     /// </summary>
-    public class TopologyServiceTests : IDisposable
+    public class TopologyServiceTests : NewProjectTests
     {
-        private readonly string _projectName = "Topology " + Guid.NewGuid();
-        private readonly ExceptionManager _exceptionManager = new ExceptionManager();
-        private readonly FDTService _fdtService = new FDTService();
-
-        public TopologyServiceTests()
-        {
-            Environment.CurrentDirectory = AppDomain.CurrentDomain.BaseDirectory;
-            OptionManager.GetInstance().ConnectionString = Environment.GetEnvironmentVariable("VALVUEDB_CONNECTION");
-            using (var connection = new NpgsqlConnection(OptionManager.GetInstance().ConnectionString))
-            using (var command = new NpgsqlCommand(File.ReadAllText(Path.Combine("sql", "Fdt2Schema.sql")), connection))
-            {
-                connection.Open();
-                try
-                {
-                    command.ExecuteNonQuery();
-                }
-                catch (PostgresException e) when (e.SqlState == "23505" || e.SqlState == "42P07")
-                {
-                    // Another test run created the tables at the same moment.
-                }
-            }
-            var container = new ContainerService();
-            container.Register<IResourceService>(new ResourceService());
-            container.Register<IExceptionManager>(_exceptionManager);
-            container.Register<ISecurityService>(new SecurityService(new SecurityUser { UserName = "engineer" }, new SecurityRole { RoleEnum = 3, RoleName = "Planning" }));
-            _fdtService.Initialize(container);
-            _fdtService.StartRuntime();
-            _fdtService.CreateProject(_projectName);
-        }
-
-        public void Dispose()
-        {
-            var database = (DBAdapter2)_fdtService.Environment.Database;
-            _fdtService.ProjectService.DisposeRequest(true);
-            database.DeleteProjectRecord(_projectName);
-            database.Dispose();
-        }
-
-        private IDTMItem AddDtm(string name, DtmCategory category)
-        {
-            var typeInfo = new Fdt12xTypeInfoProvider { Name = name, DTMType = category, DtmProgId = name + ".DTM", XmlDeviceTypeInfo = "<DtmDeviceType />" };
-            return ((DTMListService)_fdtService.ProjectService.DTMListService).AddDTM(typeInfo);
-        }
-
         [Fact]
         public void DtmsAreAddedMovedAndRemoved()
         {

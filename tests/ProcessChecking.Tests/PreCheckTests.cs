@@ -60,18 +60,25 @@ namespace ProcessChecking.Tests
             if (module != null) File.Copy(Path.Combine(Bin, "libwin32process.so"), preload = Path.Combine(dir, module));
             using (var blocker = Start(Path.Combine(dir, name), "60", preload))
             {
-                Thread.Sleep(300);
-                string stdout;
-                using (var check = StartCheck(out stdout))
+                try
                 {
-                    // Still running: waiting on the Retry/Cancel box.
-                    bool waiting = !check.WaitForExit(2000);
-                    if (waiting) check.Kill();
-                    Assert.Equal("Warning: " + name + " loading unsafe module！", stdout);
-                    Assert.True(waiting);
+                    Thread.Sleep(300);
+                    string stdout;
+                    using (var check = StartCheck(out stdout))
+                    {
+                        // Still running: waiting on the Retry/Cancel box.
+                        bool waiting = !check.WaitForExit(2000);
+                        if (waiting) check.Kill();
+                        Assert.Equal("Warning: " + name + " loading unsafe module！", stdout);
+                        Assert.True(waiting);
+                    }
                 }
-                blocker.Kill();
-                blocker.WaitForExit();
+                finally
+                {
+                    // A failed assertion must not leave the flagged process behind for the next run.
+                    blocker.Kill();
+                    blocker.WaitForExit();
+                }
             }
             Directory.Delete(dir, true);
         }

@@ -1,8 +1,6 @@
 using System;
 using System.IO;
 using System.Linq;
-using GaltaVia.FrameUtil;
-using Npgsql;
 using OEMFDTContainer.Runtime;
 using OEMFDTContainer.Runtime.Callbacks;
 using SydaRio.FdtContainer.DbAdapter;
@@ -21,20 +19,7 @@ namespace SydaRioFdtContainerDbAdapter.Tests
 
         public DBAdapter2Tests()
         {
-            OptionManager.GetInstance().ConnectionString = Environment.GetEnvironmentVariable("VALVUEDB_CONNECTION");
-            using (var connection = new NpgsqlConnection(OptionManager.GetInstance().ConnectionString))
-            using (var command = new NpgsqlCommand(File.ReadAllText(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "sql", "Fdt2Schema.sql")), connection))
-            {
-                connection.Open();
-                try
-                {
-                    command.ExecuteNonQuery();
-                }
-                catch (PostgresException e) when (e.SqlState == "23505" || e.SqlState == "42P07")
-                {
-                    // Another test run created the tables at the same moment.
-                }
-            }
+            Fdt2Schema.Create();
         }
 
         public void Dispose()

@@ -75,7 +75,7 @@ namespace SydaRio.FdtContainer.DbAdapter.FileOperation
 
         private IDataManager CreateDataManager(DataAccessModeEnum dataAccessMode)
         {
-            return (IDataManager)Activator.CreateInstance(typeof(DataManager), _filePath, dataAccessMode);
+            return new DataManager(_filePath, dataAccessMode);
         }
     }
 }

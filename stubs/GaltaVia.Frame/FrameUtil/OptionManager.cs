@@ -24,7 +24,7 @@ namespace GaltaVia.FrameUtil
         /// <summary>
         /// The PostgreSQL connection of the program's database.
         /// </summary>
-        public string ConnectionString { get; set; }
+        public string ConnectionString { get; private set; }
 
         /// <summary>
         /// The folder where the channel files for the MTL support are written (app setting "MTLSupportLocation").

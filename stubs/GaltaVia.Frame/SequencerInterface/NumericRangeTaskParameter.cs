@@ -23,13 +23,7 @@ namespace GaltaVia.SequencerInterface
             _minimum = minimum;
             _maximum = maximum;
             _pattern = pattern;
-            Unit = unit;
-            TypeName = typeName;
         }
-
-        public string Unit { get; private set; }
-
-        public string TypeName { get; private set; }
 
         protected override void OnValidateValue(ValidateValueEventArgs e)
         {

@@ -1,20 +1,11 @@
 // Stand-in for GaltaVia.FrameShellApplication.AuditTrailService of the frame shell.
-using System.Collections.Generic;
 using System.Diagnostics;
-using System.Linq;
 using GaltaVia.FrameInterface;
 namespace GaltaVia.FrameShellApplication
 {
-    /// <summary>The shell's audit trail, kept in memory and traced.</summary>
+    /// <summary>The shell's audit trail, written to the trace listeners.</summary>
     public class AuditTrailService : IAuditTrailService
     {
-        private readonly List<string> _entries = new List<string>();
-
-        public IList<string> Entries
-        {
-            get { lock (_entries) { return _entries.ToList(); } }
-        }
-
         public void LogDeviceOperation(DeviceOperationType operationType, IDTMItem dtmItem, string description)
         {
             Add(operationType + ": " + description);
@@ -37,10 +28,6 @@ namespace GaltaVia.FrameShellApplication
 
         private void Add(string entry)
         {
-            lock (_entries)
-            {
-                _entries.Add(entry);
-            }
             Trace.WriteLine(entry, "AuditTrail");
         }
     }

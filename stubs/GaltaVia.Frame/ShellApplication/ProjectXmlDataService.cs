@@ -2,27 +2,17 @@
 using GaltaVia.FrameInterface;
 namespace GaltaVia.FrameShellApplication
 {
-    /// <summary>The project's stored topology XML and whether it was restored since it was stored.</summary>
+    /// <summary>The project's stored topology XML waiting to be restored; nothing in the tree stores one,
+    /// so there is none.</summary>
     public class ProjectXmlDataService : IProjectXmlDataService
     {
-        private ProjectXmlData _data;
-        private bool _restored;
-
-        public void SetProjectXml(string fdtXmlData)
-        {
-            _data = new ProjectXmlData { FdtXmlData = fdtXmlData };
-            _restored = false;
-        }
-
-        /// <summary>The stored XML while it is not restored yet, else null.</summary>
         public ProjectXmlData GetProjectXmlRestore()
         {
-            return _restored ? null : _data;
+            return null;
         }
 
         public void SetProjectXmlRestored()
         {
-            _restored = true;
         }
     }
 }

@@ -11,11 +11,6 @@ namespace GaltaVia.FrameShellApplication
         private readonly List<DTMRecordData> _dtms = new List<DTMRecordData>();
         private readonly List<TopologyRecordData> _nodes = new List<TopologyRecordData>();
 
-        public void AddProjectRecord(ProjectRecordData data)
-        {
-            _projects.Add(data);
-        }
-
         public ProjectRecordData GetProjectRecordByName(string projectName)
         {
             return _projects.FirstOrDefault(p => p.ProjectName == projectName);

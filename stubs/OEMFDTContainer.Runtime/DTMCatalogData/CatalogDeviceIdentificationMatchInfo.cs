@@ -4,15 +4,10 @@ namespace OEMFDTContainer.Runtime.DTMCatalogData
 {
     /// <summary>A device type that matches a scanned device, and how well: the more identification
     /// values agree, the lower (better) the matching level.</summary>
-    public class CatalogDeviceIdentificationMatchInfo : IComparable<CatalogDeviceIdentificationMatchInfo>, IComparable
+    public class CatalogDeviceIdentificationMatchInfo
     {
         public CatalogDeviceIdentificationMatchInfo(GeneralDeviceIdentificationInfo deviceInfo, DeviceTypeInfoEntry deviceType, IdentAttribute manufacturerId, IdentAttribute deviceTypeId, IdentAttribute busProtocol)
         {
-            DeviceInfo = deviceInfo;
-            DeviceType = deviceType;
-            ManufacturerId = manufacturerId;
-            DeviceTypeId = deviceTypeId;
-            BusProtocol = busProtocol;
             MatchingLevel = Mismatch(deviceInfo.ManufacturerId, manufacturerId) + Mismatch(deviceInfo.DeviceTypeId, deviceTypeId) + Mismatch(deviceInfo.IdBusProtocoll, busProtocol);
         }
 
@@ -21,27 +16,7 @@ namespace OEMFDTContainer.Runtime.DTMCatalogData
         {
         }
 
-        public GeneralDeviceIdentificationInfo DeviceInfo { get; private set; }
-
-        public DeviceTypeInfoEntry DeviceType { get; private set; }
-
-        public IdentAttribute ManufacturerId { get; private set; }
-
-        public IdentAttribute DeviceTypeId { get; private set; }
-
-        public IdentAttribute BusProtocol { get; private set; }
-
         public int MatchingLevel { get; private set; }
-
-        public int CompareTo(CatalogDeviceIdentificationMatchInfo other)
-        {
-            return MatchingLevel.CompareTo(other.MatchingLevel);
-        }
-
-        int IComparable.CompareTo(object obj)
-        {
-            return CompareTo((CatalogDeviceIdentificationMatchInfo)obj);
-        }
 
         private static int Mismatch(IdentAttribute scanned, IdentAttribute catalog)
         {

@@ -6,18 +6,6 @@ namespace OEMFDTContainer.Runtime.Exceptions
     [Serializable]
     public class DTMException : RuntimeFrameException
     {
-        public DTMException()
-        {
-        }
-
-        public DTMException(string message) : base(message)
-        {
-        }
-
-        public DTMException(string message, Exception innerException) : base(message, innerException)
-        {
-        }
-
         public DTMException(string dtmId, string message) : base(message)
         {
             DTMID = dtmId;

@@ -6,15 +6,7 @@ namespace OEMFDTContainer.Runtime.Exceptions
     [Serializable]
     public class RuntimeFrameException : Exception
     {
-        public RuntimeFrameException()
-        {
-        }
-
         public RuntimeFrameException(string message) : base(message)
-        {
-        }
-
-        public RuntimeFrameException(string message, Exception innerException) : base(message, innerException)
         {
         }
     }

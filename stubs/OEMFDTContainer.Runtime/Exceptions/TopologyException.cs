@@ -6,15 +6,7 @@ namespace OEMFDTContainer.Runtime.Exceptions
     [Serializable]
     public class TopologyException : RuntimeFrameException
     {
-        public TopologyException()
-        {
-        }
-
         public TopologyException(string message) : base(message)
-        {
-        }
-
-        public TopologyException(string message, Exception innerException) : base(message, innerException)
         {
         }
     }

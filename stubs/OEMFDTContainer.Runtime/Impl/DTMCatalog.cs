@@ -19,7 +19,6 @@ namespace OEMFDTContainer.Runtime.Impl
     {
         private readonly string _fileName;
         private readonly DataAccessModeEnum _dataAccessMode;
-        private readonly List<DtmInfoEntry> _dtms = new List<DtmInfoEntry>();
         private readonly List<DeviceTypeInfoEntry> _deviceTypes = new List<DeviceTypeInfoEntry>();
         private readonly List<DeviceIdentificationEntry> _identifications = new List<DeviceIdentificationEntry>();
         private readonly DataTable _deviceTypeTable = new DataTable("DeviceTypes");
@@ -141,7 +140,6 @@ namespace OEMFDTContainer.Runtime.Impl
                     deviceTypes.Add(deviceType);
                 }
                 dtm.DeviceTypes = deviceTypes.ToArray();
-                _dtms.Add(dtm);
             }
         }
     }
