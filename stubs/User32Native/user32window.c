@@ -6,7 +6,6 @@
  * The few Xlib declarations needed are written out here, so only the X11 runtime library (libX11.so.6) is needed. */
 #include <stddef.h>
 #include <stdint.h>
-#include <stdlib.h>
 #include <string.h>
 
 typedef struct _XDisplay Display;
@@ -51,40 +50,14 @@ static Window find_titled(Display *display, Window w, const char *title, int dep
     return found;
 }
 
-/* FindWindow(className, windowName): only the title is matched; a null title finds nothing. */
-void *FindWindowA(const char *class_name, const char *window_name)
+/* FindWindow(className, windowName): only the title is matched; a null title finds nothing. The DllImport's
+ * CharSet.Auto is Ansi (UTF-8) under Mono on Linux, where the plain name is looked up first. */
+void *FindWindow(const char *class_name, const char *window_name)
 {
     (void)class_name;
     Display *display = display_connection();
     if (!display || !window_name) return NULL;
     return (void *)(uintptr_t)find_titled(display, XDefaultRootWindow(display), window_name, 1);
-}
-
-void *FindWindow(const char *class_name, const char *window_name)
-{
-    return FindWindowA(class_name, window_name);
-}
-
-/* The UTF-16 form; titles are compared as UTF-8. */
-void *FindWindowW(const uint16_t *class_name, const uint16_t *window_name)
-{
-    (void)class_name;
-    if (!window_name) return NULL;
-    size_t n = 0;
-    while (window_name[n]) n++;
-    char *utf8 = malloc(n * 3 + 1), *p = utf8;
-    if (!utf8) return NULL;
-    for (size_t i = 0; i < n; i++)
-    {
-        uint16_t c = window_name[i];
-        if (c < 0x80) *p++ = (char)c;
-        else if (c < 0x800) { *p++ = (char)(0xC0 | (c >> 6)); *p++ = (char)(0x80 | (c & 0x3F)); }
-        else { *p++ = (char)(0xE0 | (c >> 12)); *p++ = (char)(0x80 | ((c >> 6) & 0x3F)); *p++ = (char)(0x80 | (c & 0x3F)); }
-    }
-    *p = '\0';
-    void *found = FindWindowA(NULL, utf8);
-    free(utf8);
-    return found;
 }
 
 /* DestroyWindow(hWnd): nonzero when the window was destroyed. */

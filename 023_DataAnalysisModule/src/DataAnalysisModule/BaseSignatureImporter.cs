@@ -45,6 +45,26 @@ namespace DataAnalysisModule
         protected abstract List<SignatureData> TransformFrom(string signatureDataFileName, string signatureContent, string loadType);
 
         /// <summary>
+        /// Writes loadType into the guid attribute of each entry's Test element that has one.
+        /// </summary>
+        protected static List<SignatureData> WriteTestGuid(List<SignatureData> signatureList, string loadType)
+        {
+            foreach (SignatureData data in signatureList)
+            {
+                System.Xml.XmlDocument doc = new System.Xml.XmlDocument();
+                doc.XmlResolver = null;
+                doc.LoadXml(data.Data);
+                System.Xml.XmlElement testNode = doc.SelectSingleNode("//Test") as System.Xml.XmlElement;
+                if (testNode != null && testNode.HasAttribute("guid"))
+                {
+                    testNode.SetAttribute("guid", loadType);
+                    data.Data = doc.OuterXml;
+                }
+            }
+            return signatureList;
+        }
+
+        /// <summary>
         /// Each overload runs the subclass transform first and then calculates on the same list, so
         /// the returned entries already carry their computed results.
         /// </summary>

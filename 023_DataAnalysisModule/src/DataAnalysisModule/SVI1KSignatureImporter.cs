@@ -93,20 +93,7 @@ namespace DataAnalysisModule
         /// </summary>
         protected override List<SignatureData> TransformFrom(string signatureDataFileName, string signatureContent, string loadType)
         {
-            List<SignatureData> signatureList = TransformFrom(signatureDataFileName, signatureContent);
-            foreach (SignatureData data in signatureList)
-            {
-                XmlDocument doc = new XmlDocument();
-                doc.XmlResolver = null;
-                doc.LoadXml(data.Data);
-                XmlElement testNode = doc.SelectSingleNode("//Test") as XmlElement;
-                if (testNode != null && testNode.HasAttribute("guid"))
-                {
-                    testNode.SetAttribute("guid", loadType);
-                    data.Data = doc.OuterXml;
-                }
-            }
-            return signatureList;
+            return WriteTestGuid(TransformFrom(signatureDataFileName, signatureContent), loadType);
         }
 
         /// <summary>

@@ -115,7 +115,10 @@ namespace DataAnalysisModule
             return isAirToOpen ? signal : 100f - signal;
         }
 
-        private static float[] ReadValues(XmlNode step, string xpath)
+        /// <summary>
+        /// The x,y values of the step's node at xpath; null when it is missing or empty.
+        /// </summary>
+        internal static float[] ReadValues(XmlNode step, string xpath)
         {
             XmlNode node = step.SelectSingleNode(xpath);
             if (node == null || node.InnerText.Trim().Length == 0)

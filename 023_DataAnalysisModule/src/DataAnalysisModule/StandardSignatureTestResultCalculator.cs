@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Globalization;
 using System.Linq;
 using System.Xml;
-using SytaNix;
 
 namespace DataAnalysisModule
 {
@@ -27,8 +26,8 @@ namespace DataAnalysisModule
             {
                 return;
             }
-            float[] line1 = ReadLine(stepNodes[0]);
-            float[] line2 = ReadLine(stepNodes[1]);
+            float[] line1 = SignatureLineExtractUtil.ReadValues(stepNodes[0], BizPhysics.STEP_VALUES);
+            float[] line2 = SignatureLineExtractUtil.ReadValues(stepNodes[1], BizPhysics.STEP_VALUES);
             if (line1 == null || line2 == null)
             {
                 return;
@@ -59,16 +58,6 @@ namespace DataAnalysisModule
             Set(generalResultsElement, ModuleStringUtil.XPath.Signature.MaxFriction, maxFriction / span * 100f);
             Set(generalResultsElement, ModuleStringUtil.XPath.Signature.MinFriction, minFriction / span * 100f);
             Set(generalResultsElement, ModuleStringUtil.XPath.Signature.AverageFriction, aveFriction / span * 100f);
-        }
-
-        private static float[] ReadLine(XmlElement stepNode)
-        {
-            XmlNode points = stepNode.SelectSingleNode(BizPhysics.STEP_VALUES);
-            if (points == null)
-            {
-                return null;
-            }
-            return ToolUtility.ConvertCulturefloatArray(points.InnerText.TrimEnd(',').Split(new[] { ',' }, StringSplitOptions.RemoveEmptyEntries));
         }
 
         private static void Set(XmlElement element, string name, float value)

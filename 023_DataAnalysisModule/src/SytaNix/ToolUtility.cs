@@ -66,7 +66,7 @@ namespace SytaNix
         /// </summary>
         public static long ToUnixTimestamp(DateTime time)
         {
-            return (long)(time.ToUniversalTime() - new DateTime(1970, 1, 1, 0, 0, 0, DateTimeKind.Utc)).TotalSeconds;
+            return ConversionUtil.ConvertFromDateTime(time);
         }
 
         /// <summary>

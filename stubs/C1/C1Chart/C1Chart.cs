@@ -194,7 +194,7 @@ namespace C1.Win.C1Chart
                 {
                     if (label.Visible && !string.IsNullOrEmpty(label.Text))
                     {
-                        g.DrawString(label.Text, font, textBrush, plot.Left + label.Offset.X + 4, plot.Top + label.Offset.Y + 4);
+                        g.DrawString(label.Text, font, textBrush, plot.Left + 4, plot.Top + 4);
                     }
                 }
                 if (Legend.Visible)

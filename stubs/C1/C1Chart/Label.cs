@@ -17,7 +17,6 @@ namespace C1.Win.C1Chart
         public string Name { get; set; }
         public string Text { get; set; }
         public bool Visible { get; set; }
-        public Point Offset { get; set; }
         public Size Size { get; set; }
     }
 }

@@ -8,10 +8,7 @@ namespace C1.C1Excel
     {
         public XLStyle(C1XLBook book)
         {
-            Book = book;
         }
-
-        public C1XLBook Book { get; private set; }
 
         public string Format { get; set; }
     }

@@ -38,11 +38,6 @@ namespace C1.Win.C1SuperTooltip
             toolTip.SetToolTip(control, text);
         }
 
-        public string GetToolTip(Control control)
-        {
-            return toolTip.GetToolTip(control);
-        }
-
         /// <summary>
         /// Hides the tool tip shown for any control.
         /// </summary>

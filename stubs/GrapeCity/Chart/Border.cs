@@ -3,18 +3,14 @@ using System.Drawing;
 
 namespace GrapeCity.ActiveReports.Chart
 {
-    /// <summary>Frame of a chart element.</summary>
+    /// <summary>Frame of a chart element; no shadow is drawn.</summary>
     public class Border
     {
         public Border(Graphics.Line line, int shadow, Color shadowColor)
         {
             Line = line;
-            Shadow = shadow;
-            ShadowColor = shadowColor;
         }
 
         public Graphics.Line Line { get; set; }
-        public int Shadow { get; set; }
-        public Color ShadowColor { get; set; }
     }
 }

@@ -3,7 +3,7 @@ using System.Drawing;
 
 namespace GrapeCity.ActiveReports.Chart
 {
-    /// <summary>Font, colour and angle (degrees) of chart text.</summary>
+    /// <summary>Font and colour of chart text; the text is drawn unrotated.</summary>
     public class FontInfo
     {
         public FontInfo() : this(Color.Black, new Font("Arial", 8f))
@@ -18,11 +18,9 @@ namespace GrapeCity.ActiveReports.Chart
         {
             Color = color;
             Font = font;
-            Angle = angle;
         }
 
         public Color Color { get; set; }
         public Font Font { get; set; }
-        public float Angle { get; set; }
     }
 }

@@ -10,6 +10,5 @@ namespace DevExpress.XtraReports.UI
         public bool UseTextAlignment { get; set; } = true;
         public bool UseBorders { get; set; } = true;
         public bool UseBorderWidth { get; set; } = true;
-        public bool UseBackColor { get; set; } = true;
     }
 }

@@ -15,19 +15,9 @@ namespace GrapeCity.ActiveReports.Chart.Graphics
         {
             Style = style;
             Color = color;
-            Color2 = color2;
-            Gradient = gradient;
-            Pattern = pattern;
-            Picture = picture;
-            PictureStyle = pictureStyle;
         }
 
         public BackdropStyle Style { get; set; } = BackdropStyle.Transparent;
         public Color Color { get; set; } = Color.White;
-        public Color Color2 { get; set; } = Color.White;
-        public GradientType Gradient { get; set; }
-        public HatchStyle Pattern { get; set; }
-        public Image Picture { get; set; }
-        public PicturePutStyle PictureStyle { get; set; }
     }
 }
