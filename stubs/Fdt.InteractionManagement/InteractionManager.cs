@@ -16,7 +16,6 @@ namespace Fdt.InteractionManagement
 {
     public class InteractionManager : IInteractionManager, IDisposable
     {
-        private readonly InteractionManagerConfiguration _configuration;
         private readonly List<object> _loadedObjects = new List<object>();
         private readonly List<string> _dtmRootPaths = new List<string>();
         private readonly object _lock = new object();
@@ -30,7 +29,6 @@ namespace Fdt.InteractionManagement
 
         public InteractionManager(InteractionManagerConfiguration configuration)
         {
-            _configuration = configuration;
         }
 
         public void Initialize(bool resolveFromDtmRootPaths)

@@ -1,41 +1,15 @@
 namespace AppDomainExtension.LifetimeWrapper
 {
-  using System;
-  using System.Runtime.Remoting;
-  using System.Runtime.Remoting.Lifetime;
   using Fdt.Dtm;
 
   /// <summary>
-  /// What the caller of the manager receives for a DTM info builder: it passes calls on to the proxy and keeps
-  /// the lease of the marshaller in the worker domain renewed for as long as it is alive, so the
-  /// remoting lifetime service does not disconnect it; once the wrapper is collected the lease may
-  /// run out.
+  /// What the caller of the manager receives for a DTM info builder.
   /// </summary>
-  internal sealed class DtmInfoBuilderLifetimeWrapper : IDtmInfoBuilder
+  internal sealed class DtmInfoBuilderLifetimeWrapper : LifetimeWrapperBase<DtmInfoBuilderProxy>, IDtmInfoBuilder
   {
-    private readonly ClientSponsor _sponsor = new ClientSponsor();
-
     public DtmInfoBuilderLifetimeWrapper(DtmInfoBuilderProxy proxy)
+      : base(proxy, proxy.WrappedMarshaller)
     {
-      this.Proxy = proxy;
-      this._sponsor.Register((MarshalByRefObject)(object)proxy.WrappedMarshaller);
     }
-
-    ~DtmInfoBuilderLifetimeWrapper()
-    {
-      try
-      {
-        this._sponsor.Close();
-      }
-      catch (AppDomainUnloadedException)
-      {
-        // The worker domain is gone, and the lease with it.
-      }
-      catch (RemotingException)
-      {
-      }
-    }
-
-    public DtmInfoBuilderProxy Proxy { get; private set; }
   }
 }

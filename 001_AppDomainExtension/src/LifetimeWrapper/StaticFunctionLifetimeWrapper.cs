@@ -1,41 +1,15 @@
 namespace AppDomainExtension.LifetimeWrapper
 {
-  using System;
-  using System.Runtime.Remoting;
-  using System.Runtime.Remoting.Lifetime;
   using Fdt.Dtm;
 
   /// <summary>
-  /// What the caller of the manager receives for a static function: it passes calls on to the proxy and keeps
-  /// the lease of the marshaller in the worker domain renewed for as long as it is alive, so the
-  /// remoting lifetime service does not disconnect it; once the wrapper is collected the lease may
-  /// run out.
+  /// What the caller of the manager receives for a static function.
   /// </summary>
-  internal sealed class StaticFunctionLifetimeWrapper : IStaticFunction
+  internal sealed class StaticFunctionLifetimeWrapper : LifetimeWrapperBase<StaticFunctionProxy>, IStaticFunction
   {
-    private readonly ClientSponsor _sponsor = new ClientSponsor();
-
     public StaticFunctionLifetimeWrapper(StaticFunctionProxy proxy)
+      : base(proxy, proxy.WrappedMarshaller)
     {
-      this.Proxy = proxy;
-      this._sponsor.Register((MarshalByRefObject)(object)proxy.WrappedMarshaller);
     }
-
-    ~StaticFunctionLifetimeWrapper()
-    {
-      try
-      {
-        this._sponsor.Close();
-      }
-      catch (AppDomainUnloadedException)
-      {
-        // The worker domain is gone, and the lease with it.
-      }
-      catch (RemotingException)
-      {
-      }
-    }
-
-    public StaticFunctionProxy Proxy { get; private set; }
   }
 }

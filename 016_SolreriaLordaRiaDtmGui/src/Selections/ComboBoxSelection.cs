@@ -1,4 +1,4 @@
-using System.ComponentModel;
+using SydaRio.DtmManager.Gui.ViewModel;
 
 namespace Solreria.LordaRia.Dtm.Gui
 {
@@ -6,7 +6,7 @@ namespace Solreria.LordaRia.Dtm.Gui
     /// One entry of a settings combo box: the caption shown and the value stored as text. Views
     /// and view models follow the selection through IsSelected.
     /// </summary>
-    public class ComboBoxSelection : INotifyPropertyChanged
+    public class ComboBoxSelection : ViewModelBase
     {
         private bool _isSelected;
 
@@ -16,8 +16,6 @@ namespace Solreria.LordaRia.Dtm.Gui
             Value = value;
         }
 
-        public event PropertyChangedEventHandler PropertyChanged;
-
         public string Capture { get; private set; }
 
         public string Value { get; set; }
@@ -25,18 +23,7 @@ namespace Solreria.LordaRia.Dtm.Gui
         public bool IsSelected
         {
             get { return _isSelected; }
-            set
-            {
-                if (_isSelected != value)
-                {
-                    _isSelected = value;
-                    var handler = PropertyChanged;
-                    if (handler != null)
-                    {
-                        handler(this, new PropertyChangedEventArgs("IsSelected"));
-                    }
-                }
-            }
+            set { SetProperty(ref _isSelected, value); }
         }
 
         public override string ToString()

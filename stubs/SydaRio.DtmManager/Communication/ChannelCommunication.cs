@@ -1,7 +1,7 @@
 // Stand-in for SydaRio.DtmManager.Communication.ChannelCommunication of the outside DTM framework: the base of one communication
-// channel a communication DTM offers its children. The framework starts connect, disconnect and
-// transaction requests as operations run the way the channel was set up; a derived channel
-// carries them out and may tell a connected child that its link was aborted.
+// channel a communication DTM offers its children. The framework starts connect and disconnect
+// requests as operations run the way the channel was set up; a derived channel carries them out
+// and may tell a connected child that its link was aborted.
 
 using System;
 using System.Collections.Generic;
@@ -55,12 +55,6 @@ namespace SydaRio.DtmManager.Communication
             }
 
             return Run(new ManualDtmOperation<DisconnectResponse>(), op => Disconnect(op, request, progress));
-        }
-
-        public ManualDtmOperation<FdtList<TransactionResponse>> BeginTransaction(FdtList<TransactionRequest> requests, Guid communicationReference,
-                                                                                ProgressCallback<FdtList<TransactionResponse>> progress)
-        {
-            return Run(new ManualDtmOperation<FdtList<TransactionResponse>>(), op => Transaction(op, op.CancellationToken, requests, communicationReference, progress));
         }
 
         protected abstract void Connect(ManualDtmOperation<ConnectResponse> operation, DtmOperationCancellationToken cancellationToken,

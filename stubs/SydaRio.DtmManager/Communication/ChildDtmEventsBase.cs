@@ -21,11 +21,5 @@ namespace SydaRio.DtmManager.Communication
         protected abstract void DeviceDataInfoChanged(Guid childDtmSystemTag, FdtList<IdReference> changedAccessbileData);
 
         protected abstract void GeneralChildDataChanged(Guid childDtmSystemTag);
-
-        /// <summary>Passes a child's address change on to the derived class.</summary>
-        public void OnAddressInfoChanged(Guid childDtmSystemTag, Guid protocolId)
-        {
-            AddressInfoChanged(childDtmSystemTag, protocolId);
-        }
     }
 }

@@ -6,25 +6,13 @@ using Fdt.Dtm;
 using Fdt.Dtm.CommonComponent.Contract.Communication;
 using Fdt.Dtm.CommonComponent.Contract.DtmOperations;
 using Fdt.Dtm.CommonComponent.Infrastructure.DtmOperations;
-using SydaRio.DtmManager.FdtIntegration;
 
 namespace SydaRio.DtmManager.Communication
 {
-    public abstract class ChildScanningBase : IChildScanning
+    public abstract class ChildScanningBase
     {
-        private readonly DtmOperationService _dtmOperation;
-        private readonly DtmOperationExecutionType _executionType;
-
         protected ChildScanningBase(DtmOperationService dtmOperation, DtmOperationExecutionType executionType)
         {
-            _dtmOperation = dtmOperation;
-            _executionType = executionType;
-        }
-
-        public ManualDtmOperation<FdtList<DeviceScanInfo>> BeginScan(string channelId, ScanRequest request, ProgressCallback<FdtList<DeviceScanInfo>> progress)
-        {
-            return OperationRunner.Run(_dtmOperation, _executionType, new ManualDtmOperation<FdtList<DeviceScanInfo>>(),
-                                       op => Scan(op, op.CancellationToken, channelId, request, progress ?? ((info, state) => { })));
         }
 
         protected abstract void Scan(ManualDtmOperation<FdtList<DeviceScanInfo>> operation, DtmOperationCancellationToken cancellationToken,

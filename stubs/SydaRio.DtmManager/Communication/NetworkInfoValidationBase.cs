@@ -11,19 +11,8 @@ namespace SydaRio.DtmManager.Communication
 {
     public abstract class NetworkInfoValidationBase
     {
-        private readonly DeviceModelBase _deviceModel;
-        private readonly DtmOperationExecutionType _executionType;
-
         protected NetworkInfoValidationBase(DeviceModelBase deviceModel, DtmOperationExecutionType executionType)
         {
-            _deviceModel = deviceModel;
-            _executionType = executionType;
-        }
-
-        public ManualDtmOperation<bool> BeginValidateNetworkInfo(NetworkDataInfo networkDataInfo, ProgressCallback progress)
-        {
-            return OperationRunner.Run(_deviceModel.DtmComponent.DtmOperation, _executionType, new ManualDtmOperation<bool>(),
-                                       op => ValidateNetworkInfo(op, op.CancellationToken, progress, networkDataInfo));
         }
 
         protected abstract void ValidateNetworkInfo(ManualDtmOperation<bool> operation, DtmOperationCancellationToken token,

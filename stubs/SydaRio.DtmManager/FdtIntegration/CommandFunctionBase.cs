@@ -10,19 +10,8 @@ namespace SydaRio.DtmManager.FdtIntegration
 {
     public abstract class CommandFunctionBase
     {
-        private readonly DeviceModelBase _deviceModel;
-        private readonly DtmOperationExecutionType _executionType;
-
         protected CommandFunctionBase(DeviceModelBase deviceModel, DtmOperationExecutionType executionType)
         {
-            _deviceModel = deviceModel;
-            _executionType = executionType;
-        }
-
-        public ManualDtmOperation<FunctionResult> BeginExecuteCommand(int functionId, FdtList<FunctionArgument> parameters, ProgressCallback progress)
-        {
-            return OperationRunner.Run(_deviceModel.DtmComponent.DtmOperation, _executionType, new ManualDtmOperation<FunctionResult>(),
-                                       op => ExecuteCommand(op, op.CancellationToken, functionId, parameters, progress));
         }
 
         protected abstract void ExecuteCommand(ManualDtmOperation<FunctionResult> operation, DtmOperationCancellationToken token,

@@ -11,19 +11,8 @@ namespace SydaRio.DtmManager.FdtIntegration
 {
     public abstract class HardwareInformationBase
     {
-        private readonly DtmOperationService _dtmOperation;
-        private readonly DtmOperationExecutionType _executionType;
-
         protected HardwareInformationBase(DtmOperationService dtmOperation, DtmOperationExecutionType executionType)
         {
-            _dtmOperation = dtmOperation;
-            _executionType = executionType;
-        }
-
-        public ManualDtmOperation<DeviceScanInfo> BeginHardwareScan(Guid protocolId, ProgressCallback progress)
-        {
-            return OperationRunner.Run(_dtmOperation, _executionType, new ManualDtmOperation<DeviceScanInfo>(),
-                                       op => HardwareScan(op, op.CancellationToken, protocolId, progress));
         }
 
         protected abstract void HardwareScan(ManualDtmOperation<DeviceScanInfo> operation, DtmOperationCancellationToken cancellationToken,

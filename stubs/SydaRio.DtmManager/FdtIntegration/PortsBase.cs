@@ -9,18 +9,8 @@ namespace SydaRio.DtmManager.FdtIntegration
 {
     public abstract class PortsBase
     {
-        private readonly DtmOperationService _dtmOperation;
-        private readonly DtmOperationExecutionType _executionType;
-
         protected PortsBase(DtmOperationService dtmOperation, DtmOperationExecutionType executionType)
         {
-            _dtmOperation = dtmOperation;
-            _executionType = executionType;
-        }
-
-        public ManualDtmOperation<PortInfo> BeginGetPortInfo()
-        {
-            return OperationRunner.Run(_dtmOperation, _executionType, new ManualDtmOperation<PortInfo>(), GetPortInfo);
         }
 
         public abstract void GetPortInfo(ManualDtmOperation<PortInfo> operation);

@@ -1,6 +1,6 @@
 // Stand-in for SydaRio.DtmManager.Gui.UiFunctionBase of the outside DTM framework: the base of a DTM user interface function. The frame
-// opens it with its component, asks it for its control, tells it when the control is loaded, and
-// passes the standard actions (apply, close, help, custom actions) on to the derived class.
+// opens it with its component; the derived class supplies its control and handles the standard
+// actions (apply, close, help, custom actions).
 
 using System;
 using Fdt;
@@ -12,60 +12,16 @@ namespace SydaRio.DtmManager.Gui
 {
     public abstract class UiFunctionBase : IUiFunctionState
     {
-        private object _control;
-
         /// <summary>Raised when the function asks to be closed, with the result of a modal function.</summary>
         public event EventHandler<FunctionResult> CloseRequested;
 
         public UserInterfaceFunctionComponent UserInterfaceFunctionComponent { get; private set; }
-
-        public object Control
-        {
-            get { return _control ?? (_control = CreateControl()); }
-        }
-
-        public UiOperationMode CurrentOperationMode
-        {
-            get { return GetOperationMode(); }
-        }
 
         public ManualDtmOperation Open(UserInterfaceFunctionComponent component, ProgressCallback progress)
         {
             UserInterfaceFunctionComponent = component;
             var operation = new ManualDtmOperation();
             Initialize(operation, progress ?? ((info, state) => { }));
-            return operation;
-        }
-
-        public void ControlLoaded()
-        {
-            OnControlLoaded();
-        }
-
-        public void Apply()
-        {
-            HandleApply();
-        }
-
-        public void PerformClose()
-        {
-            HandleClose();
-        }
-
-        public void Help()
-        {
-            HandleHelp();
-        }
-
-        public void CustomAction(int actionId)
-        {
-            HandleCustomAction(actionId);
-        }
-
-        public ManualDtmOperation CloseFunction(ProgressCallback progress)
-        {
-            var operation = new ManualDtmOperation();
-            Close(operation, progress ?? ((info, state) => { }));
             return operation;
         }
 

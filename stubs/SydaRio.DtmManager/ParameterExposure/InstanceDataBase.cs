@@ -1,7 +1,6 @@
 // Stand-in for SydaRio.DtmManager.ParameterExposure.InstanceDataBase of the outside DTM framework: the instance data a
 // DTM exposes to the frame: the parameters of its offline dataset, read and written by id.
 
-using System;
 using Fdt;
 using Fdt.Dtm.CommonComponent.Contract.DtmOperations;
 using Fdt.Dtm.CommonComponent.Infrastructure.DtmOperations;
@@ -14,30 +13,12 @@ namespace SydaRio.DtmManager.ParameterExposure
 {
     public abstract class InstanceDataBase
     {
-        private readonly DtmOperationExecutionType _executionType;
-
         protected InstanceDataBase(DeviceModelBase deviceModel, DtmOperationExecutionType executionType)
         {
             DeviceModel = deviceModel;
-            _executionType = executionType;
         }
 
         protected DeviceModelBase DeviceModel { get; private set; }
-
-        public ManualDtmOperation<DataInfo> BeginGetDataInfo(ProgressCallback progress)
-        {
-            return Run(new ManualDtmOperation<DataInfo>(), op => GetDataInfo(op, op.CancellationToken, progress));
-        }
-
-        public ManualDtmOperation<FdtList<ResponseInfo>> BeginRead(FdtList<ReadRequest> readRequests, ProgressCallback<FdtList<ResponseInfo>> progress)
-        {
-            return Run(new ManualDtmOperation<FdtList<ResponseInfo>>(), op => Read(op, op.CancellationToken, readRequests, progress));
-        }
-
-        public ManualDtmOperation<FdtList<ResponseInfo>> BeginWrite(FdtList<WriteRequest> writeRequests, ProgressCallback<FdtList<ResponseInfo>> progress)
-        {
-            return Run(new ManualDtmOperation<FdtList<ResponseInfo>>(), op => Write(op, op.CancellationToken, writeRequests, progress));
-        }
 
         protected virtual void GetDataInfo(ManualDtmOperation<DataInfo> operation, DtmOperationCancellationToken cancellationToken, ProgressCallback progress)
         {
@@ -93,11 +74,6 @@ namespace SydaRio.DtmManager.ParameterExposure
             }
 
             operation.SetResult(responses);
-        }
-
-        private T Run<T>(T operation, Action<T> body) where T : ManualDtmOperation
-        {
-            return OperationRunner.Run(DeviceModel.DtmComponent.DtmOperation, _executionType, operation, body);
         }
     }
 }

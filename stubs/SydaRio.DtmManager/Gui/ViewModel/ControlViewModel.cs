@@ -80,11 +80,6 @@ namespace SydaRio.DtmManager.Gui.ViewModel
             IsModified = false;
         }
 
-        internal void ClearModified()
-        {
-            IsModified = false;
-        }
-
         protected virtual void OnValueChanged()
         {
         }
