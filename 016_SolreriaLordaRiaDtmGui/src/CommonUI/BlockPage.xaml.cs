@@ -1,4 +1,3 @@
-using System.Windows;
 using System.Windows.Controls;
 
 namespace Solreria.LordaRia.Dtm.Gui.CommonUI
@@ -8,12 +7,13 @@ namespace Solreria.LordaRia.Dtm.Gui.CommonUI
     /// </summary>
     public partial class BlockPage : UserControl
     {
-        private readonly BlockPageUIViewModel _viewModel;
-
+        /// <summary>
+        /// BlockPageUIFunction assigns no DataContext, so the page binds the view model it is handed.
+        /// </summary>
         public BlockPage(BlockPageUIViewModel viewModel)
         {
             InitializeComponent();
-            _viewModel = viewModel;
+            DataContext = viewModel;
         }
     }
 }

@@ -249,18 +249,12 @@ namespace Fdt.NI.Communication
 		}
 
 		/// <summary>
-		/// FMS error classes of an error response (IEC 61158-6 FMS ErrorClass).
+		/// FMS error classes of an error response, numbered as Fdt.Communication.ErrorClassEnum.
 		/// </summary>
 		public enum FMS_errClass : short
 		{
-			vfdState = 0,
-			applicationReference = 1,
-			definition = 2,
-			resource = 3,
-			service = 4,
-			access = 5,
-			od = 6,
-			other = 7
+			resource = (short)ErrorClassEnum.resource,
+			access = (short)ErrorClassEnum.access
 		}
 
 		/// <summary>
