@@ -5,12 +5,9 @@ namespace SydaRio.FdtContainer.DbAdapter
     /// <summary>
     /// The stored data of one DTM: its engineering data, custom attributes and instance data.
     /// </summary>
-    public class DTMRecord2 : IDTMRecord2
+    public class DTMRecord2 : EngineeringDataRecord, IDTMRecord2
     {
         private readonly DTMInstanceData _instanceData;
-        private byte[] _engineeringData;
-        private string _customAttributes;
-        private bool _dirty;
 
         internal DTMRecord2(string dtmId)
         {
@@ -25,56 +22,29 @@ namespace SydaRio.FdtContainer.DbAdapter
             get { return _instanceData; }
         }
 
-        public byte[] LoadEngineeringData()
-        {
-            return _engineeringData;
-        }
-
-        public void SaveEngineeringData(byte[] data)
-        {
-            _engineeringData = data;
-            _dirty = true;
-        }
-
-        public string LoadCustomAttributes()
-        {
-            return _customAttributes;
-        }
-
-        public void SaveCustomAttributes(string xmlCustomAttributes)
-        {
-            _customAttributes = xmlCustomAttributes;
-            _dirty = true;
-        }
-
         internal void SetEnigneeringDataOnLoad(byte[] data)
         {
-            _engineeringData = data;
+            InternalSetEnigneeringData(data);
         }
 
         internal void SetCustomAttributesOnLoad(string xmlCustomAttributes)
         {
-            _customAttributes = xmlCustomAttributes;
+            InternalSetCustomAttributes(xmlCustomAttributes);
         }
 
         internal byte[] GetEnigneeringDataForSave()
         {
-            return _engineeringData;
+            return LoadEngineeringData();
         }
 
         internal string GetCustomAttributesForSave()
         {
-            return _customAttributes;
+            return LoadCustomAttributes();
         }
 
-        internal bool IsDirty()
+        internal override void InternalClearDirty()
         {
-            return _dirty;
-        }
-
-        internal void InternalClearDirty()
-        {
-            _dirty = false;
+            base.InternalClearDirty();
             _instanceData.InternalClearDirty();
         }
     }

@@ -83,12 +83,6 @@ namespace SydaRio.FdtContainer.DbAdapter {
             }
         }
 
-        internal static string RecordIsReadOnly {
-            get {
-                return ResourceManager.GetString("RecordIsReadOnly", resourceCulture);
-            }
-        }
-
         internal static string RecordAlreadyExists {
             get {
                 return ResourceManager.GetString("RecordAlreadyExists", resourceCulture);

@@ -7,14 +7,11 @@ namespace SydaRio.FdtContainer.DbAdapter
     /// One project opened from the project database. Its payloads are kept in memory until the
     /// adapter saves the project; a save writes them only when they changed.
     /// </summary>
-    public class ProjectRecord2 : IProjectRecord2
+    public class ProjectRecord2 : EngineeringDataRecord, IProjectRecord2
     {
         private readonly ProjectRecord2Disposing _disposing;
         private readonly DTMTable2 _dtmTable;
         private readonly TopologyTable2 _topologyTable;
-        private byte[] _engineeringData;
-        private string _customAttributes;
-        private bool _dirty;
 
         internal ProjectRecord2(ProjectIdentity projectIdentity, ProjectRecord2Disposing disposing)
         {
@@ -39,28 +36,6 @@ namespace SydaRio.FdtContainer.DbAdapter
             get { return _topologyTable; }
         }
 
-        public byte[] LoadEngineeringData()
-        {
-            return _engineeringData;
-        }
-
-        public void SaveEngineeringData(byte[] data)
-        {
-            _engineeringData = data;
-            _dirty = true;
-        }
-
-        public string LoadCustomAttributes()
-        {
-            return _customAttributes;
-        }
-
-        public void SaveCustomAttributes(string xmlCustomAttributes)
-        {
-            _customAttributes = xmlCustomAttributes;
-            _dirty = true;
-        }
-
         public void Dispose()
         {
             if (_disposing != null)
@@ -69,27 +44,12 @@ namespace SydaRio.FdtContainer.DbAdapter
             }
         }
 
-        internal void InternalSetEnigneeringData(byte[] data)
-        {
-            _engineeringData = data;
-        }
-
-        internal void InternalSetCustomAttributes(string xmlCustomAttributes)
-        {
-            _customAttributes = xmlCustomAttributes;
-        }
-
-        internal bool IsDirty()
-        {
-            return _dirty;
-        }
-
         /// <summary>
         /// Marks the project, its DTMs and its topology nodes as saved.
         /// </summary>
-        internal void InternalClearDirty()
+        internal override void InternalClearDirty()
         {
-            _dirty = false;
+            base.InternalClearDirty();
             _dtmTable.InternalClearDirty();
             _topologyTable.InternalClearDirty();
         }

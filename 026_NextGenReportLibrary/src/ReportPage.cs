@@ -23,9 +23,6 @@ namespace NextGenReportLibrary
         public PageHeader pageHeader = new PageHeader();
         public Detail detail = new Detail();
         public PageFooter pageFooter = new PageFooter();
-        protected readonly Picture geLogo = new Picture();
-        protected readonly Label lblReportTitle = new Label();
-        protected readonly Label label150 = new Label();
         protected readonly Label labelTag = new Label();
         protected readonly Label labelTime = new Label();
         protected readonly Label labelOper = new Label();
@@ -34,7 +31,7 @@ namespace NextGenReportLibrary
         protected ReportPage()
         {
             var resources = new System.ComponentModel.ComponentResourceManager(typeof(ReportPage));
-            ReportPageParts.FillHeader(pageHeader, geLogo, lblReportTitle, label150, (System.IO.Stream)resources.GetObject("geLogo.ImageData"));
+            ReportPageParts.FillHeader(pageHeader, (System.IO.Stream)resources.GetObject("geLogo.ImageData"));
             ReportPageParts.FillFooter(pageFooter, labelTag, labelTime, labelOper, labelSN);
             detail.Name = "detail";
             PageSettings.PaperHeight = 11F;

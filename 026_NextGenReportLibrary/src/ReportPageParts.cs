@@ -58,31 +58,13 @@ namespace NextGenReportLibrary
         }
 
         /// <summary>The logo and the two title labels every page header shows.</summary>
-        public static void FillHeader(PageHeader header, Picture logo, Label title, Label subTitle, Stream logoImage)
+        public static void FillHeader(PageHeader header, Stream logoImage)
         {
-            logo.Name = "geLogo";
-            logo.Left = 0.084F;
-            logo.Top = 0F;
-            logo.Width = 1.927F;
-            logo.Height = 0.6779999F;
-            logo.SizeMode = SizeModes.Zoom;
-            logo.ImageData = logoImage;
-            title.Name = "lblReportTitle";
-            title.Tag = "RPT_PH_SVI_NEXT_GEN_REPORT";
-            title.Text = "DTM Report";
-            title.Style = "color: SlateGray; font-family: Cambria; font-size: 26.25pt; font-weight: bold; text-align: right; ddo-char-set: 0";
-            title.Left = 2.865F;
-            title.Top = 0F;
-            title.Width = 3.862999F;
-            title.Height = 0.438F;
-            subTitle.Name = "label150";
-            subTitle.Tag = "RPT_PH_SMART_VALVE_INTERFACE_RESULTS";
-            subTitle.Text = "Smart Valve Interface Results";
-            subTitle.Style = "color: SteelBlue; font-family: Cambria; font-size: 14.25pt; font-style: italic; font-weight: bold; text-align: right; ddo-char-set: 0";
-            subTitle.Left = 3F;
-            subTitle.Top = 0.438F;
-            subTitle.Width = 3.728F;
-            subTitle.Height = 0.4060003F;
+            var logo = new Picture { Name = "geLogo", Left = 0.084F, Top = 0F, Width = 1.927F, Height = 0.6779999F, SizeMode = SizeModes.Zoom, ImageData = logoImage };
+            var title = NewLabel("lblReportTitle", "RPT_PH_SVI_NEXT_GEN_REPORT", "DTM Report", 2.865F, 0F, 3.862999F, 0.438F,
+                "color: SlateGray; font-family: Cambria; font-size: 26.25pt; font-weight: bold; text-align: right; ddo-char-set: 0");
+            var subTitle = NewLabel("label150", "RPT_PH_SMART_VALVE_INTERFACE_RESULTS", "Smart Valve Interface Results", 3F, 0.438F, 3.728F, 0.4060003F,
+                "color: SteelBlue; font-family: Cambria; font-size: 14.25pt; font-style: italic; font-weight: bold; text-align: right; ddo-char-set: 0");
             header.Name = "pageHeader";
             header.Height = 0.8440003F;
             header.Controls.AddRange(new ARControl[] { logo, title, subTitle });

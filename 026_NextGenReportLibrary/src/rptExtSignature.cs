@@ -13,17 +13,13 @@ namespace NextGenReportLibrary
     [ComVisible(false)]
     public class rptExtSignature : ReportPage
     {
-        private readonly Dictionary<string, Test> m_TestData;
-        private readonly ChartControl chartControl;
-
         public rptExtSignature(Dictionary<string, Test> dicTests)
         {
-            m_TestData = dicTests;
             Test test;
-            m_TestData.TryGetValue("SIG-EXT", out test);
+            dicTests.TryGetValue("SIG-EXT", out test);
             string unit = test != null && test.SignatureSettings != null ? test.SignatureSettings.PresUnit : "";
             var title = ReportPageParts.NewLabel("labelExtTitle", "", "Extended Signature", 0F, 0F, 7F, 0.3F, "font-family: Cambria; font-size: 12pt; font-weight: bold; ddo-char-set: 0");
-            chartControl = ReportPageParts.NewChart("chartControl", 0.062F, 0.35F, 6.9F, 3.729F, ReportClass.TranslateString("LABEL_CHECK_PRESSURE") + "(" + unit + ")", ReportClass.TranslateString("TR_LD_POSITION"));
+            var chartControl = ReportPageParts.NewChart("chartControl", 0.062F, 0.35F, 6.9F, 3.729F, ReportClass.TranslateString("LABEL_CHECK_PRESSURE") + "(" + unit + ")", ReportClass.TranslateString("TR_LD_POSITION"));
             detail.Controls.AddRange(new ARControl[] { title, chartControl });
             AddCurves(chartControl, test, new[] { Color.Red, Color.Black }, ReportClass.TranslateString("RPT_SAS_LAST_RUN"));
 

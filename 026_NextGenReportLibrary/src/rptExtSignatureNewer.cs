@@ -14,26 +14,21 @@ namespace NextGenReportLibrary
     public class rptExtSignatureNewer : ReportPage
     {
         private const string RowStyle = "font-family: Microsoft Sans Serif; font-size: 8.25pt; text-align: left; vertical-align: middle; ddo-char-set: 0";
-        private readonly Dictionary<string, Test> m_TestData;
-        private readonly List<string> m_detailLines;
-        private readonly XmlDataManageHART m_xmlDM;
 
         public rptExtSignatureNewer(Dictionary<string, Test> dicTests, List<string> detailLines, XmlDataManageHART xmlDM)
         {
-            m_TestData = dicTests;
-            m_detailLines = detailLines ?? new List<string>();
-            m_xmlDM = xmlDM;
+            detailLines = detailLines ?? new List<string>();
             var title = ReportPageParts.NewLabel("labelExtDetailTitle", "", "Extended Signature Details", 0F, 0F, 7F, 0.3F, "font-family: Cambria; font-size: 12pt; font-weight: bold; ddo-char-set: 0");
             detail.Controls.Add(title);
             float top = 0.4F;
-            if (m_xmlDM != null && m_xmlDM.Config != null)
+            if (xmlDM != null && xmlDM.Config != null)
             {
                 detail.Controls.Add(ReportPageParts.NewCaption("labelUnit", "", "Pressure Units", 0F, top, 1.9F));
-                detail.Controls.Add(ReportPageParts.NewResult("labelUnitValue", m_xmlDM.Config.PRESSURE_UNIT, 1.9F, top, 1.7F));
+                detail.Controls.Add(ReportPageParts.NewResult("labelUnitValue", xmlDM.Config.PRESSURE_UNIT, 1.9F, top, 1.7F));
                 top += 0.34F;
             }
-            for (int i = 0; i < m_detailLines.Count; i++, top += 0.2F)
-                detail.Controls.Add(ReportPageParts.NewLabel("labelLine" + i, null, m_detailLines[i], 0F, top, 7F, 0.2F, RowStyle));
+            for (int i = 0; i < detailLines.Count; i++, top += 0.2F)
+                detail.Controls.Add(ReportPageParts.NewLabel("labelLine" + i, null, detailLines[i], 0F, top, 7F, 0.2F, RowStyle));
             detail.Height = top;
             AddComments(top + 0.24F, "DATAMANAGE_TEST_COMMENT_EXT");
         }

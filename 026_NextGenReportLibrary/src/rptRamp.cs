@@ -10,18 +10,14 @@ namespace NextGenReportLibrary
     [ComVisible(false)]
     public class rptRamp : ReportPage
     {
-        private readonly Dictionary<string, Test> m_TestData;
-        private readonly ChartControl chartControl;
-
         public rptRamp(Dictionary<string, Test> dicTests)
         {
-            m_TestData = dicTests;
             var title = ReportPageParts.NewLabel("labelRampTitle", "", "Ramp Test", 0F, 0F, 7F, 0.3F, "font-family: Cambria; font-size: 12pt; font-weight: bold; ddo-char-set: 0");
-            chartControl = ReportPageParts.NewChart("chartControl", 0.062F, 0.35F, 6.9F, 4F, ReportClass.TranslateString("LABEL_OB_POSITION_SETPOINT"), ReportClass.TranslateString("TR_LD_POSITION"));
+            var chartControl = ReportPageParts.NewChart("chartControl", 0.062F, 0.35F, 6.9F, 4F, ReportClass.TranslateString("LABEL_OB_POSITION_SETPOINT"), ReportClass.TranslateString("TR_LD_POSITION"));
             detail.Controls.AddRange(new ARControl[] { title, chartControl });
             detail.Height = 4.5F;
             Test test;
-            if (m_TestData.TryGetValue("SIG-POS", out test))
+            if (dicTests.TryGetValue("SIG-POS", out test))
                 AddCurves(chartControl, test, new[] { Color.Red, Color.Black }, ReportClass.TranslateString("RPT_SAS_LAST_RUN"));
             AddComments(4.6F, "DATAMANAGE_TEST_COMMENT_RAMP");
         }

@@ -20,7 +20,6 @@ namespace Fdt.InteractionManagement
         private readonly List<string> _dtmRootPaths = new List<string>();
         private readonly object _lock = new object();
         private bool _initialized;
-        private bool _resolveFromDtmRootPaths;
 
         public InteractionManager()
             : this(new InteractionManagerConfiguration())
@@ -33,7 +32,6 @@ namespace Fdt.InteractionManagement
 
         public void Initialize(bool resolveFromDtmRootPaths)
         {
-            _resolveFromDtmRootPaths = resolveFromDtmRootPaths;
             if (resolveFromDtmRootPaths)
             {
                 AppDomain.CurrentDomain.AssemblyResolve += ResolveFromDtmRootPaths;
@@ -76,10 +74,8 @@ namespace Fdt.InteractionManagement
                 disposable.Dispose();
             }
 
-            if (_resolveFromDtmRootPaths)
-            {
-                AppDomain.CurrentDomain.AssemblyResolve -= ResolveFromDtmRootPaths;
-            }
+            // Removing a handler that was never added does nothing.
+            AppDomain.CurrentDomain.AssemblyResolve -= ResolveFromDtmRootPaths;
         }
 
         private T Load<T>(DtmObjectLoadingInfo objectLoadingInfo)

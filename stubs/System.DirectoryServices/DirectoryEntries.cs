@@ -7,17 +7,14 @@ namespace System.DirectoryServices
 {
     public class DirectoryEntries : IEnumerable
     {
-        private readonly DirectoryEntry container;
-
-        internal DirectoryEntries(DirectoryEntry container)
+        internal DirectoryEntries()
         {
-            this.container = container;
         }
 
         // The entry reaches the store when its CommitChanges is called.
         public DirectoryEntry Add(string name, string schemaClassName)
         {
-            return new DirectoryEntry(container.Path + "/" + name, name, schemaClassName, true);
+            return new DirectoryEntry(name, schemaClassName, true);
         }
 
         public DirectoryEntry Find(string name, string schemaClassName)
@@ -27,7 +24,7 @@ namespace System.DirectoryServices
                 string schema;
                 if (!LocalAccountStore.Accounts.TryGetValue(name, out schema) || !string.Equals(schema, schemaClassName, StringComparison.OrdinalIgnoreCase))
                     throw new DirectoryServicesCOMException("The " + schemaClassName.ToLowerInvariant() + " name could not be found.");
-                return new DirectoryEntry(container.Path + "/" + name, name, schema, false);
+                return new DirectoryEntry(name, schema, false);
             }
         }
 
@@ -48,7 +45,7 @@ namespace System.DirectoryServices
             lock (LocalAccountStore.Accounts)
             {
                 foreach (var account in LocalAccountStore.Accounts)
-                    entries.Add(new DirectoryEntry(container.Path + "/" + account.Key, account.Key, account.Value, false));
+                    entries.Add(new DirectoryEntry(account.Key, account.Value, false));
             }
             return entries.GetEnumerator();
         }

@@ -10,20 +10,16 @@ namespace System.DirectoryServices
 
         public DirectoryEntry(string path)
         {
-            Path = path;
             name = path.Substring(path.LastIndexOf('/') + 1);
             schemaClassName = "Computer";
         }
 
-        internal DirectoryEntry(string path, string name, string schemaClassName, bool isNew)
+        internal DirectoryEntry(string name, string schemaClassName, bool isNew)
         {
-            Path = path;
             this.name = name;
             this.schemaClassName = schemaClassName;
             this.isNew = isNew;
         }
-
-        internal string Path { get; }
 
         public string Name
         {
@@ -37,7 +33,7 @@ namespace System.DirectoryServices
 
         public DirectoryEntries Children
         {
-            get { return new DirectoryEntries(this); }
+            get { return new DirectoryEntries(); }
         }
 
         // A new entry is written to the store here; the provider reports its class capitalized.

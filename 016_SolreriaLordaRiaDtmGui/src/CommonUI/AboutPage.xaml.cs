@@ -1,4 +1,3 @@
-using System.Windows;
 using System.Windows.Controls;
 
 namespace Solreria.LordaRia.Dtm.Gui.CommonUI
@@ -8,12 +7,12 @@ namespace Solreria.LordaRia.Dtm.Gui.CommonUI
     /// </summary>
     public partial class AboutPage : UserControl
     {
-        private readonly AboutPageUIViewModel _viewModel;
-
+        /// <summary>
+        /// The function binds the view model as DataContext once the control has loaded.
+        /// </summary>
         public AboutPage(AboutPageUIViewModel viewModel)
         {
             InitializeComponent();
-            _viewModel = viewModel;
         }
     }
 }

@@ -37,8 +37,8 @@ namespace Solreria.LordaRia.Dtm.Gui.CommunicationLogUI
         /// </summary>
         protected override void CustomInitialize()
         {
-            SendRequestMessages(new FdtList<DtmRequestMessage>(new CloseTSLogsRequest(InvokeId) { IsStop = false }));
-            SendRequestMessages(new FdtList<DtmRequestMessage>(new TraceCommunicationLogRequest(InvokeId)));
+            SendRequestMessages(new FdtList<DtmRequestMessage>(new CloseTSLogsRequest(InvokeId) { IsStop = false },
+                                                               new TraceCommunicationLogRequest(InvokeId)));
         }
 
         protected override void ProcessMessages(DtmResponseMessage dtmResponseMessage)

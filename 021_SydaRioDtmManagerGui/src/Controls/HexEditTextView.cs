@@ -243,16 +243,13 @@ namespace SydaRio.DtmManager.Gui.Controls
         {
             foreach (char c in e.Text)
             {
-                int digit;
-                if (!int.TryParse(c.ToString(), NumberStyles.HexNumber, CultureInfo.InvariantCulture, out digit))
+                if (!Uri.IsHexDigit(c))
                 {
                     continue;
                 }
 
-                if (HasSelection)
-                {
-                    DeleteSelection();
-                }
+                int digit = Uri.FromHex(c);
+                DeleteSelection();
 
                 if (!_lowNibble)
                 {

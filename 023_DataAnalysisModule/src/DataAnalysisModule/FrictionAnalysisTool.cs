@@ -14,8 +14,14 @@ namespace DataAnalysisModule
         /// </summary>
         public static float[] InterpolationCalculateOVDFriction(string sline1, string sline2)
         {
-            float[] line1 = ToolUtility.ConvertCulturefloatArray(sline1.TrimEnd(',').Split(new[] { ',' }, StringSplitOptions.RemoveEmptyEntries));
-            float[] line2 = ToolUtility.ConvertCulturefloatArray(sline2.TrimEnd(',').Split(new[] { ',' }, StringSplitOptions.RemoveEmptyEntries));
+            return Friction(ToolUtility.ParseFloatList(sline1), ToolUtility.ParseFloatList(sline2));
+        }
+
+        /// <summary>
+        /// As InterpolationCalculateOVDFriction, for lines given as flat x,y arrays.
+        /// </summary>
+        internal static float[] Friction(float[] line1, float[] line2)
+        {
             float[] result = SignatureTestResultCalculatorUtil.ComputeExtSig(line1, line2, -1f, -1f, 0f, 100f, true);
             if (result == null)
             {

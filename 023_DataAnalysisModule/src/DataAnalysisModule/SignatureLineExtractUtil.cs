@@ -125,7 +125,7 @@ namespace DataAnalysisModule
             {
                 return null;
             }
-            return ToolUtility.ConvertCulturefloatArray(node.InnerText.TrimEnd(',').Split(new[] { ',' }, StringSplitOptions.RemoveEmptyEntries));
+            return ToolUtility.ParseFloatList(node.InnerText);
         }
 
         private static PointF[] ToPoints(float[] values)

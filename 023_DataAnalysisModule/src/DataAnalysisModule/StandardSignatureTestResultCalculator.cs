@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.Globalization;
-using System.Linq;
 using System.Xml;
 
 namespace DataAnalysisModule
@@ -12,8 +11,6 @@ namespace DataAnalysisModule
     /// </summary>
     public static class StandardSignatureTestResultCalculator
     {
-        private const string ResultFormat = "{0:F3}";
-
         /// <summary>
         /// Needs two steps whose Points hold pressure, position pairs, one line each way. The
         /// spring range is the average pressure of both lines at the lowest and the highest
@@ -32,8 +29,8 @@ namespace DataAnalysisModule
             {
                 return;
             }
-            float[] result = SignatureTestResultCalculatorUtil.ComputeExtSig(line1, line2, -1f, -1f, 0f, 100f, true);
-            if (result == null)
+            float[] friction = FrictionAnalysisTool.Friction(line1, line2);
+            if (friction == null)
             {
                 return;
             }
@@ -43,9 +40,9 @@ namespace DataAnalysisModule
             float highSpring = (SignatureTestResultCalculatorUtil.InterpolateX(line1, hi) + SignatureTestResultCalculatorUtil.InterpolateX(line2, hi)) / 2f;
             float span = Math.Abs(highSpring - lowSpring);
 
-            float maxFriction = Math.Max(result[3], result[4]);
-            float minFriction = result[6];
-            float aveFriction = result[5];
+            float maxFriction = friction[0];
+            float minFriction = friction[1];
+            float aveFriction = friction[2];
             Set(generalResultsElement, ModuleStringUtil.XPath.Signature.SpringRangeLow, lowSpring);
             Set(generalResultsElement, ModuleStringUtil.XPath.Signature.SpringRangeHigh, highSpring);
             Set(generalResultsElement, ModuleStringUtil.XPath.Signature.MaxFrictionPress, maxFriction);
@@ -62,7 +59,7 @@ namespace DataAnalysisModule
 
         private static void Set(XmlElement element, string name, float value)
         {
-            element.SetAttribute(name, string.Format(CultureInfo.InvariantCulture, ResultFormat, value));
+            element.SetAttribute(name, string.Format(CultureInfo.InvariantCulture, BizPhysics.FORMAT_RESULT, value));
         }
     }
 }

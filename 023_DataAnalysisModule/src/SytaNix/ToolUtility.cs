@@ -62,6 +62,14 @@ namespace SytaNix
         }
 
         /// <summary>
+        /// The numbers of a comma-separated text; a trailing comma is allowed.
+        /// </summary>
+        internal static float[] ParseFloatList(string text)
+        {
+            return ConvertCulturefloatArray(text.TrimEnd(',').Split(new[] { ',' }, StringSplitOptions.RemoveEmptyEntries));
+        }
+
+        /// <summary>
         /// Seconds since 1970-01-01 UTC.
         /// </summary>
         public static long ToUnixTimestamp(DateTime time)
@@ -173,7 +181,7 @@ namespace SytaNix
         public static string getEngineerPoints(XmlElement stepNode, float start, float end, float lastPointEng, out float currentPointEng)
         {
             XmlNode values = stepNode.SelectSingleNode(BizPhysics.SINGAL_SECOND_INTERY) ?? stepNode.SelectSingleNode(BizPhysics.STEP_VALUES);
-            float[] counts = ConvertCulturefloatArray(values.InnerText.TrimEnd(',').Split(new[] { ',' }, StringSplitOptions.RemoveEmptyEntries));
+            float[] counts = ParseFloatList(values.InnerText);
             currentPointEng = end;
             if (counts.Length == 0)
             {

@@ -3,7 +3,8 @@ namespace DorsaRel.Properties
     /// <summary>
     /// The data files of the data manager: the view settings of each device type (named "_"
     /// and the device type, "_2" added for the SVI3 second revision), the report's view setting
-    /// and the fault matrix. Each is an XML text kept in the Resources folder.
+    /// and the fault matrix. Each is an XML text kept in the Resources folder; device types with
+    /// the same view settings share one file (see Resources.resx).
     /// </summary>
     internal class Resources
     {

@@ -1,5 +1,6 @@
 // Stand-in for ComponentOne C1Chart (C1.Win.C1Chart), outside code not served by any registry.
 using System;
+using System.Drawing;
 
 namespace C1.Win.C1Chart
 {
@@ -61,9 +62,9 @@ namespace C1.Win.C1Chart
             {
                 foreach (ChartDataSeries series in group.ChartData.SeriesList)
                 {
-                    for (int i = 0; i < series.PointData.Length; i++)
+                    foreach (PointF point in series.PointData.ToArray())
                     {
-                        double v = isX ? series.PointData[i].X : series.PointData[i].Y;
+                        double v = isX ? point.X : point.Y;
                         if (double.IsNaN(v) || double.IsInfinity(v))
                         {
                             continue;

@@ -21,7 +21,7 @@ namespace C1.Win.C1Chart
         {
             SetStyle(ControlStyles.SupportsTransparentBackColor | ControlStyles.OptimizedDoubleBuffer | ControlStyles.ResizeRedraw | ControlStyles.UserPaint, true);
             ChartArea = new Area(this);
-            ChartGroups = new ChartGroupsCollection(new[] { new ChartGroup(this), new ChartGroup(this) });
+            ChartGroups = new ChartGroupsCollection(new[] { new ChartGroup(this) });
             Header = new Title();
             Footer = new Title();
             Legend = new Legend();
@@ -40,9 +40,9 @@ namespace C1.Win.C1Chart
         public event TransformEventHandler Transform;
 
         /// <summary>
-        /// The saved layout of the chart: an XML text whose Label elements (attributes Name,
-        /// Text, Visible) become the chart labels, and whose Header and Footer elements give the
-        /// title texts.
+        /// The saved layout of the chart: an XML text whose Label elements (attributes Text and
+        /// Visible) become the chart labels, and whose Header and Footer elements give the title
+        /// texts.
         /// </summary>
         public string PropBag
         {
@@ -61,7 +61,6 @@ namespace C1.Win.C1Chart
                 foreach (XmlElement element in doc.GetElementsByTagName("Label"))
                 {
                     Label label = new Label();
-                    label.Name = element.GetAttribute("Name");
                     label.Text = element.GetAttribute("Text");
                     label.Visible = string.Equals(element.GetAttribute("Visible"), "True", StringComparison.OrdinalIgnoreCase);
                     ChartLabels.LabelsCollection.Add(label);
@@ -87,7 +86,7 @@ namespace C1.Win.C1Chart
         }
 
         /// <summary>
-        /// Prints the chart into the rectangle of the page on the default printer.
+        /// Prints the chart on the default printer, rect scaled to fit the page margins.
         /// </summary>
         public void PrintChart(PrintScaleEnum scale, Rectangle rect)
         {
@@ -95,15 +94,11 @@ namespace C1.Win.C1Chart
             {
                 document.PrintPage += delegate (object sender, PrintPageEventArgs e)
                 {
-                    Rectangle target = rect;
-                    if (scale != PrintScaleEnum.NoScaling)
+                    Rectangle target = e.MarginBounds;
+                    if (rect.Width > 0 && rect.Height > 0)
                     {
-                        target = e.MarginBounds;
-                        if (scale == PrintScaleEnum.ScaleToFit && rect.Width > 0 && rect.Height > 0)
-                        {
-                            float factor = Math.Min((float)target.Width / rect.Width, (float)target.Height / rect.Height);
-                            target = new Rectangle(target.X, target.Y, (int)(rect.Width * factor), (int)(rect.Height * factor));
-                        }
+                        float factor = Math.Min((float)target.Width / rect.Width, (float)target.Height / rect.Height);
+                        target = new Rectangle(target.X, target.Y, (int)(rect.Width * factor), (int)(rect.Height * factor));
                     }
                     Draw(e.Graphics, target);
                 };
@@ -116,7 +111,7 @@ namespace C1.Win.C1Chart
         /// </summary>
         private Rectangle PlotRectangle(Rectangle bounds)
         {
-            int right = Legend.Visible ? Math.Max(Legend.Size.Width > 0 ? Legend.Size.Width : 120, 0) : 0;
+            int right = Legend.Visible ? (Legend.Size.Width > 0 ? Legend.Size.Width : 120) : 0;
             return new Rectangle(bounds.X + Margin, bounds.Y + Margin,
                 Math.Max(1, bounds.Width - 2 * Margin - right), Math.Max(1, bounds.Height - 2 * Margin));
         }
@@ -160,11 +155,11 @@ namespace C1.Win.C1Chart
             using (Brush textBrush = new SolidBrush(ForeColor))
             {
                 StringFormat centered = new StringFormat { Alignment = StringAlignment.Center, LineAlignment = StringAlignment.Center };
-                if (Header.Visible && !string.IsNullOrEmpty(Header.Text))
+                if (!string.IsNullOrEmpty(Header.Text))
                 {
                     g.DrawString(Header.Text, areaFont, textBrush, new RectangleF(bounds.X, bounds.Y, bounds.Width, Margin / 2f), centered);
                 }
-                if (Footer.Visible && !string.IsNullOrEmpty(Footer.Text))
+                if (!string.IsNullOrEmpty(Footer.Text))
                 {
                     g.DrawString(Footer.Text, font, textBrush, new RectangleF(bounds.X, bounds.Bottom - Margin / 2f, bounds.Width, Margin / 2f), centered);
                 }
@@ -256,17 +251,6 @@ namespace C1.Win.C1Chart
                     }
                 }
             }
-            int size = series.SymbolStyle.Size;
-            if (size > 0 && series.SymbolStyle.Shape != SymbolShapeEnum.None)
-            {
-                using (Brush brush = new SolidBrush(series.SymbolStyle.Color))
-                {
-                    foreach (PointF p in points)
-                    {
-                        g.FillRectangle(brush, p.X - size / 2f, p.Y - size / 2f, size, size);
-                    }
-                }
-            }
         }
 
         private void DrawLegend(Graphics g, Rectangle plot, Rectangle bounds, Font font, Brush textBrush)
@@ -306,17 +290,14 @@ namespace C1.Win.C1Chart
             double xMin = ChartArea.AxisX.Min, xMax = ChartArea.AxisX.Max;
             double yMin = ChartArea.AxisY.Min, yMax = ChartArea.AxisY.Max;
             double xCenter = (xMin + xMax) / 2, yCenter = (yMin + yMax) / 2;
-            TransformEventArgs args = new TransformEventArgs(
-                xCenter - (xMax - xMin) * factor / 2, xCenter + (xMax - xMin) * factor / 2,
-                yCenter - (yMax - yMin) * factor / 2, yCenter + (yMax - yMin) * factor / 2);
             if (Transform != null)
             {
-                Transform(this, args);
+                Transform(this, new TransformEventArgs());
             }
-            ChartArea.AxisX.Min = args.MinX;
-            ChartArea.AxisX.Max = args.MaxX;
-            ChartArea.AxisY.Min = args.MinY;
-            ChartArea.AxisY.Max = args.MaxY;
+            ChartArea.AxisX.Min = xCenter - (xMax - xMin) * factor / 2;
+            ChartArea.AxisX.Max = xCenter + (xMax - xMin) * factor / 2;
+            ChartArea.AxisY.Min = yCenter - (yMax - yMin) * factor / 2;
+            ChartArea.AxisY.Max = yCenter + (yMax - yMin) * factor / 2;
         }
     }
 }

@@ -3,9 +3,6 @@ namespace C1.Win.C1Chart
 {
     public enum Chart2DTypeEnum
     {
-        XYPlot,
-        Bar,
-        Area,
-        Pie
+        XYPlot
     }
 }

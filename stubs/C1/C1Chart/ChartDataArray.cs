@@ -1,6 +1,4 @@
 // Stand-in for ComponentOne C1Chart (C1.Win.C1Chart), outside code not served by any registry.
-using System;
-using System.Collections;
 using System.Collections.Generic;
 using System.Drawing;
 
@@ -13,46 +11,20 @@ namespace C1.Win.C1Chart
     {
         private readonly List<PointF> points = new List<PointF>();
 
-        public int Length
-        {
-            get { return points.Count; }
-        }
-
-        public PointF this[int index]
-        {
-            get { return points[index]; }
-        }
-
         /// <summary>
-        /// Replaces the points by the given ones: PointF values or pairs of numbers.
+        /// Replaces the points by the given PointF values.
         /// </summary>
         public void CopyDataIn(object data)
         {
             points.Clear();
-            IEnumerable items = data as IEnumerable;
-            if (items == null)
+            IEnumerable<PointF> items = data as IEnumerable<PointF>;
+            if (items != null)
             {
-                return;
-            }
-            foreach (object item in items)
-            {
-                if (item is PointF)
-                {
-                    points.Add((PointF)item);
-                }
-                else if (item is Point)
-                {
-                    points.Add((Point)item);
-                }
-                else
-                {
-                    float value = Convert.ToSingle(item);
-                    points.Add(new PointF(points.Count, value));
-                }
+                points.AddRange(items);
             }
         }
 
-        public PointF[] ToArray()
+        internal PointF[] ToArray()
         {
             return points.ToArray();
         }

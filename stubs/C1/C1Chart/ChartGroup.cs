@@ -22,7 +22,8 @@ namespace C1.Win.C1Chart
         public ChartData ChartData { get; private set; }
 
         /// <summary>
-        /// Finds the series nearest to the client point (x, y) and its distance in pixels.
+        /// Finds the series whose line passes nearest to the client point (x, y) and its distance
+        /// in pixels.
         /// Returns false when the group has no points.
         /// </summary>
         public bool CoordToSeriesIndex(int x, int y, PlotElementEnum element, ref int seriesIndex, ref int distance)
@@ -35,7 +36,7 @@ namespace C1.Win.C1Chart
                 for (int i = 0; i < points.Length; i++)
                 {
                     double d;
-                    if (element == PlotElementEnum.Series && i + 1 < points.Length)
+                    if (i + 1 < points.Length)
                     {
                         d = SegmentDistance(x, y, points[i], points[i + 1]);
                     }

@@ -30,12 +30,9 @@ namespace C1.Win.C1Chart
             }
             Pen pen = new Pen(Color, Thickness);
             pen.LineJoin = LineJoin;
-            switch (Pattern)
+            if (Pattern == LinePatternEnum.Dot)
             {
-                case LinePatternEnum.Dash: pen.DashStyle = DashStyle.Dash; break;
-                case LinePatternEnum.Dot: pen.DashStyle = DashStyle.Dot; break;
-                case LinePatternEnum.DashDot: pen.DashStyle = DashStyle.DashDot; break;
-                case LinePatternEnum.DashDotDot: pen.DashStyle = DashStyle.DashDotDot; break;
+                pen.DashStyle = DashStyle.Dot;
             }
             return pen;
         }

@@ -3,16 +3,11 @@ using System.Drawing;
 
 namespace C1.Win.C1Chart
 {
+    /// <summary>
+    /// The point markers of a series; the project shows none, so they are not drawn.
+    /// </summary>
     public class ChartSymbolStyle
     {
-        public ChartSymbolStyle()
-        {
-            Shape = SymbolShapeEnum.Dot;
-            Size = 5;
-            OutlineWidth = 1;
-            Color = Color.Black;
-        }
-
         public SymbolShapeEnum Shape { get; set; }
         public int Size { get; set; }
         public int OutlineWidth { get; set; }

@@ -4,7 +4,6 @@ namespace C1.Win.C1Chart
     public enum FitTypeEnum
     {
         Line,
-        Spline,
-        Beziers
+        Spline
     }
 }

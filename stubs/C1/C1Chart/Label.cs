@@ -14,7 +14,6 @@ namespace C1.Win.C1Chart
             Size = new Size(-1, -1);
         }
 
-        public string Name { get; set; }
         public string Text { get; set; }
         public bool Visible { get; set; }
         public Size Size { get; set; }

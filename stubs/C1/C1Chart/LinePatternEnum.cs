@@ -5,9 +5,6 @@ namespace C1.Win.C1Chart
     {
         None,
         Solid,
-        Dash,
-        Dot,
-        DashDot,
-        DashDotDot
+        Dot
     }
 }

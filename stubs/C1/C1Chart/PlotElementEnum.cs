@@ -3,8 +3,6 @@ namespace C1.Win.C1Chart
 {
     public enum PlotElementEnum
     {
-        Invalid,
-        Series,
-        Points
+        Series
     }
 }

@@ -6,6 +6,5 @@ namespace C1.Win.C1Chart
     public class Style
     {
         public Font Font { get; set; }
-        public Color ForeColor { get; set; }
     }
 }

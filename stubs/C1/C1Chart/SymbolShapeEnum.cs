@@ -3,13 +3,6 @@ namespace C1.Win.C1Chart
 {
     public enum SymbolShapeEnum
     {
-        None,
-        Dot,
-        Box,
-        Tri,
-        Diamond,
-        Star,
-        Cross,
-        Circle
+        None
     }
 }

@@ -9,11 +9,9 @@ namespace C1.Win.C1Chart
         public Title()
         {
             Text = string.Empty;
-            Visible = true;
         }
 
         public string Text { get; set; }
-        public bool Visible { get; set; }
 
         /// <summary>
         /// Lets the title take the size its text needs again.

@@ -6,9 +6,9 @@ namespace DevExpress.Drawing
     {
         public DXFont(string name, float size) : this(name, size, DXFontStyle.Regular) { }
         public DXFont(string name, float size, DXFontStyle style) { Name = name; Size = size; Style = style; }
-        public string Name { get; }
-        public float Size { get; }
-        public DXFontStyle Style { get; }
+        internal string Name { get; }
+        internal float Size { get; }
+        internal DXFontStyle Style { get; }
         internal bool Bold => (Style & DXFontStyle.Bold) != 0;
         internal bool Italic => (Style & DXFontStyle.Italic) != 0;
     }

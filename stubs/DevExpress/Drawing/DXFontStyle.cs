@@ -6,8 +6,6 @@ namespace DevExpress.Drawing
     {
         Regular = 0,
         Bold = 1,
-        Italic = 2,
-        Underline = 4,
-        Strikeout = 8
+        Italic = 2
     }
 }

@@ -3,11 +3,6 @@ namespace DevExpress.Drawing
 {
     public enum DXStringTrimming
     {
-        None,
-        Character,
-        Word,
-        EllipsisCharacter,
-        EllipsisWord,
-        EllipsisPath
+        None
     }
 }

@@ -3,8 +3,6 @@ namespace DevExpress.XtraCharts
 {
     public enum AxisAlignment
     {
-        Near,
-        Far,
-        Zero
+        Near
     }
 }

@@ -5,9 +5,6 @@ namespace DevExpress.XtraCharts
     {
         Empty,
         Solid,
-        Dash,
-        Dot,
-        DashDot,
-        DashDotDot
+        Dash
     }
 }

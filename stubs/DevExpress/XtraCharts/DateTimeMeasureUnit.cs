@@ -5,12 +5,6 @@ namespace DevExpress.XtraCharts
     {
         Millisecond,
         Second,
-        Minute,
-        Hour,
-        Day,
-        Week,
-        Month,
-        Quarter,
-        Year
+        Day
     }
 }

@@ -5,7 +5,6 @@ namespace DevExpress.XtraCharts
     {
         Empty,
         Solid,
-        Gradient,
         Hatch
     }
 }

@@ -4,7 +4,6 @@ namespace DevExpress.XtraCharts
     public enum LegendAlignmentHorizontal
     {
         LeftOutside,
-        Left,
         Center,
         Right,
         RightOutside

@@ -4,9 +4,6 @@ namespace DevExpress.XtraCharts
     public enum LegendAlignmentVertical
     {
         TopOutside,
-        Top,
-        Center,
-        Bottom,
-        BottomOutside
+        Top
     }
 }

@@ -5,7 +5,6 @@ namespace DevExpress.XtraCharts
     {
         TopToBottom,
         BottomToTop,
-        LeftToRight,
-        RightToLeft
+        LeftToRight
     }
 }

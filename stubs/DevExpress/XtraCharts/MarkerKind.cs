@@ -8,10 +8,6 @@ namespace DevExpress.XtraCharts
         Triangle,
         InvertedTriangle,
         Circle,
-        Plus,
-        Cross,
-        Star,
-        Pentagon,
-        Hexagon
+        Star
     }
 }

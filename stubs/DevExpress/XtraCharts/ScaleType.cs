@@ -6,7 +6,6 @@ namespace DevExpress.XtraCharts
         Qualitative,
         Numerical,
         DateTime,
-        TimeSpan,
         Auto
     }
 }

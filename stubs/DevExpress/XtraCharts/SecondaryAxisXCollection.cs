@@ -3,6 +3,5 @@ namespace DevExpress.XtraCharts
 {
     public class SecondaryAxisXCollection : System.Collections.Generic.List<SecondaryAxisX>
     {
-        public void AddRange(SecondaryAxisX[] items) => base.AddRange(items);
     }
 }

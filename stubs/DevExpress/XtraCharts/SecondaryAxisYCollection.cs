@@ -3,6 +3,5 @@ namespace DevExpress.XtraCharts
 {
     public class SecondaryAxisYCollection : System.Collections.Generic.List<SecondaryAxisY>
     {
-        public void AddRange(SecondaryAxisY[] items) => base.AddRange(items);
     }
 }

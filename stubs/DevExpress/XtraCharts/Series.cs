@@ -36,17 +36,9 @@ namespace DevExpress.XtraCharts
                     if (value == null) continue;
                     list.Add(new SeriesPoint(DevExpress.XtraReports.UI.XtraReport.GetMember(item, ArgumentDataMember), System.Convert.ToDouble(value, System.Globalization.CultureInfo.InvariantCulture)));
                 }
-            if (SeriesPointsSorting != SortingMode.None)
-            {
-                System.Comparison<SeriesPoint> byKey = SeriesPointsSortingKey == SeriesPointKey.Argument
-                    ? (a, b) => ChartRenderer.ToNumber(a.Argument).CompareTo(ChartRenderer.ToNumber(b.Argument))
-                    : (a, b) => a.Values[0].CompareTo(b.Values[0]);
-                var sorted = new List<SeriesPoint>(list);
-                // A stable sort, so equal keys keep their input order.
-                list = System.Linq.Enumerable.ToList(SeriesPointsSorting == SortingMode.Ascending
-                    ? System.Linq.Enumerable.OrderBy(sorted, p => p, Comparer<SeriesPoint>.Create(byKey))
-                    : System.Linq.Enumerable.OrderByDescending(sorted, p => p, Comparer<SeriesPoint>.Create(byKey)));
-            }
+            // SeriesPointsSortingKey has only Argument: a stable sort by argument, so equal keys keep their input order.
+            if (SeriesPointsSorting == SortingMode.Ascending)
+                list = System.Linq.Enumerable.ToList(System.Linq.Enumerable.OrderBy(list, p => ChartRenderer.ToNumber(p.Argument)));
             return list;
         }
     }

@@ -4,11 +4,6 @@ namespace DevExpress.XtraCharts
     public enum SeriesAggregateFunction
     {
         Default,
-        None,
-        Average,
-        Sum,
-        Minimum,
-        Maximum,
-        Count
+        None
     }
 }

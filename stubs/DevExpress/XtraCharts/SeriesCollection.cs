@@ -3,6 +3,5 @@ namespace DevExpress.XtraCharts
 {
     public class SeriesCollection : System.Collections.Generic.List<Series>
     {
-        public void AddRange(Series[] items) => base.AddRange(items);
     }
 }

@@ -3,10 +3,6 @@ namespace DevExpress.XtraCharts
 {
     public enum SeriesPointKey
     {
-        Argument,
-        Value_1,
-        Value_2,
-        Value_3,
-        Value_4
+        Argument
     }
 }

@@ -4,7 +4,6 @@ namespace DevExpress.XtraCharts
     public enum SortingMode
     {
         None,
-        Ascending,
-        Descending
+        Ascending
     }
 }

@@ -4,10 +4,6 @@ namespace DevExpress.XtraPrinting
     public enum ImageSizeMode
     {
         Normal,
-        StretchImage,
-        AutoSize,
-        ZoomImage,
-        Squeeze,
-        Cover
+        ZoomImage
     }
 }

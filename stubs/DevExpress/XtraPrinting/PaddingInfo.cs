@@ -8,11 +8,11 @@ namespace DevExpress.XtraPrinting
         {
             Left = left; Right = right; Top = top; Bottom = bottom; Dpi = dpi;
         }
-        public int Left { get; set; }
-        public int Right { get; set; }
-        public int Top { get; set; }
-        public int Bottom { get; set; }
-        public float Dpi { get; set; }
+        internal int Left { get; }
+        internal int Right { get; }
+        internal int Top { get; }
+        internal int Bottom { get; }
+        internal float Dpi { get; }
         /// <summary>Converts a side to report units (1/100 inch).</summary>
         internal float ToUnits(int value) => Dpi > 0 ? value * 100f / Dpi : 0f;
     }

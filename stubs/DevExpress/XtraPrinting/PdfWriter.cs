@@ -114,7 +114,7 @@ namespace DevExpress.XtraPrinting
                     float lh = LineHeight(t.Font);
                     float textHeight = lh * t.Lines.Count;
                     string a = t.Alignment.ToString();
-                    float y = a.StartsWith("Middle") ? t.Box.Top + (t.Box.Height - textHeight) / 2 : a.StartsWith("Bottom") ? t.Box.Bottom - textHeight : t.Box.Top;
+                    float y = a.StartsWith("Middle") ? t.Box.Top + (t.Box.Height - textHeight) / 2 : t.Box.Top;
                     foreach (var line in t.Lines)
                     {
                         float w = MeasureWidth(line, t.Font);

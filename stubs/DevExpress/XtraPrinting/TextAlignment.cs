@@ -8,9 +8,6 @@ namespace DevExpress.XtraPrinting
         TopRight,
         MiddleLeft,
         MiddleCenter,
-        MiddleRight,
-        BottomLeft,
-        BottomCenter,
-        BottomRight
+        MiddleRight
     }
 }

@@ -7,6 +7,5 @@ namespace Fdt.Dtm
     [DataContract]
     public abstract class DeviceScanInfo
     {
-        public abstract ProtocolDeviceScanInfo ProtocolScanInfo { get; }
     }
 }

@@ -14,10 +14,5 @@ namespace Fdt.Dtm
 
         [DataMember(IsRequired = true)]
         public T ScanInfo { get; set; }
-
-        public override ProtocolDeviceScanInfo ProtocolScanInfo
-        {
-            get { return ScanInfo; }
-        }
     }
 }

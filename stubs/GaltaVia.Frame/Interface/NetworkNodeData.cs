@@ -4,6 +4,5 @@ namespace GaltaVia.FrameInterface
     /// <summary>The network view's node that is selected.</summary>
     public class NetworkNodeData
     {
-        public string NodeId { get; set; }
     }
 }

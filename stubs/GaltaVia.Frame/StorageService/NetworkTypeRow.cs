@@ -4,8 +4,6 @@ namespace GaltaVia.FrameStorageService
     /// <summary>One row of the network type table.</summary>
     public class NetworkTypeRow
     {
-        public string NetworkTypeName { get; set; }
-
         public string RequiredProtocolID { get; set; }
     }
 }

@@ -4,20 +4,9 @@ namespace GrapeCity.ActiveReports.Chart
     /// <summary>Where a legend or label sits.</summary>
     public enum Alignment
     {
-        Center,
-        Near,
         Far,
-        Top,
         Bottom,
-        Left,
-        Right,
         East,
-        West,
-        North,
-        South,
-        TopLeft,
-        TopRight,
-        BottomLeft,
-        BottomRight
+        West
     }
 }

@@ -7,9 +7,6 @@ namespace GrapeCity.ActiveReports.Chart
         Line,
         LineXY,
         Scatter,
-        Spline,
-        SplineXY,
-        Bar2D,
-        Area
+        SplineXY
     }
 }

@@ -5,7 +5,6 @@ namespace GrapeCity.ActiveReports.Chart
     public enum LightType
     {
         Ambient,
-        InfiniteDirectional,
         Realistic
     }
 }

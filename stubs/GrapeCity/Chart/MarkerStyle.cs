@@ -6,10 +6,6 @@ namespace GrapeCity.ActiveReports.Chart
     {
         None,
         Circle,
-        Square,
-        Triangle,
-        Diamond,
-        Cross,
         XCross
     }
 }

@@ -5,17 +5,6 @@ namespace GrapeCity.ActiveReports
     public enum BorderLineStyle
     {
         None,
-        Solid,
-        Dash,
-        Dot,
-        DashDot,
-        DashDotDot,
-        Double,
-        ThickSolid,
-        ThickDash,
-        ThickDot,
-        ThickDashDot,
-        ThickDashDotDot,
-        ThickDouble
+        Solid
     }
 }

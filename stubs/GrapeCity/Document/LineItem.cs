@@ -6,19 +6,17 @@ namespace GrapeCity.ActiveReports.Document.Section
     /// <summary>A straight line; Weight is in points.</summary>
     internal class LineItem : PageItem
     {
-        public LineItem(PointF from, PointF to, float weight, Color color, bool dashed)
+        public LineItem(PointF from, PointF to, float weight, Color color)
         {
             From = from;
             To = to;
             Weight = weight;
             Color = color;
-            Dashed = dashed;
         }
 
         public PointF From { get; private set; }
         public PointF To { get; private set; }
         public float Weight { get; private set; }
         public Color Color { get; private set; }
-        public bool Dashed { get; private set; }
     }
 }

@@ -4,7 +4,6 @@ namespace GrapeCity.ActiveReports.Document.Section
     /// <summary>Portrait keeps the paper's width and height, Landscape swaps them.</summary>
     public enum PageOrientation
     {
-        Default,
         Portrait,
         Landscape
     }

@@ -57,7 +57,6 @@ namespace GrapeCity.ActiveReports.Export
             if (line != null)
             {
                 var pen = new XPen(ToXColor(line.Color), Math.Max(0.1, line.Weight));
-                if (line.Dashed) pen.DashStyle = XDashStyle.Dash;
                 gfx.DrawLine(pen, line.From.X * Pt, line.From.Y * Pt, line.To.X * Pt, line.To.Y * Pt);
                 return;
             }

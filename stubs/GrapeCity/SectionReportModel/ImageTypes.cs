@@ -4,7 +4,6 @@ namespace GrapeCity.ActiveReports.SectionReportModel
     /// <summary>Image format a chart is rendered to.</summary>
     public enum ImageTypes
     {
-        Metafile,
         Bitmap,
         Png
     }

@@ -17,7 +17,7 @@ namespace GrapeCity.ActiveReports.SectionReportModel
         {
             // x and y give where the control's Left/Top land; the end points keep their offset from them.
             float dx = x - Left, dy = y - Top;
-            page.Items.Add(new LineItem(new PointF(X1 + dx, Y1 + dy), new PointF(X2 + dx, Y2 + dy), LineWeight, Color.Black, false));
+            page.Items.Add(new LineItem(new PointF(X1 + dx, Y1 + dy), new PointF(X2 + dx, Y2 + dy), LineWeight, Color.Black));
         }
     }
 }

@@ -10,12 +10,11 @@ namespace GrapeCity.ActiveReports.SectionReportModel
 
         public string RTF
         {
-            get { return Text == null ? null : @"{\rtf1\ansi " + Text.Replace(@"\", @"\\").Replace("{", @"\{").Replace("}", @"\}").Replace("\r\n", "\n").Replace("\n", @"\par ") + "}"; }
             set { Text = ToPlainText(value); }
         }
 
         /// <summary>Drops RTF control words and the font, colour and style tables, keeps the text, paragraph breaks and escaped characters.</summary>
-        internal static string ToPlainText(string rtf)
+        private static string ToPlainText(string rtf)
         {
             if (string.IsNullOrEmpty(rtf) || !rtf.StartsWith(@"{\rtf")) return rtf;
             var text = new StringBuilder();

@@ -1,5 +1,4 @@
 // Stand-in for GrapeCity ActiveReports (GrapeCity.ActiveReports.SectionReportModel), outside code not served by any registry.
-using System;
 using System.Drawing;
 using System.Globalization;
 using GrapeCity.ActiveReports.Document.Section;
@@ -65,15 +64,12 @@ namespace GrapeCity.ActiveReports.SectionReportModel
             }
         }
 
-        /// <summary>The text as it is shown.</summary>
-        internal virtual string DisplayText { get { return Text; } }
-
         internal override void Render(Page page, float x, float y)
         {
             var box = new RectangleF(x, y, Width, Height);
             var inner = RectangleF.FromLTRB(box.Left + Padding.Left / 72f, box.Top + Padding.Top / 72f, box.Right - Padding.Right / 72f, box.Bottom - Padding.Bottom / 72f);
-            if (!string.IsNullOrEmpty(DisplayText))
-                page.Items.Add(new TextItem(inner, DisplayText, m_family, m_size, m_fontStyle, m_color, m_align, m_valign));
+            if (!string.IsNullOrEmpty(Text))
+                page.Items.Add(new TextItem(inner, Text, m_family, m_size, m_fontStyle, m_color, m_align, m_valign));
             AddSide(page, Border.TopStyle, box.Left, box.Top, box.Right, box.Top);
             AddSide(page, Border.BottomStyle, box.Left, box.Bottom, box.Right, box.Bottom);
             AddSide(page, Border.LeftStyle, box.Left, box.Top, box.Left, box.Bottom);
@@ -83,9 +79,7 @@ namespace GrapeCity.ActiveReports.SectionReportModel
         private static void AddSide(Page page, BorderLineStyle style, float x1, float y1, float x2, float y2)
         {
             if (style == BorderLineStyle.None) return;
-            float weight = style.ToString().StartsWith("Thick", StringComparison.Ordinal) ? 2f : 0.75f;
-            bool dashed = style.ToString().Contains("Dash") || style.ToString().Contains("Dot");
-            page.Items.Add(new LineItem(new PointF(x1, y1), new PointF(x2, y2), weight, Color.Black, dashed));
+            page.Items.Add(new LineItem(new PointF(x1, y1), new PointF(x2, y2), 0.75f, Color.Black));
         }
     }
 }

@@ -30,10 +30,7 @@ namespace GrapeCity.ActiveReports.Viewer.Win
                 else if (line != null)
                 {
                     using (var pen = new Pen(line.Color, System.Math.Max(1f, line.Weight * dpi / 72f)))
-                    {
-                        if (line.Dashed) pen.DashStyle = DashStyle.Dash;
                         g.DrawLine(pen, left + line.From.X * dpi, top + line.From.Y * dpi, left + line.To.X * dpi, top + line.To.Y * dpi);
-                    }
                 }
                 else if (image != null)
                 {

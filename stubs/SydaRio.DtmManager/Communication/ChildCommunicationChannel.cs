@@ -8,18 +8,9 @@ namespace SydaRio.DtmManager.Communication
         public ChildCommunicationChannel(ChildCommunicationBase communication, ChildScanningBase scanning,
                                          ChildSubTopologyBase subTopology, ChildDtmEventsBase events)
         {
-            Communication = communication;
-            Scanning = scanning;
             SubTopology = subTopology;
-            Events = events;
         }
 
-        public ChildCommunicationBase Communication { get; private set; }
-
-        public ChildScanningBase Scanning { get; private set; }
-
         public ChildSubTopologyBase SubTopology { get; private set; }
-
-        public ChildDtmEventsBase Events { get; private set; }
     }
 }

@@ -7,7 +7,6 @@ using System.Collections.Generic;
 using Fdt;
 using Fdt.Communication;
 using Fdt.Dtm;
-using Fdt.Communication;
 using Fdt.Dtm.CommonComponent.Contract.Configuration;
 using Fdt.Dtm.CommonComponent.Infrastructure.DtmOperations;
 using SydaRio.DtmManager.FdtIntegration;
@@ -27,52 +26,16 @@ namespace SydaRio.DtmManager.Communication
 
         public bool IsOnline { get; protected set; }
 
-        public bool IsConnectedToParentChannel
-        {
-            get { return _parentChannel.IsConnected; }
-        }
-
         /// <summary>
-        /// Goes online; if the derived class throws, the DTM stays offline and the exception is
-        /// passed on.
+        /// The framework notes whether the DTM is connected to its parent channel; nothing in this
+        /// build reads that, so connecting and disconnecting keep nothing.
         /// </summary>
-        public void GoOnline(ConnectMode connectMode, DeviceTypeCheckMode deviceTypeCheckMode)
-        {
-            DtmRuntimeInformation runtime = DeviceModel.DtmComponent.RuntimeInformation;
-            runtime.DtmOnlineState = OnlineState.OnlineRequested;
-            try
-            {
-                StartCommunication(connectMode, deviceTypeCheckMode);
-                runtime.DtmOnlineState = OnlineState.Online;
-            }
-            catch
-            {
-                runtime.DtmOnlineState = OnlineState.Offline;
-                throw;
-            }
-        }
-
-        public void GoOffline(ProgressCallback progress)
-        {
-            DtmRuntimeInformation runtime = DeviceModel.DtmComponent.RuntimeInformation;
-            try
-            {
-                StopCommunication(progress);
-            }
-            finally
-            {
-                runtime.DtmOnlineState = OnlineState.Offline;
-            }
-        }
-
         public void ConnectToParentChannel()
         {
-            _parentChannel.IsConnected = true;
         }
 
         public void DisconnectFromParentChannel()
         {
-            _parentChannel.IsConnected = false;
         }
 
         public abstract IEnumerable<CommunicationChannelConfiguration> GetChannelConfigurations();
@@ -91,12 +54,9 @@ namespace SydaRio.DtmManager.Communication
         /// </summary>
         private class ParentChannel : ICommunication
         {
-            public bool IsConnected { get; set; }
-
             public IAsyncResult BeginDisconnect(DisconnectRequest request, ProgressCallback progress, AsyncCallback callback, object asyncState)
             {
                 var operation = new ManualDtmOperation<DisconnectResponse>(asyncState);
-                IsConnected = false;
                 operation.SetResult(null);
                 if (callback != null)
                 {

@@ -9,8 +9,6 @@ namespace SydaRio.DtmManager.Communication
 {
     public abstract class NetworkDataBase : INetworkData
     {
-        private readonly FdtList<AddressInfo> _addressInfos = new FdtList<AddressInfo>();
-
         protected NetworkDataBase(DeviceModelBase deviceModel)
         {
             DeviceModel = deviceModel;
@@ -21,16 +19,12 @@ namespace SydaRio.DtmManager.Communication
 
         public FdtList<BusCategory> ActiveProtocols { get; set; }
 
-        public FdtList<AddressInfo> AddressInfos
-        {
-            get { return _addressInfos; }
-        }
-
-        /// <summary>Replaces the addresses held for the protocol of the given info.</summary>
+        /// <summary>
+        /// Takes the bus address a parent DTM sets; nothing in this build reads it back, so none is
+        /// kept.
+        /// </summary>
         public void SetAddressInfo(AddressInfo addressInfo)
         {
-            _addressInfos.RemoveAll(info => info.ProtocolId == addressInfo.ProtocolId);
-            _addressInfos.Add(addressInfo);
         }
     }
 }

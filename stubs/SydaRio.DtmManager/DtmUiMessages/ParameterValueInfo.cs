@@ -15,7 +15,6 @@ namespace SydaRio.DtmManager.DtmUiMessages
         [DataMember] public string Label { get; set; }
         [DataMember] public string Unit { get; set; }
         [DataMember] public bool ReadOnly { get; set; }
-        [DataMember] public bool Visible { get; set; }
         [DataMember] public FdtList<ParameterEntryInfo> Entries { get; set; }
     }
 }

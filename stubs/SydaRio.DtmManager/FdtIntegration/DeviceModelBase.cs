@@ -68,15 +68,20 @@ namespace SydaRio.DtmManager.FdtIntegration
 
         public CommandFunctionBase CommandFunctions { get; protected set; }
 
-        /// <summary>Asks the frame to read the DTM's function list again.</summary>
+        /// <summary>
+        /// Asks the frame to read the DTM's function list again; no frame reads it in this build.
+        /// </summary>
         public void RefreshFunctions()
         {
-            DtmComponent.Functions.Refresh();
         }
 
+        /// <summary>
+        /// The DTM's executable function with the id, as the frame lists it; no frame lists any in
+        /// this build.
+        /// </summary>
         public ExecutableFunction GetExecutableFunction(int functionId)
         {
-            return DtmComponent.Functions.GetFunction(functionId);
+            return null;
         }
 
         public IParameterGroup GetOfflineParameterGroup(string groupId)

@@ -25,7 +25,7 @@ namespace SydaRio.DtmManager.FdtIntegration
 
         public string DtmSystemGuiLabel { get; set; }
 
-        public OnlineState DtmOnlineState { get; set; }
+        public OnlineState DtmOnlineState { get; private set; }
 
         public ITypeConfiguration GetDeviceType(Guid deviceTypeId)
         {

@@ -2,7 +2,6 @@
 // opens it with its component; the derived class supplies its control and handles the standard
 // actions (apply, close, help, custom actions).
 
-using System;
 using Fdt;
 using Fdt.Dtm.CommonComponent.Infrastructure.DtmOperations;
 using Fdt.Dtm.Functions;
@@ -12,27 +11,10 @@ namespace SydaRio.DtmManager.Gui
 {
     public abstract class UiFunctionBase : IUiFunctionState
     {
-        /// <summary>Raised when the function asks to be closed, with the result of a modal function.</summary>
-        public event EventHandler<FunctionResult> CloseRequested;
-
-        public UserInterfaceFunctionComponent UserInterfaceFunctionComponent { get; private set; }
-
-        public ManualDtmOperation Open(UserInterfaceFunctionComponent component, ProgressCallback progress)
-        {
-            UserInterfaceFunctionComponent = component;
-            var operation = new ManualDtmOperation();
-            Initialize(operation, progress ?? ((info, state) => { }));
-            return operation;
-        }
-
-        public void RequestClose(FunctionResult result)
-        {
-            var handler = CloseRequested;
-            if (handler != null)
-            {
-                handler(this, result);
-            }
-        }
+        /// <summary>
+        /// Handed over by the frame when it opens the function; no frame opens one in this build.
+        /// </summary>
+        public UserInterfaceFunctionComponent UserInterfaceFunctionComponent { get; }
 
         protected abstract object CreateControl();
 

@@ -93,7 +93,6 @@ namespace SydaRio.DtmManager.ParameterExposure
                     Label = properties != null ? resources.TranslateToken(properties.Label) : id,
                     Unit = properties != null ? resources.TranslateToken(properties.Unit) : null,
                     ReadOnly = properties != null && properties.ReadOnly,
-                    Visible = properties == null || properties.Visible,
                     Entries = enumeration == null ? null : new FdtList<ParameterEntryInfo>(enumeration.Entries.Select(
                         entry => new ParameterEntryInfo { Value = entry.Value, Caption = resources.TranslateToken(entry.Caption) }))
                 });

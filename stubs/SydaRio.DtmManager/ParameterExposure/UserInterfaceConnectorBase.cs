@@ -24,7 +24,7 @@ namespace SydaRio.DtmManager.ParameterExposure
 
         protected DeviceModelBase DeviceModel { get; private set; }
 
-        public IEnumerable<Type> KnownMessageTypes
+        private List<Type> KnownMessageTypes
         {
             get { return _knownMessageTypes ?? (_knownMessageTypes = GetKnownMessageTypes()); }
         }
@@ -36,7 +36,7 @@ namespace SydaRio.DtmManager.ParameterExposure
                 throw new ArgumentNullException("request");
             }
 
-            if (!((List<Type>)KnownMessageTypes).Contains(request.GetType()))
+            if (!KnownMessageTypes.Contains(request.GetType()))
             {
                 throw new ArgumentException("Unknown message type: " + request.GetType().FullName, "request");
             }

@@ -1,4 +1,3 @@
-using System.Windows;
 using System.Windows.Controls;
 
 namespace Solreria.LordaRia.Dtm.Gui.NetworkSettingUi.Dialog
@@ -8,12 +7,12 @@ namespace Solreria.LordaRia.Dtm.Gui.NetworkSettingUi.Dialog
     /// </summary>
     public partial class AdvancedSettings : UserControl
     {
-        private readonly AdvancedSettingsUIViewModel _viewModel;
-
+        /// <summary>
+        /// The function binds the view model as DataContext once the control has loaded.
+        /// </summary>
         public AdvancedSettings(AdvancedSettingsUIViewModel viewModel)
         {
             InitializeComponent();
-            _viewModel = viewModel;
         }
     }
 }

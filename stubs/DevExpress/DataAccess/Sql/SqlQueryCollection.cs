@@ -3,6 +3,5 @@ namespace DevExpress.DataAccess.Sql
 {
     public class SqlQueryCollection : System.Collections.Generic.List<SqlQuery>
     {
-        public void AddRange(SqlQuery[] queries) => base.AddRange(queries);
     }
 }

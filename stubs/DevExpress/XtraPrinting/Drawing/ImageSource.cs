@@ -1,11 +1,9 @@
 // Stand-in for DevExpress.XtraPrinting.Drawing.ImageSource (DevExpress reporting suite, not served).
 namespace DevExpress.XtraPrinting.Drawing
 {
-    /// <summary>An image kept as the designer's serialized text.</summary>
+    /// <summary>An image given as the designer's serialized text; the stand-in draws no image, so it keeps none.</summary>
     public class ImageSource
     {
-        public ImageSource(string format, string data) { Format = format; Data = data; }
-        public string Format { get; }
-        public string Data { get; }
+        public ImageSource(string format, string data) { }
     }
 }

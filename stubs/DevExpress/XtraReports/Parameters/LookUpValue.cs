@@ -3,8 +3,7 @@ namespace DevExpress.XtraReports.Parameters
 {
     public class LookUpValue
     {
-        public LookUpValue(object value, string description) { Value = value; Description = description; }
-        public object Value { get; }
-        public string Description { get; }
+        /// <summary>The stand-in offers no parameter panel, so the value and its description are not kept.</summary>
+        public LookUpValue(object value, string description) { }
     }
 }

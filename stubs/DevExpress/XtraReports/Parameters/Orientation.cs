@@ -3,7 +3,6 @@ namespace DevExpress.XtraReports.Parameters
 {
     public enum Orientation
     {
-        Horizontal,
-        Vertical
+        Horizontal
     }
 }

@@ -5,6 +5,5 @@ namespace DevExpress.XtraReports.Parameters
     public class ParameterCollection : System.Collections.Generic.List<Parameter>
     {
         public Parameter this[string name] => Find(p => p.Name == name);
-        public void AddRange(Parameter[] items) => base.AddRange(items);
     }
 }

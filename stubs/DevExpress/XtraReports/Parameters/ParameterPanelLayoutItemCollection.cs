@@ -3,6 +3,5 @@ namespace DevExpress.XtraReports.Parameters
 {
     public class ParameterPanelLayoutItemCollection : System.Collections.Generic.List<ParameterPanelLayoutItem>
     {
-        public void AddRange(ParameterPanelLayoutItem[] items) => base.AddRange(items);
     }
 }

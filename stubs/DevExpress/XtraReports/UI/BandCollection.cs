@@ -3,6 +3,5 @@ namespace DevExpress.XtraReports.UI
 {
     public class BandCollection : System.Collections.Generic.List<Band>
     {
-        public void AddRange(Band[] items) => base.AddRange(items);
     }
 }

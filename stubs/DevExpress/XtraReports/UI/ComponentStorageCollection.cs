@@ -3,6 +3,5 @@ namespace DevExpress.XtraReports.UI
 {
     public class ComponentStorageCollection : System.Collections.Generic.List<System.ComponentModel.IComponent>
     {
-        public void AddRange(System.ComponentModel.IComponent[] items) => base.AddRange(items);
     }
 }

@@ -3,6 +3,5 @@ namespace DevExpress.XtraReports.UI
 {
     public class ExpressionBindingCollection : System.Collections.Generic.List<ExpressionBinding>
     {
-        public void AddRange(ExpressionBinding[] items) => base.AddRange(items);
     }
 }

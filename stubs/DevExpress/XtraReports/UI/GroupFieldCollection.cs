@@ -3,6 +3,5 @@ namespace DevExpress.XtraReports.UI
 {
     public class GroupFieldCollection : System.Collections.Generic.List<GroupField>
     {
-        public void AddRange(GroupField[] items) => base.AddRange(items);
     }
 }

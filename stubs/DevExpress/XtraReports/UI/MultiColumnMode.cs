@@ -4,7 +4,6 @@ namespace DevExpress.XtraReports.UI
     public enum MultiColumnMode
     {
         None,
-        UseColumnCount,
-        UseColumnWidth
+        UseColumnCount
     }
 }

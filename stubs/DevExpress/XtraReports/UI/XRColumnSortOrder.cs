@@ -4,7 +4,6 @@ namespace DevExpress.XtraReports.UI
     public enum XRColumnSortOrder
     {
         None,
-        Ascending,
-        Descending
+        Ascending
     }
 }

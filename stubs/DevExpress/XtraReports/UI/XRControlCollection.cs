@@ -3,6 +3,5 @@ namespace DevExpress.XtraReports.UI
 {
     public class XRControlCollection : System.Collections.Generic.List<XRControl>
     {
-        public void AddRange(XRControl[] items) => base.AddRange(items);
     }
 }

@@ -70,10 +70,8 @@ namespace DevExpress.XtraReports.UI
         internal List<RenderBlock> RenderFlow()
         {
             var blocks = new List<RenderBlock>();
-            var e = new CancelEventArgs();
-            RaiseBeforePrint(e);
-            if (e.Cancel) return blocks;
             var ctx = new RenderContext { Report = this };
+            if (!PrepareToPrint(ctx)) return blocks;
             void Emit(Band band, object row)
             {
                 if (band == null) return;
@@ -90,12 +88,10 @@ namespace DevExpress.XtraReports.UI
             if (headers.Count > 0 && rows.Any(r => r != null))
             {
                 IOrderedEnumerable<object> ordered = rows.OrderBy(_ => 0);
-                foreach (var field in headers.SelectMany(h => h.GroupFields).Where(f => f.SortOrder != XRColumnSortOrder.None))
+                foreach (var field in headers.SelectMany(h => h.GroupFields).Where(f => f.SortOrder == XRColumnSortOrder.Ascending))
                 {
                     var name = field.FieldName;
-                    ordered = field.SortOrder == XRColumnSortOrder.Ascending
-                        ? ordered.ThenBy(r => GetMember(r, name) as IComparable)
-                        : ordered.ThenByDescending(r => GetMember(r, name) as IComparable);
+                    ordered = ordered.ThenBy(r => GetMember(r, name) as IComparable);
                 }
                 rows = ordered.ToList();
             }
@@ -124,12 +120,6 @@ namespace DevExpress.XtraReports.UI
                 for (int k = headers.Count - 1; k >= 0; k--) Emit(FooterOf(headers[k]), previous);
 
             return blocks;
-        }
-
-        private void RaiseBeforePrint(CancelEventArgs e)
-        {
-            var ctx = new RenderContext { Report = this };
-            if (!PrepareToPrint(ctx)) e.Cancel = true;
         }
 
         /// <summary>The report laid out as one block, as printed by an XRSubreport.</summary>

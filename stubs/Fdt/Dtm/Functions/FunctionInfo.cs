@@ -6,7 +6,5 @@ namespace Fdt.Dtm.Functions
     [DataContract]
     public class FunctionInfo
     {
-        [DataMember]
-        public FdtList<FunctionItem> Functions { get; set; }
     }
 }

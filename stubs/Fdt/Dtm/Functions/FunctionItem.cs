@@ -6,7 +6,5 @@ namespace Fdt.Dtm.Functions
     [DataContract]
     public abstract class FunctionItem
     {
-        [DataMember]
-        public string Label { get; set; }
     }
 }

@@ -7,26 +7,19 @@ namespace Fdt.Dtm.Network
     [DataContract]
     public class DeviceAddressInfo
     {
-        public DeviceAddressInfo(Guid systemTag)
+        public DeviceAddressInfo(Guid dtmSystemTag)
         {
-            SystemTag = systemTag;
+            DtmSystemTag = dtmSystemTag;
         }
 
         [DataMember]
-        public Guid SystemTag { get; set; }
+        public Guid DtmSystemTag { get; set; }
 
         [DataMember]
         public Guid ProtocolId { get; set; }
 
         [DataMember]
         public DeviceAddress Address { get; set; }
-
-        /// <summary>The same system tag under the name the communication DTM's code uses.</summary>
-        public Guid DtmSystemTag
-        {
-            get { return SystemTag; }
-            set { SystemTag = value; }
-        }
 
         [DataMember]
         public DeviceAddressSettingResult SettingResultInformation { get; set; }

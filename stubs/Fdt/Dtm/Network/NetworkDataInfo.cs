@@ -7,7 +7,5 @@ namespace Fdt.Dtm.Network
     [DataContract]
     public class NetworkDataInfo
     {
-        [DataMember]
-        public FdtList<AddressInfo> AddressInfos { get; set; }
     }
 }

@@ -4,9 +4,6 @@ namespace GrapeCity.ActiveReports.Chart.Graphics
     /// <summary>Smoothing used when drawing the chart.</summary>
     public enum AntiAliasMode
     {
-        Auto,
-        Graphics,
-        Text,
-        None
+        Graphics
     }
 }

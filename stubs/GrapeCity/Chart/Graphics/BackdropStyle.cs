@@ -6,8 +6,6 @@ namespace GrapeCity.ActiveReports.Chart.Graphics
     {
         Transparent,
         Solid,
-        Gradient,
-        Pattern,
-        Picture
+        Gradient
     }
 }

@@ -5,9 +5,6 @@ namespace GrapeCity.ActiveReports.Chart.Graphics
     public enum GradientType
     {
         Horizontal,
-        Vertical,
-        DiagonalLeft,
-        DiagonalRight,
-        Radial
+        DiagonalLeft
     }
 }

@@ -28,8 +28,5 @@ namespace GrapeCity.ActiveReports.Chart.Graphics
         public Color Color { get; set; } = Color.Black;
         public int Weight { get; set; } = 1;
         public LineStyle Style { get; set; } = LineStyle.Solid;
-
-        /// <summary>True when the line leaves a mark.</summary>
-        internal bool Shows { get { return Style != LineStyle.None && Weight > 0 && Color.A > 0; } }
     }
 }

@@ -7,8 +7,6 @@ namespace GrapeCity.ActiveReports.Chart.Graphics
         None,
         Solid,
         Dash,
-        Dot,
-        DashDot,
         Inside
     }
 }

@@ -6,7 +6,6 @@ namespace GrapeCity.ActiveReports.Chart.Graphics
     {
         Stretched,
         Tiled,
-        Clip,
-        Centered
+        Clip
     }
 }

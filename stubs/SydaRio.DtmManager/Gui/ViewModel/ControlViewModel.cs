@@ -12,7 +12,6 @@ namespace SydaRio.DtmManager.Gui.ViewModel
         private string _label;
         private string _unit;
         private bool _isEnabled = true;
-        private bool _isVisible = true;
         private bool _isModified;
 
         protected ControlViewModel(string id)
@@ -40,12 +39,6 @@ namespace SydaRio.DtmManager.Gui.ViewModel
             set { SetProperty(ref _isEnabled, value); }
         }
 
-        public bool IsVisible
-        {
-            get { return _isVisible; }
-            set { SetProperty(ref _isVisible, value); }
-        }
-
         /// <summary>Set when the user changed the value since it came from the DTM.</summary>
         public bool IsModified
         {
@@ -71,7 +64,6 @@ namespace SydaRio.DtmManager.Gui.ViewModel
             Label = info.Label;
             Unit = info.Unit;
             IsEnabled = !info.ReadOnly;
-            IsVisible = info.Visible;
             if (SetProperty(ref _value, info.Value, "Value"))
             {
                 OnValueChanged();

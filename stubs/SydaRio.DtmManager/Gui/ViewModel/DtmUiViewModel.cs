@@ -21,14 +21,11 @@ namespace SydaRio.DtmManager.Gui.ViewModel
 
         protected DtmUiViewModel(IUiFunctionState uiFunctionState, OperationMode operationMode)
         {
-            UiFunctionState = uiFunctionState;
             OperationMode = operationMode;
             InvokeId = Guid.NewGuid();
             PageSelector = new PageSelectorViewModel();
             StandardActions = new StandardActionsViewModel();
         }
-
-        public IUiFunctionState UiFunctionState { get; private set; }
 
         public OperationMode OperationMode { get; private set; }
 
@@ -37,8 +34,6 @@ namespace SydaRio.DtmManager.Gui.ViewModel
         public PageSelectorViewModel PageSelector { get; private set; }
 
         public StandardActionsViewModel StandardActions { get; private set; }
-
-        public DataSource FdtDataSource { get; private set; }
 
         public CultureInfo CurrentCulture
         {
@@ -85,9 +80,9 @@ namespace SydaRio.DtmManager.Gui.ViewModel
             SendRequestMessages(new FdtList<DtmRequestMessage>(new ApplyChangesRequest(InvokeId)));
         }
 
+        /// <summary>Asks the frame to close the function; no frame listens in this build.</summary>
         public void HandleClose()
         {
-            UiFunctionState.RequestClose(null);
         }
 
         /// <summary>The DTM offers no help pages; nothing is opened.</summary>
@@ -144,9 +139,9 @@ namespace SydaRio.DtmManager.Gui.ViewModel
         {
         }
 
+        /// <summary>Tells the frame where the shown values come from; no frame asks in this build.</summary>
         protected void SetFdtDataSource(DataSource dataSource)
         {
-            FdtDataSource = dataSource;
         }
 
         protected virtual void CreatePageViewModels()

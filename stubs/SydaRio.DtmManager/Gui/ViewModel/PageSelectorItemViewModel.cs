@@ -2,7 +2,6 @@
 // selector tree: a group of pages, or a page with its control type and view model.
 
 using System;
-using System.Collections.ObjectModel;
 
 namespace SydaRio.DtmManager.Gui.ViewModel
 {
@@ -22,8 +21,6 @@ namespace SydaRio.DtmManager.Gui.ViewModel
             Id = id;
             PageControlType = pageControlType;
             PageViewModel = pageViewModel;
-            Owner = owner;
-            Children = new ObservableCollection<PageSelectorItemViewModel>();
         }
 
         public string Label { get; private set; }
@@ -33,10 +30,6 @@ namespace SydaRio.DtmManager.Gui.ViewModel
         public Type PageControlType { get; private set; }
 
         public PageViewModel PageViewModel { get; private set; }
-
-        public DtmUiViewModel Owner { get; private set; }
-
-        public ObservableCollection<PageSelectorItemViewModel> Children { get; private set; }
 
         public bool IsSelected
         {

@@ -1,10 +1,8 @@
 // Stand-in for SydaRio.DtmManager.Gui.ViewModel.PageSelectorViewModel of the outside DTM framework: the page selector tree of a
-// user interface; the selected node is the page shown.
+// user interface: its nodes, each added at the top or below a node already added.
 
 using System;
 using System.Collections.Generic;
-using System.Collections.ObjectModel;
-using System.ComponentModel;
 using System.Linq;
 
 namespace SydaRio.DtmManager.Gui.ViewModel
@@ -12,24 +10,10 @@ namespace SydaRio.DtmManager.Gui.ViewModel
     public class PageSelectorViewModel : ViewModelBase
     {
         private readonly List<PageSelectorItemViewModel> _allNodes = new List<PageSelectorItemViewModel>();
-        private PageSelectorItemViewModel _selectedNode;
-
-        public PageSelectorViewModel()
-        {
-            Nodes = new ObservableCollection<PageSelectorItemViewModel>();
-        }
-
-        public ObservableCollection<PageSelectorItemViewModel> Nodes { get; private set; }
 
         public IEnumerable<PageSelectorItemViewModel> AllNodes
         {
             get { return _allNodes; }
-        }
-
-        public PageSelectorItemViewModel SelectedNode
-        {
-            get { return _selectedNode; }
-            private set { SetProperty(ref _selectedNode, value); }
         }
 
         public void AddNode(PageSelectorItemViewModel node)
@@ -40,46 +24,12 @@ namespace SydaRio.DtmManager.Gui.ViewModel
         /// <summary>Adds the node at the top, or below the node with the given id.</summary>
         public void AddNode(PageSelectorItemViewModel node, string parentId)
         {
-            if (parentId == null)
+            if (parentId != null && !_allNodes.Any(candidate => candidate.Id == parentId))
             {
-                Nodes.Add(node);
-            }
-            else
-            {
-                PageSelectorItemViewModel parent = _allNodes.FirstOrDefault(candidate => candidate.Id == parentId);
-                if (parent == null)
-                {
-                    throw new ArgumentException("Unknown page selector node: " + parentId, "parentId");
-                }
-
-                parent.Children.Add(node);
+                throw new ArgumentException("Unknown page selector node: " + parentId, "parentId");
             }
 
             _allNodes.Add(node);
-            node.PropertyChanged += HandleNodePropertyChanged;
-            if (node.IsSelected)
-            {
-                Select(node);
-            }
-        }
-
-        private void HandleNodePropertyChanged(object sender, PropertyChangedEventArgs e)
-        {
-            var node = (PageSelectorItemViewModel)sender;
-            if (e.PropertyName == "IsSelected" && node.IsSelected)
-            {
-                Select(node);
-            }
-        }
-
-        private void Select(PageSelectorItemViewModel node)
-        {
-            foreach (PageSelectorItemViewModel other in _allNodes.Where(candidate => candidate != node))
-            {
-                other.IsSelected = false;
-            }
-
-            SelectedNode = node;
         }
     }
 }

@@ -8,15 +8,12 @@ using System.Diagnostics;
 using System.Linq;
 using Fdt;
 using Fdt.Dtm;
-using Fdt.Dtm.Ui;
 using SydaRio.DtmManager.DtmUiMessages;
 
 namespace SydaRio.DtmManager.Gui.ViewModel
 {
     public abstract class PageViewModel : ViewModelBase
     {
-        private ParametersSummaryState _summaryState;
-
         protected PageViewModel()
             : this(null)
         {
@@ -34,14 +31,6 @@ namespace SydaRio.DtmManager.Gui.ViewModel
 
         public ObservableCollection<ControlViewModel> ControlData { get; private set; }
 
-        public bool IsLoaded { get; private set; }
-
-        public ParametersSummaryState SummaryState
-        {
-            get { return _summaryState; }
-            private set { SetProperty(ref _summaryState, value); }
-        }
-
         internal void Initialize(DtmUiViewModel parent)
         {
             Parent = parent;
@@ -56,12 +45,10 @@ namespace SydaRio.DtmManager.Gui.ViewModel
 
         public virtual void PageControlLoaded()
         {
-            IsLoaded = true;
         }
 
         public void PageControlUnloaded()
         {
-            IsLoaded = false;
         }
 
         /// <summary>Keeps or drops the changes made in the page: kept changes go to the DTM.</summary>
@@ -114,8 +101,6 @@ namespace SydaRio.DtmManager.Gui.ViewModel
                     control.Update(info);
                 }
             }
-
-            RefreshPageSummaryState();
         }
 
         protected T GetControlById<T>(string id) where T : ControlViewModel
@@ -135,10 +120,11 @@ namespace SydaRio.DtmManager.Gui.ViewModel
             SendRequestMessages(new FdtList<DtmRequestMessage>(new GetParameterValuesRequest(GetInvokeId(), ids)));
         }
 
-        /// <summary>The page is valid when every control has a value.</summary>
+        /// <summary>
+        /// Works out the page's summary state for the frame; no frame shows it in this build.
+        /// </summary>
         protected void RefreshPageSummaryState()
         {
-            SummaryState = ControlData.All(control => control.Value != null) ? ParametersSummaryState.Valid : ParametersSummaryState.Invalid;
         }
 
         protected Guid GetInvokeId()

@@ -26,11 +26,6 @@ namespace SydaRio.DtmManager.Parameter.Groups
 
         public IParameterAccess ParameterAccess { get; private set; }
 
-        public IEnumerable<string> ParameterIds
-        {
-            get { return _parameterIds; }
-        }
-
         public IEnumerable<IParameter> Parameters
         {
             get { return _parameterIds.Select(id => _model.GetParameter(id)); }

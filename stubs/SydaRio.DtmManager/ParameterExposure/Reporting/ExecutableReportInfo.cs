@@ -17,15 +17,12 @@ namespace SydaRio.DtmManager.ParameterExposure.Reporting
         {
             ReportId = reportId;
             Name = name;
-            ContainsOnlineData = containsOnlineData;
             ParameterModel = parameterModel;
         }
 
         public int ReportId { get; private set; }
 
         public TextToken Name { get; private set; }
-
-        public bool ContainsOnlineData { get; private set; }
 
         public ParameterModelCore ParameterModel { get; private set; }
 

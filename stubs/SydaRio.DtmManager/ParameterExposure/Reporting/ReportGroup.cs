@@ -1,24 +1,10 @@
 // Stand-in for SydaRio.DtmManager.ParameterExposure.Reporting.ReportGroup of the outside DTM framework: a named group of
-// reports in the report tree a DTM offers.
-
-using System.Collections.Generic;
-using SydaRio.DtmManager.Globalization;
+// reports in the report tree a DTM offers. The project's files only pass none (null) as a report's
+// group, so no member is defined here.
 
 namespace SydaRio.DtmManager.ParameterExposure.Reporting
 {
     public class ReportGroup
     {
-        public ReportGroup(int id, TextToken name)
-        {
-            Id = id;
-            Name = name;
-            Reports = new List<ExecutableReportInfo>();
-        }
-
-        public int Id { get; private set; }
-
-        public TextToken Name { get; private set; }
-
-        public IList<ExecutableReportInfo> Reports { get; private set; }
     }
 }

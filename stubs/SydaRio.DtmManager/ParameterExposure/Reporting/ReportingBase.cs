@@ -69,10 +69,6 @@ namespace SydaRio.DtmManager.ParameterExposure.Reporting
         protected void AddExecutableReport(ReportGroup parentGroup, ExecutableReportInfo report)
         {
             _reports.Add(report);
-            if (parentGroup != null)
-            {
-                parentGroup.Reports.Add(report);
-            }
         }
 
         protected static TextToken T(string token)

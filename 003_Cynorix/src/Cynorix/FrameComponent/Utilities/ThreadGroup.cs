@@ -13,8 +13,8 @@ namespace Cynorix.FrameComponent.Utilities
         private readonly String _name;
         private readonly Int32 _maxThreads;
         private readonly Queue<KeyValuePair<WaitCallback, Object>> _workItems = new Queue<KeyValuePair<WaitCallback, Object>>();
-        private readonly List<Thread> _threads = new List<Thread>();
         private readonly object _lock = new object();
+        private Int32 _threadCount;
         private Int32 _idleThreads;
         private Boolean _disposed;
 
@@ -39,11 +39,10 @@ namespace Cynorix.FrameComponent.Utilities
                 }
 
                 _workItems.Enqueue(new KeyValuePair<WaitCallback, Object>(callback, state));
-                if (_idleThreads == 0 && _threads.Count < _maxThreads)
+                if (_idleThreads == 0 && _threadCount < _maxThreads)
                 {
-                    var thread = new Thread(Work) { IsBackground = true, Name = _name + " " + (_threads.Count + 1) };
-                    _threads.Add(thread);
-                    thread.Start();
+                    _threadCount++;
+                    new Thread(Work) { IsBackground = true, Name = _name + " " + _threadCount }.Start();
                 }
                 else
                 {
@@ -81,7 +80,6 @@ namespace Cynorix.FrameComponent.Utilities
 
                     if (_disposed)
                     {
-                        _threads.Remove(Thread.CurrentThread);
                         return;
                     }
 

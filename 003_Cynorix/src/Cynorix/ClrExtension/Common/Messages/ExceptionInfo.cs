@@ -8,7 +8,7 @@ namespace Cynorix.ClrExtension.Common.Messages
 {
     /// <summary>
     /// An exception thrown by a remote call. A serializable exception travels whole; any other
-    /// one travels as type name, message and stack trace and comes back as a
+    /// one travels as type name and message and comes back as a
     /// <see cref="RemoteCallException"/>.
     /// </summary>
     [DataContract]
@@ -19,9 +19,6 @@ namespace Cynorix.ClrExtension.Common.Messages
 
         [DataMember]
         public String Message { get; private set; }
-
-        [DataMember]
-        public String RemoteStackTrace { get; private set; }
 
         [DataMember]
         public Byte[] SerializedException { get; private set; }
@@ -37,7 +34,6 @@ namespace Cynorix.ClrExtension.Common.Messages
             {
                 ExceptionType = exception.GetType().AssemblyQualifiedName,
                 Message = exception.Message,
-                RemoteStackTrace = exception.StackTrace,
             };
 
             if (exception.GetType().IsSerializable)

@@ -1,5 +1,4 @@
 using System;
-using System.Runtime.Serialization;
 using Cynorix.ClrExtension.Common.ObjectManagement.Internals;
 
 namespace Cynorix.ClrExtension.Common.Messages
@@ -8,7 +7,6 @@ namespace Cynorix.ClrExtension.Common.Messages
     /// A transporter message packed for the wire: the message's type name and its data contract
     /// form.
     /// </summary>
-    [DataContract]
     internal class TransporterEnvelope
     {
         public TransporterEnvelope(String messageType, String body)
@@ -17,10 +15,8 @@ namespace Cynorix.ClrExtension.Common.Messages
             Body = body;
         }
 
-        [DataMember]
         public String MessageType { get; private set; }
 
-        [DataMember]
         public String Body { get; private set; }
 
         public static TransporterEnvelope Package(TransporterMessage message)

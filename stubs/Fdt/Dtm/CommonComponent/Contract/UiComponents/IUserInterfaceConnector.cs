@@ -1,15 +1,10 @@
 // Stand-in for the user interface connector contract of the DTM Common Component
 // (namespace Fdt.Dtm.CommonComponent.Contract.UiComponents): carries the messages between a DTM's
 // user interface functions and its business logic.
-using System;
-using System.Collections.Generic;
-
 namespace Fdt.Dtm.CommonComponent.Contract.UiComponents
 {
     public interface IUserInterfaceConnector
     {
-        IEnumerable<Type> KnownMessageTypes { get; }
-
         DtmResponseMessage ProcessRequest(int functionId, DtmRequestMessage request);
     }
 }
