@@ -267,7 +267,7 @@ namespace Solreria.LordaRia.Dtm.Configuration
                 new DeviceClassification(DeviceClassification.ClassificationId.Communicator),
                 DeviceTypeCategory.Device,
                 "{555b76f7-e393-42ea-b879-2347190d54a1}",
-                new BusCategory(new Guid("036d1498-387b-11d4-86e1-00e0987270b9"), "HART", BusCategory.CategoryType.Protocol),
+                new BusCategory(new Guid("036d1498-387b-11d4-86e1-00e0987270b9"), "HART", BusCategory.CategoryType.Physical),
                 fdtIconInfos,
                 fdtBitmapInfos);
             // Descriptor is set to an empty string after construction rather than passed to the

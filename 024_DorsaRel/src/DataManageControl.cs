@@ -5,6 +5,7 @@ using DorsaRel;
 using System.Windows.Forms;
 using DorsaRel.Config;
 using System.Linq.Expressions;
+using DorsaRel.Xml;
 
 namespace DorsaRel
 {
@@ -82,4 +83,153 @@ namespace DorsaRel
     void RegisterEvent(IDataManageEvent ctrlEvent);
   }
   #endregion
+
+  /// <summary>
+  /// The data manager control the DTM hosts through IDataManage. The data calls go to the device's store
+  /// (XmlDataManageHART); the Import button opens the import dialogs for a file against that store, and the
+  /// dialogs report back through the sink the host registered.
+  /// </summary>
+  [ComVisible(true)]
+  [ClassInterface(ClassInterfaceType.None)]
+  public class DataManageControl : UserControl, IDataManage
+  {
+    private readonly XmlDataManageHART g_XmlDevDataController = new XmlDataManageHART();
+    private readonly Button btnImport = new Button();
+    private IDataManageEvent g_CtrlEvent;
+    private bool g_bBasic;
+    private Form g_ImportForm;
+
+    public DataManageControl()
+    {
+      btnImport.SetBounds(8, 8, 160, 24);
+      btnImport.Click += btnImport_Click;
+      Controls.Add(btnImport);
+      UpdateControlText();
+    }
+
+    public string LoadDevDataToDTM(string exInfo, string filePath)
+    {
+      return g_XmlDevDataController.LoadDevDataToDTM(exInfo, filePath);
+    }
+
+    public string GetevDataLastVHITimestamp(string filePath)
+    {
+      return g_XmlDevDataController.GetevDataLastVHITimestamp(filePath);
+    }
+
+    public string Initialize(string exInfo)
+    {
+      return g_XmlDevDataController.Initialize(exInfo);
+    }
+
+    /// <summary>
+    /// The basic UI imports the configuration of a file only; the full UI runs the whole-file wizard.
+    /// </summary>
+    public void InitUI(bool bBasic)
+    {
+      g_bBasic = bBasic;
+      BackToConfigurationUI();
+    }
+
+    public string Synchronize(string exInfo)
+    {
+      return g_XmlDevDataController.Synchronize(exInfo);
+    }
+
+    public int Export(string exInfo)
+    {
+      return g_XmlDevDataController.Export(exInfo);
+    }
+
+    public string Import(string exInfo)
+    {
+      return g_XmlDevDataController.Import(exInfo);
+    }
+
+    public string LoadDataFromFile(string fullFilePath)
+    {
+      return g_XmlDevDataController.LoadDataFromFile(fullFilePath);
+    }
+
+    public void EnableControls(bool isEnable)
+    {
+      btnImport.Enabled = isEnable;
+    }
+
+    /// <summary>
+    /// Closes an import dialog that is still open.
+    /// </summary>
+    public void BackToConfigurationUI()
+    {
+      if (g_ImportForm != null && !g_ImportForm.IsDisposed)
+      {
+        g_ImportForm.Dispose();
+      }
+      g_ImportForm = null;
+    }
+
+    /// <summary>
+    /// Takes the host's compressed text map, which the dialogs translate through; the test type names come from
+    /// the diagnostics control's map.
+    /// </summary>
+    public void UpdateCtrlTexts(string texts)
+    {
+      SytaNix.ViewDiagResult.m_TextMap = SytaNix.ToolUtility.DecompressionString(texts);
+      DataManageConfig.LanguageMapDic.Clear();
+      foreach (var text in SytaNix.ViewDiagResult.m_TextMap)
+      {
+        DataManageConfig.LanguageMapDic[text.Key] = text.Value;
+      }
+      UpdateControlText();
+    }
+
+    public void RegisterEvent(IDataManageEvent ctrlEvent)
+    {
+      g_CtrlEvent = ctrlEvent;
+    }
+
+    /// <summary>
+    /// Opens the import of importFile into the store: a .dgn or .ddf file holds diagnostics only; any other file
+    /// opens the configuration import (basic UI) or the wizard of configuration, diagnostics and valve KPIs.
+    /// </summary>
+    public void OpenImport(string importFile)
+    {
+      BackToConfigurationUI();
+      string currentFile = g_XmlDevDataController.GetCachePath();
+      if (importFile.ToLower().IndexOf(".dgn") >= 0 || importFile.ToLower().IndexOf(".ddf") >= 0)
+      {
+        g_ImportForm = new ImportDiagnosticDialogForm(g_XmlDevDataController.LoadDiagFromDevData(importFile), importFile, currentFile, g_CtrlEvent);
+      }
+      else if (g_bBasic)
+      {
+        g_ImportForm = new ImportConfigDialogForm(importFile, currentFile, g_CtrlEvent);
+      }
+      else
+      {
+        g_ImportForm = new ImportAll(importFile, currentFile, g_CtrlEvent);
+      }
+      // A dialog that found nothing to import has already disposed itself.
+      if (!g_ImportForm.IsDisposed)
+      {
+        g_ImportForm.Show(FindForm());
+      }
+    }
+
+    private void UpdateControlText()
+    {
+      btnImport.Text = DataManageConfig.TranslateString("LABEL_IMPORT");
+    }
+
+    private void btnImport_Click(object sender, EventArgs e)
+    {
+      using (OpenFileDialog dialog = new OpenFileDialog())
+      {
+        dialog.Filter = "Device data (*.devdata;*.dgn;*.ddf)|*.devdata;*.dgn;*.ddf";
+        if (dialog.ShowDialog(this) == DialogResult.OK)
+        {
+          OpenImport(dialog.FileName);
+        }
+      }
+    }
+  }
 }

@@ -71,7 +71,8 @@ namespace DorsaRel
             {
                 lbImportStep.Text = "Step2:Import Diagnostic results";
                 plImport.Controls.Clear();
-                dlgDiag = new ImportDiagnosticDialogForm();
+                dlgDiag = new ImportDiagnosticDialogForm(new Xml.XmlDataManageHART().LoadDiagFromDevData(g_importFile),
+                                                         g_importFile, g_currentFile, g_CtrlEvent);
                 // A step form can dispose itself while it is being constructed, for example when
                 // there is nothing to import.
                 if (dlgDiag != null && !dlgDiag.IsDisposed)

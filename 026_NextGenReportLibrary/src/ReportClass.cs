@@ -104,9 +104,9 @@ namespace NextGenReportLibrary
                 }
             }
 
-            // Later tests of a type replace earlier ones, so each type keeps its newest run.
+            // The store lists tests newest first; taken oldest first, later runs of a type replace earlier ones, so each type keeps its newest run.
             m_testDatas = new Dictionary<string, Test>();
-            foreach (var test in deviceData.Tests.Where(t => !string.IsNullOrEmpty(t.Type)))
+            foreach (var test in deviceData.Tests.Where(t => !string.IsNullOrEmpty(t.Type)).OrderBy(t => t.Header.Time_t, StringComparer.Ordinal))
             {
                 m_testDatas[test.Type] = test;
             }
@@ -123,6 +123,20 @@ namespace NextGenReportLibrary
                     {
                         m_positionerDatas[test.Key + "_" + property.Name] = value;
                     }
+                }
+                // The signature and step pages read these under their own names; time and settings as the import dialog shows them.
+                var results = test.Value.GeneralResults;
+                long time;
+                var pageValues = new Dictionary<string, string>
+                {
+                    { "AverageFriction", results.AveFric }, { "MinFriction", results.MinFric }, { "MaxFriction", results.MaxFric },
+                    { "HighSpringRange", results.HiSpringRange }, { "SupplyPres", test.Value.SignatureSettings.SupplyPres },
+                    { "Timestamp", long.TryParse(test.Value.Header.Time_t, out time) ? DataAnalysisModule.ConversionUtil.ConvertFromTime(time).ToString() : null },
+                    { "SignatureSettings", test.Value.SignatureSettings.GetCondition(test.Value) }
+                };
+                foreach (var pageValue in pageValues.Where(v => v.Value != null))
+                {
+                    m_positionerDatas[test.Key + "_" + pageValue.Key] = pageValue.Value;
                 }
             }
 

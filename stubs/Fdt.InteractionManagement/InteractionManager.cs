@@ -2,6 +2,10 @@
 // assembly a DynamicClassReference names (by its name, else as <DtmRootPath>/<name>.dll), creates
 // the class and keeps it until disposed. An empty DtmRootPath is set to the folder the assembly
 // came from. Initialize(true) also resolves assemblies a DTM needs from the root paths seen.
+// A DTM whose class is a device model of the DTM framework is created as the Common Component does:
+// its DTM component for the loading info's device type (none named: the DTM's only one) and system tag, with the DTM's configuration
+// (the class marked DtmConfiguration among the assemblies of its root path), then the device model
+// with that component; the component is the IDtm handed back.
 using System;
 using System.Collections.Generic;
 using System.IO;
@@ -9,8 +13,10 @@ using System.Linq;
 using System.Reflection;
 using Cynorix.ClrExtension;
 using Fdt.Dtm;
+using Fdt.Dtm.CommonComponent.Contract.Configuration;
 using Fdt.Dtm.Ui;
 using Fdt.InteractionManagement.Configuration;
+using SydaRio.DtmManager.FdtIntegration;
 
 namespace Fdt.InteractionManagement
 {
@@ -93,7 +99,8 @@ namespace Fdt.InteractionManagement
             DynamicClassReference classReference = objectLoadingInfo.DtmObjectRef;
             Assembly assembly = LoadAssembly(classReference.Assembly.AssemblyName, objectLoadingInfo.DtmRootPath);
             Type type = assembly.GetType(classReference.ClassName, true);
-            if (!typeof(T).IsAssignableFrom(type))
+            bool deviceModel = typeof(T) == typeof(IDtm) && typeof(DeviceModelBase).IsAssignableFrom(type);
+            if (!deviceModel && !typeof(T).IsAssignableFrom(type))
             {
                 throw new InvalidCastException(string.Format("{0} does not implement {1}.", type.FullName, typeof(T).FullName));
             }
@@ -103,7 +110,28 @@ namespace Fdt.InteractionManagement
                 objectLoadingInfo.DtmRootPath = Path.GetDirectoryName(assembly.Location);
             }
 
-            var instance = (T)Activator.CreateInstance(type);
+            T instance;
+            if (deviceModel)
+            {
+                IDtmConfiguration configuration = LoadDtmConfiguration(objectLoadingInfo.DtmRootPath);
+                // A loader that names no device type (001's worker) gets the DTM's only device type.
+                TypeConfiguration deviceType = objectLoadingInfo.DtmTypeId == Guid.Empty && configuration.GetDeviceTypes(null).Count() == 1
+                    ? configuration.GetDeviceTypes(null).Single()
+                    : configuration.GetDeviceType(objectLoadingInfo.DtmTypeId);
+                if (deviceType == null)
+                {
+                    throw new ArgumentException("The DTM does not support the device type " + objectLoadingInfo.DtmTypeId + ".", "objectLoadingInfo");
+                }
+
+                var component = new DtmComponent(configuration, deviceType.Identity.Id, objectLoadingInfo.DtmSystemTag, deviceType.Identity.Name, null);
+                Activator.CreateInstance(type, component);
+                instance = (T)(object)component;
+            }
+            else
+            {
+                instance = (T)Activator.CreateInstance(type);
+            }
+
             lock (_lock)
             {
                 _loadedObjects.Add(instance);
@@ -114,6 +142,33 @@ namespace Fdt.InteractionManagement
             }
 
             return instance;
+        }
+
+        private static IDtmConfiguration LoadDtmConfiguration(string dtmRootPath)
+        {
+            foreach (string file in Directory.GetFiles(dtmRootPath, "*.dll"))
+            {
+                Type[] types;
+                try
+                {
+                    types = Assembly.LoadFrom(file).GetTypes();
+                }
+                catch (Exception)
+                {
+                    // Native libraries and assemblies whose types do not all load hold no DTM configuration.
+                    continue;
+                }
+
+                Type configurationType = types.FirstOrDefault(candidate => candidate.IsDefined(typeof(DtmConfigurationAttribute), false));
+                if (configurationType != null)
+                {
+                    var configuration = (IDtmConfiguration)Activator.CreateInstance(configurationType);
+                    configuration.Initialize(dtmRootPath, null, null);
+                    return configuration;
+                }
+            }
+
+            throw new FileNotFoundException("No DTM configuration in " + dtmRootPath + ".");
         }
 
         private static Assembly LoadAssembly(string assemblyName, string dtmRootPath)

@@ -12,8 +12,23 @@ namespace OEMFDTContainer.Runtime
 
         public Fdt.BusCategory[] RequiredProtocols { get; set; }
 
+        /// <summary>
+        /// An entry of a DTM without a ProgId is an FDT 2 device type.
+        /// </summary>
         public static TypeInfoProvider Create(DeviceTypeInfoEntry deviceTypeInfo)
         {
+            if (deviceTypeInfo.DTM != null && string.IsNullOrEmpty(deviceTypeInfo.DTM.ProgId))
+            {
+                return new Fdt2TypeInfoProvider
+                {
+                    Name = deviceTypeInfo.Name,
+                    DTMType = deviceTypeInfo.DTMType,
+                    RequiredProtocols = deviceTypeInfo.RequiredProtocols,
+                    DeviceModel = deviceTypeInfo.DTM.DeviceModel,
+                    DeviceTypeId = deviceTypeInfo.Id,
+                    DtmRootPath = deviceTypeInfo.DTM.DtmRootPath
+                };
+            }
             return new Fdt12xTypeInfoProvider
             {
                 Name = deviceTypeInfo.Name,

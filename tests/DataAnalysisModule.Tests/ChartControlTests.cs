@@ -17,7 +17,7 @@ namespace DataAnalysisModule.Tests
                 Type = "SIG-S",
                 Data = StandardSignature(),
                 CreateTime = new DateTime(2020, 1, 2),
-                ManufacturerID = "17",
+                ManufacturerID = "101",
                 DeviceTypeID = "0008",
                 Tag = "TAG1",
                 SerialNumber = "SN1",
@@ -38,7 +38,7 @@ namespace DataAnalysisModule.Tests
                 IDiagCtrl control = view;
                 control.Initialize(SignatureType.StandardSignatureTest, EPressureUnitType.psi, true);
 
-                control.ImportData("device", "17", "0008", StandardSignature());
+                control.ImportData("device", "101", "0008", StandardSignature());
 
                 string data = Assert.Single(control.GetLoadData());
                 Assert.Equal(14f, Number(Element(Load(data), "//GeneralResults"), "hiSpringRange"), 2);

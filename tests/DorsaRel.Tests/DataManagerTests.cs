@@ -69,6 +69,64 @@ namespace DorsaRel.Tests
         }
 
         [Fact]
+        public void DataManageControlHandsTheInterfaceCallsToTheStore()
+        {
+            string store = "test-" + Guid.NewGuid().ToString("N");
+            try
+            {
+                using (DataManageControl control = new DataManageControl())
+                {
+                    IDataManage manager = control;
+                    Assert.Equal("", manager.Initialize(ExInfo(store, "3")));
+                    Assert.Equal("5", Parse(manager.Synchronize(ExInfo(store, "5"))).ExInfo.CfgInfo.items.Single(i => i.Name == "Pressure Low").Value);
+
+                    string imported = manager.Import(ExInfo(store, "7"));
+
+                    Assert.Equal("5", Parse(imported).ExInfo.CfgInfo.items.Single(i => i.Name == "Pressure Low").Value);
+                }
+            }
+            finally
+            {
+                DeleteStore(store);
+            }
+        }
+
+        private static string Signature(string time)
+        {
+            return "<Test type=\"SIG-S\"><Header deviceId=\"D1\" time_t=\"" + time + "\" userName=\"op\"/>"
+                + "<GeneralResults/><SignatureSettings presUnit=\"psi\"/>"
+                + "<Step><Points>3,0,9,50,15,100</Points></Step><Step><Points>13,100,7,50,1,0</Points></Step></Test>";
+        }
+
+        [Fact]
+        public void DdfImportReadsEveryTestOfTheFileAsDiagnostics()
+        {
+            string file = Path.Combine(Path.GetTempPath(), "datamanager-import-" + Guid.NewGuid().ToString("N") + ".ddf");
+            File.WriteAllText(file, "<Data>" + Signature("1600000000") + Signature("1600000600") + "</Data>");
+            try
+            {
+                DTMDeviceData data = new XmlDataManageHART().LoadDiagFromDevData(file);
+
+                Assert.Equal(new[] { "1600000000", "1600000600" }, data.Tests.Select(t => t.Header.Time_t));
+                Assert.All(data.Tests, t => Assert.Equal("4", t.Header.Source));
+                Assert.All(data.Tests, t => Assert.Equal("SIG-S", t.Type));
+            }
+            finally
+            {
+                File.Delete(file);
+            }
+        }
+
+        [Fact]
+        public void StandardSignatureBaselineIsReadAsStdSig()
+        {
+            Test baseline = new XmlDataManageHART().DecodeStdSig(Signature("1600000000"));
+
+            Assert.Equal("STD_SIG", baseline.Type);
+            Assert.Equal("1600000000", baseline.Header.Time_t);
+        }
+
+        [Fact]
         public void InitializeWithAStoredDevDataReturnsItUnmerged()
         {
             string store = "test-" + Guid.NewGuid().ToString("N");

@@ -20,6 +20,7 @@ namespace GaltaViaFrameFccExtension.Tests
         protected readonly string _projectName = "Project " + Guid.NewGuid();
         protected readonly ExceptionManager _exceptionManager = new ExceptionManager();
         protected readonly FDTService _fdtService = new FDTService();
+        protected readonly RecordDataService _records = new RecordDataService();
 
         protected NewProjectTests()
         {
@@ -29,6 +30,10 @@ namespace GaltaViaFrameFccExtension.Tests
             container.Register<IResourceService>(new ResourceService());
             container.Register<IExceptionManager>(_exceptionManager);
             container.Register<ISecurityService>(new SecurityService(new SecurityUser { UserName = "engineer" }, new SecurityRole { RoleEnum = 3, RoleName = "Planning" }));
+            container.Register<IAuditTrailService>(new AuditTrailService());
+            container.Register<IProjectRecordDataService>(_records);
+            container.Register<IDTMRecordDataService>(_records);
+            container.Register<ITopologyRecordDataService>(_records);
             _fdtService.Initialize(container);
             _fdtService.StartRuntime();
             _fdtService.CreateProject(_projectName);

@@ -1,18 +1,21 @@
 using System;
 using System.Collections.Generic;
-using Fdt;
+using Cynorix.ClrExtension;
+using Fdt.Deployment;
+using Fdt.Dtm;
 using Fdt.Dtm.Network;
 using Fdt.Frame;
 using Fdt.Frame.Ui;
+using Fdt.InteractionManagement;
 using Solreria.LordaRia.Dtm;
-using Solreria.LordaRia.Dtm.Configuration;
 using SydaRio.DtmManager.FdtIntegration;
 
 namespace SolreriaLordaRiaDtm.Tests
 {
     /// <summary>
-    /// Loads the DTM the way the frame's Common Component does: a DTM component for the LordaRia
-    /// device type of the DTM's own configuration, in a frame that knows the DTM instance itself.
+    /// Loads the DTM the way a frame does through the Common Component: the device model by its
+    /// class reference for the LordaRia device type of the DTM's own configuration, in a frame that
+    /// knows the DTM instance itself.
     /// </summary>
     internal class DtmHost : IFrameApplication
     {
@@ -20,7 +23,15 @@ namespace SolreriaLordaRiaDtm.Tests
 
         public DtmHost(IDictionary<string, object> storedData = null)
         {
-            Component = new DtmComponent(new DtmConfiguration(), LordaRiaDeviceType, Guid.NewGuid(), "LordaRia", this);
+            var manager = new InteractionManager();
+            manager.Initialize(false);
+            Component = (DtmComponent)manager.LoadDtm(new DtmObjectLoadingInfo
+            {
+                DtmObjectRef = new DynamicClassReference { Assembly = new AssemblyInfo { AssemblyName = "SolreriaLordaRiaDtm" }, ClassName = typeof(DeviceModel).FullName },
+                DtmRootPath = AppDomain.CurrentDomain.BaseDirectory,
+                DtmTypeId = LordaRiaDeviceType,
+                DtmSystemTag = Guid.NewGuid()
+            });
             if (storedData != null)
             {
                 foreach (var item in storedData)
@@ -29,7 +40,8 @@ namespace SolreriaLordaRiaDtm.Tests
                 }
             }
 
-            Model = new DeviceModel(Component);
+            Component.FrameApplication = this;
+            Model = (DeviceModel)Component.DeviceModel;
         }
 
         public DtmComponent Component { get; private set; }

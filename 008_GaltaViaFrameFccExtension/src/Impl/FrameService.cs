@@ -119,7 +119,7 @@ namespace GaltaVia.FrameFccExtension.Impl
             dbAdapterConverter.Initialize(m_fdtService.Environment.Database, m_Fdt12dbAdapter);
 
             // Convert at here
-            if (m_Fdt12dbAdapter.GetProjectRecord(projectName) != null)
+            if (IsNeedConvertProject(projectName))
             {
                 dbAdapterConverter.Convert(m_Fdt12dbAdapter.GetProjectRecord(projectName), projectName, progressCallBack, completeCallback, this);
             }

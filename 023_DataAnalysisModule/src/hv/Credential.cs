@@ -9,9 +9,9 @@ namespace hv
         public const string AS_MANUFACTURER_ID = "AS_MANUFACTURER_ID";
         public const string EMERSON_DEVICE_TYPE_ID = "EMERSON_DEVICE_TYPE_ID";
         public const string GU_DEVICE_TYPE_ID = "GU_DEVICE_TYPE_ID";
-        public const string HARTMANN_DEVICE_TYPE_ID = "HARTMANN_DEVICE_TYPE_ID";
-        public const string HV_MANUFACTURER_ID = "17";
-        public const string I2P_DEVICE_TYPE_ID = "I2P_DEVICE_TYPE_ID";
+        public const string HARTMANN_DEVICE_TYPE_ID = "202";
+        public const string HV_MANUFACTURER_ID = "101";
+        public const string I2P_DEVICE_TYPE_ID = "170";
         public const string KARL_DEVICE_TYPE_ID = "KARL_DEVICE_TYPE_ID";
         public const string KK_MANUFACTURER_ID = "KK_MANUFACTURER_ID";
         public const string KOSO_DEVICE_TYPE_ID = "KOSO_DEVICE_TYPE_ID";

@@ -4,11 +4,14 @@ using System.Windows.Forms;
 using GaltaVia.FrameInterface;
 namespace GaltaVia.FrameWidgets
 {
-    /// <summary>The shell's modal progress window.</summary>
+    /// <summary>The shell's modal progress window. A worker may ask it to close before it is shown
+    /// (or before its window exists): it then closes as soon as it is shown.</summary>
     public class ProgressForm : Form, IProgressForm
     {
         private readonly Label _messageLabel = new Label { Dock = DockStyle.Top };
         private readonly ProgressBar _progressBar = new ProgressBar { Dock = DockStyle.Bottom };
+        private readonly object _closeLock = new object();
+        private bool _closeRequested;
 
         public ProgressForm()
         {
@@ -31,6 +34,22 @@ namespace GaltaVia.FrameWidgets
         public void StartForm()
         {
             ShowDialog();
+            lock (_closeLock)
+            {
+                _closeRequested = false;
+            }
+        }
+
+        protected override void OnShown(EventArgs e)
+        {
+            base.OnShown(e);
+            lock (_closeLock)
+            {
+                if (_closeRequested)
+                {
+                    Close();
+                }
+            }
         }
 
         public void UpdateMessage(string message, int progress)
@@ -46,12 +65,14 @@ namespace GaltaVia.FrameWidgets
 
         public void CloseForm()
         {
-            if (InvokeRequired)
+            lock (_closeLock)
             {
-                BeginInvoke(new Action(CloseForm));
-                return;
+                _closeRequested = true;
+                if (IsHandleCreated)
+                {
+                    BeginInvoke(new Action(Close));
+                }
             }
-            Close();
         }
     }
 }

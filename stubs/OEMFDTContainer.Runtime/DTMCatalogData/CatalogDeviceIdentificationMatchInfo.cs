@@ -3,11 +3,12 @@ using System;
 namespace OEMFDTContainer.Runtime.DTMCatalogData
 {
     /// <summary>A device type that matches a scanned device, and how well: the more identification
-    /// values agree, the lower (better) the matching level.</summary>
-    public class CatalogDeviceIdentificationMatchInfo
+    /// values agree, the lower (better) the matching level; better matches sort first.</summary>
+    public class CatalogDeviceIdentificationMatchInfo : IComparable<CatalogDeviceIdentificationMatchInfo>
     {
         public CatalogDeviceIdentificationMatchInfo(GeneralDeviceIdentificationInfo deviceInfo, DeviceTypeInfoEntry deviceType, IdentAttribute manufacturerId, IdentAttribute deviceTypeId, IdentAttribute busProtocol)
         {
+            DeviceType = deviceType;
             MatchingLevel = Mismatch(deviceInfo.ManufacturerId, manufacturerId) + Mismatch(deviceInfo.DeviceTypeId, deviceTypeId) + Mismatch(deviceInfo.IdBusProtocoll, busProtocol);
         }
 
@@ -16,7 +17,15 @@ namespace OEMFDTContainer.Runtime.DTMCatalogData
         {
         }
 
+        /// <summary>The matching device type of the catalogue.</summary>
+        public DeviceTypeInfoEntry DeviceType { get; private set; }
+
         public int MatchingLevel { get; private set; }
+
+        public int CompareTo(CatalogDeviceIdentificationMatchInfo other)
+        {
+            return MatchingLevel.CompareTo(other.MatchingLevel);
+        }
 
         private static int Mismatch(IdentAttribute scanned, IdentAttribute catalog)
         {

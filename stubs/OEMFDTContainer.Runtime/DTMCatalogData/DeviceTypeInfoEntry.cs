@@ -6,6 +6,9 @@ namespace OEMFDTContainer.Runtime.DTMCatalogData
     /// <summary>One device type in the catalogue and the DTM that serves it.</summary>
     public class DeviceTypeInfoEntry
     {
+        /// <summary>The id of an FDT 2 device type.</summary>
+        public System.Guid Id { get; set; }
+
         public string Name { get; set; }
 
         public string Version { get; set; }

@@ -10,6 +10,9 @@ namespace OEMFDTContainer.Runtime.DTMCatalogData
 
         public string DtmRootPath { get; set; }
 
+        /// <summary>An FDT 2 DTM's device model class, as "class, assembly" (FDT 1.2 DTMs have a ProgId instead).</summary>
+        public string DeviceModel { get; set; }
+
         public DeviceTypeInfoEntry[] DeviceTypes { get; set; }
     }
 }

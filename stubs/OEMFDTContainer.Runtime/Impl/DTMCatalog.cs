@@ -1,8 +1,9 @@
 // Stand-in for the OEM FDT container runtime's implementation of IDTMCatalog: the installed DTMs
 // and their device types, read from the catalogue file, queried with DataTable filter and sort
-// expressions. The file holds <DTMCatalog><DTM progId version rootPath><DeviceType name version
-// vendor type category date protocolId manufacturerId deviceTypeId busProtocol>FDT XML
-// </DeviceType></DTM></DTMCatalog>.
+// expressions. The file holds <DTMCatalog><DTM progId version rootPath deviceModel><DeviceType id
+// name version vendor type category date protocolId manufacturerId deviceTypeId>FDT XML
+// </DeviceType></DTM></DTMCatalog>. An FDT 1.2 DTM has a progId; an FDT 2 DTM has none but its
+// device model class ("class, assembly") and the id of each device type.
 using System;
 using System.Collections.Generic;
 using System.Data;
@@ -108,7 +109,8 @@ namespace OEMFDTContainer.Runtime.Impl
                 {
                     ProgId = (string)dtmElement.Attribute("progId"),
                     Version = (string)dtmElement.Attribute("version"),
-                    DtmRootPath = (string)dtmElement.Attribute("rootPath")
+                    DtmRootPath = (string)dtmElement.Attribute("rootPath"),
+                    DeviceModel = (string)dtmElement.Attribute("deviceModel")
                 };
                 var deviceTypes = new List<DeviceTypeInfoEntry>();
                 foreach (XElement typeElement in dtmElement.Elements("DeviceType"))
@@ -116,6 +118,7 @@ namespace OEMFDTContainer.Runtime.Impl
                     string protocol = (string)typeElement.Attribute("protocolId");
                     var deviceType = new DeviceTypeInfoEntry
                     {
+                        Id = (Guid?)typeElement.Attribute("id") ?? Guid.Empty,
                         Name = (string)typeElement.Attribute("name"),
                         Version = (string)typeElement.Attribute("version"),
                         Date = (string)typeElement.Attribute("date"),

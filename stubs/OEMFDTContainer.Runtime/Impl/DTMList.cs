@@ -1,5 +1,7 @@
 // Stand-in for the OEM FDT container runtime's implementation of IDTMList: the DTM instances of a
-// project, kept in memory.
+// project, kept in memory. To its FDT 2 DTMs it is the frame application: it hands them proxies of
+// the running FDT 2 DTMs by system tag, and it creates them through the Common Component's
+// interaction manager.
 using System;
 using System.Collections;
 using System.Collections.Generic;
@@ -7,17 +9,56 @@ using System.Collections.ObjectModel;
 using System.Linq;
 using System.Xml.Linq;
 using Fdt.Dtm;
+using Fdt.Frame;
 using Fdt.Frame.ImportExport;
+using Fdt.Frame.Ui;
+using Fdt.InteractionManagement;
 using OEMFDTContainer.Runtime.Exceptions;
 
 namespace OEMFDTContainer.Runtime.Impl
 {
-    internal class DTMList : IDTMList
+    internal class DTMList : IDTMList, IFrameApplication
     {
         private readonly List<DTMListItem> _items = new List<DTMListItem>();
         private readonly DTMListEvents _events = new DTMListEvents();
+        private InteractionManager _interactionManager;
 
         public Func<string, bool> IsInTopology { get; set; }
+
+        /// <summary>The user of the project, whom the DTMs are configured for.</summary>
+        internal UserInformation UserInfo { get; set; }
+
+        /// <summary>The Common Component's interaction manager that loads the FDT 2 DTMs, made on first use.</summary>
+        internal InteractionManager InteractionManager
+        {
+            get
+            {
+                if (_interactionManager == null)
+                {
+                    _interactionManager = new InteractionManager();
+                    _interactionManager.Initialize(true);
+                }
+                return _interactionManager;
+            }
+        }
+
+        public IFrameUi FrameUi
+        {
+            get { return null; }
+        }
+
+        /// <summary>
+        /// The proxy of the running FDT 2 DTM with that system tag, or null.
+        /// </summary>
+        public IDtmProxy GetDtmProxy(Guid dtmSystemTag)
+        {
+            DTMListItem item = Find(dtmSystemTag.ToString());
+            return item == null ? null : item.RunningProxy as Fdt2DTMProxy;
+        }
+
+        public void ReleaseDtmProxy(IDtmProxy dtmProxy)
+        {
+        }
 
         public IDTMListItem this[string dtmId]
         {
@@ -130,7 +171,7 @@ namespace OEMFDTContainer.Runtime.Impl
 
         internal DTMListItem Add(string dtmId, string tag, TypeInfoProvider typeInfo)
         {
-            var item = new DTMListItem(this, dtmId, tag, typeInfo);
+            DTMListItem item = typeInfo is Fdt2TypeInfoProvider ? new Fdt2DTMListItem(this, dtmId, tag, typeInfo) : new DTMListItem(this, dtmId, tag, typeInfo);
             _items.Add(item);
             _events.OnDTMChanged(this, dtmId);
             return item;

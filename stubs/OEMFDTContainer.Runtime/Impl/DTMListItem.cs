@@ -1,5 +1,6 @@
 // Stand-in for the OEM FDT container runtime's implementation of IDTMListItem: one DTM instance of
-// a project; opening it starts the DTM's COM object through its ProgId.
+// a project; opening it starts the DTM: an FDT 1.2 DTM's class by its ProgId, an FDT 2 DTM through
+// the Common Component.
 using System;
 using System.Drawing;
 using OEMFDTContainer.Runtime.Exceptions;
@@ -10,7 +11,7 @@ namespace OEMFDTContainer.Runtime.Impl
     {
         private readonly DTMList _list;
         private readonly CustomAttributes _customAttributes = new CustomAttributes();
-        private Fdt12xDTMProxy _proxy;
+        private DTMProxy _proxy;
         private string _tag;
 
         public DTMListItem(DTMList list, string dtmId, string tag, TypeInfoProvider typeInfo)
@@ -64,28 +65,48 @@ namespace OEMFDTContainer.Runtime.Impl
             get { return _proxy != null; }
         }
 
+        internal DTMProxy RunningProxy
+        {
+            get { return _proxy; }
+        }
+
         public IDTMProxy OpenDTM()
         {
             if (_proxy != null)
             {
                 return _proxy;
             }
-            var fdt12TypeInfo = DTMTypeInfo as Fdt12xTypeInfoProvider;
-            if (fdt12TypeInfo == null || string.IsNullOrEmpty(fdt12TypeInfo.DtmProgId))
+            if (DTMTypeInfo is Fdt2TypeInfoProvider)
             {
-                throw new DTMStartException(DTMID, "The DTM type of '" + _tag + "' names no DTM to start.");
+                _proxy = new Fdt2DTMProxy(this, _list);
             }
-            Type dtmType = Type.GetTypeFromProgID(fdt12TypeInfo.DtmProgId);
-            var dtm = dtmType == null ? null : Activator.CreateInstance(dtmType) as Jigfdt.Fdt100.IDtm;
-            if (dtm == null)
+            else
             {
-                throw new DTMStartException(DTMID, "The DTM '" + fdt12TypeInfo.DtmProgId + "' is not installed.");
+                var fdt12TypeInfo = DTMTypeInfo as Fdt12xTypeInfoProvider;
+                if (fdt12TypeInfo == null || string.IsNullOrEmpty(fdt12TypeInfo.DtmProgId))
+                {
+                    throw new DTMStartException(DTMID, "The DTM type of '" + _tag + "' names no DTM to start.");
+                }
+                Type dtmType = ComClasses.FindDtmClass(fdt12TypeInfo.DtmProgId);
+                if (dtmType == null)
+                {
+                    throw new DTMStartException(DTMID, "The DTM '" + fdt12TypeInfo.DtmProgId + "' is not installed.");
+                }
+                _proxy = new Fdt12xDTMProxy(this, (Jigfdt.Fdt100.IDtm)Activator.CreateInstance(dtmType), _list.UserInfo);
             }
-            _proxy = new Fdt12xDTMProxy(this, dtm);
+            try
+            {
+                _proxy.Start();
+            }
+            catch (Exception e)
+            {
+                _proxy = null;
+                throw e as DTMStartException ?? new DTMStartException(DTMID, "The DTM '" + _tag + "' did not start: " + e.Message);
+            }
             return _proxy;
         }
 
-        internal void ReleaseProxy(Fdt12xDTMProxy proxy)
+        internal void ReleaseProxy(DTMProxy proxy)
         {
             if (_proxy == proxy)
             {

@@ -1,6 +1,7 @@
 // Stand-in for the OEM FDT container runtime's FDT 1.2 to FDT 2 project converter: copies a project
 // of an FDT 1.2 project database into the FDT 2 database, in the runtime's own record layout.
 using System;
+using System.Linq;
 using System.Text;
 using System.Threading;
 using System.Xml.Linq;
@@ -26,7 +27,9 @@ namespace OEMFDTContainer.Runtime.Impl
         /// <summary>
         /// Runs at once: the project's custom attributes, its DTMs (their FDT 1.2 data kept as the
         /// DTM's data set) and its topology nodes are copied, then progress 100 and the completion
-        /// are reported.
+        /// are reported. A DTM record's engineering data holds the DTM information as an FDT 1.2
+        /// topology export gives it (&lt;DTM progId=".." name=".."/&gt;, the device type inside); a
+        /// node record's holds its parent links (&lt;Node&gt;&lt;Parent id=".." channel=".."/&gt;&lt;/Node&gt;).
         /// </summary>
         public IAsyncResult Convert(IProjectRecord sourceProject, string projectName, ProgressCallback progressCallback, AsyncCallback completeCallback, object asyncState)
         {
@@ -42,15 +45,17 @@ namespace OEMFDTContainer.Runtime.Impl
                 IDTMRecord source = sourceProject.DTMTable[i];
                 IDTMRecord2 dtmRecord = target.DTMTable.Add(source.DTMID);
                 byte[] dtmData = source.LoadDTMData(source.DTMID);
-                var dtm = new XElement("DTM", new XAttribute("tag", source.DTMID), new XAttribute("name", string.Empty), new XAttribute("category", DtmCategory.Device), new XAttribute("progId", string.Empty),
-                    new XElement("DeviceType"), dtmData == null ? null : new XElement("Dataset", System.Convert.ToBase64String(dtmData)));
+                byte[] engineeringData = source.LoadEngineeringData(source.DTMID);
+                XElement dtmInfo = engineeringData == null ? new XElement("DTM") : XElement.Parse(Encoding.UTF8.GetString(engineeringData));
+                var dtm = new XElement("DTM", new XAttribute("tag", source.DTMID), new XAttribute("name", AttributeValue(dtmInfo, "name")), new XAttribute("category", DtmCategory.Device), new XAttribute("progId", AttributeValue(dtmInfo, "progId")),
+                    new XElement("DeviceType", dtmInfo.ToString(SaveOptions.DisableFormatting)), dtmData == null ? null : new XElement("Dataset", System.Convert.ToBase64String(dtmData)));
                 dtmRecord.SaveEngineeringData(Encoding.UTF8.GetBytes(dtm.ToString(SaveOptions.DisableFormatting)));
                 dtmRecord.SaveCustomAttributes(source.LoadCustomAttributes(source.DTMID));
             }
             for (int i = 0; i < sourceProject.TopologyTable.Count(); i++)
             {
                 ITopologyRecord source = sourceProject.TopologyTable[i];
-                target.TopologyTable.Add(source.NodeID).SaveEngineeringData(Encoding.UTF8.GetBytes("<Node />"));
+                target.TopologyTable.Add(source.NodeID).SaveEngineeringData(source.LoadEngineeringData(source.NodeID) ?? Encoding.UTF8.GetBytes("<Node />"));
             }
             _target.SaveProjectRecord(target);
             _target.CloseProjectRecord(target);
@@ -64,6 +69,13 @@ namespace OEMFDTContainer.Runtime.Impl
                 completeCallback(result);
             }
             return result;
+        }
+
+        /// <summary>The first attribute of that name in the DTM information, or an empty text.</summary>
+        private static string AttributeValue(XElement element, string localName)
+        {
+            XAttribute attribute = element.DescendantsAndSelf().Attributes().FirstOrDefault(a => a.Name.LocalName == localName);
+            return attribute == null ? string.Empty : attribute.Value;
         }
 
         private class CompletedResult : IAsyncResult

@@ -1,107 +1,40 @@
-// Stand-in for the OEM FDT container runtime's proxy of an FDT 1.2 DTM: it keeps the DTM's COM
-// object and its online state. The FDT 1.2 interop stand-in offers none of the DTM's own calls, so
-// what needs them reports DTMFunctionNotSupportedException.
+// Stand-in for the OEM FDT container runtime's proxy of an FDT 1.2 DTM. It starts the DTM's object
+// as an FDT 1.2 frame does (new persistent data, IDtm.Environment with the proxy as the DTM's
+// container, IDtm.InitNew with the device type, IDtm.Config with the project's user), hands the
+// frame's calls to the DTM and follows the state the DTM reports through its container callbacks.
+// A DTM goes online with the communication of the top of the topology (none), as a communication
+// DTM does; the DTM's data is not kept, so every start is a new DTM instance.
 using System;
-using Fdt.Dtm;
-using Fdt.Dtm.Functions;
+using System.Xml.Linq;
+using Jigfdt.COMInterop;
+using Jigfdt.Fdt100;
 using OEMFDTContainer.Runtime.Exceptions;
 using OEMFDTContainer.Runtime.Xml;
 
 namespace OEMFDTContainer.Runtime.Impl
 {
-    internal class Fdt12xDTMProxy : IFDT12xDTMProxy
+    internal class Fdt12xDTMProxy : DTMProxy, IFDT12xDTMProxy, IFdtContainer
     {
-        private readonly DTMListItem _item;
-        private readonly DTMProxyEvents _events = new DTMProxyEvents();
-        private DTMStateEnum _state = DTMStateEnum.Offline;
+        private static readonly XNamespace FdtDataTypes = "x-schema:FDTDataTypesSchema.xml";
+        private readonly UserInformation _user;
 
-        public Fdt12xDTMProxy(DTMListItem item, Jigfdt.Fdt100.IDtm dtm)
+        public Fdt12xDTMProxy(DTMListItem item, IDtm dtm, UserInformation user)
+            : base(item)
         {
-            _item = item;
             FDTDTM = dtm;
+            _user = user;
         }
 
-        public Jigfdt.Fdt100.IDtm FDTDTM { get; private set; }
+        public IDtm FDTDTM { get; private set; }
 
-        public string DTMID
-        {
-            get { return _item.DTMID; }
-        }
-
-        public string TAG
-        {
-            get { return _item.TAG; }
-            set { _item.TAG = value; }
-        }
-
-        public FDTVersion FdtVersion
+        public override FDTVersion FdtVersion
         {
             get { return FDTVersion.FdtVersion12; }
         }
 
-        public TypeInfoProvider DTMDeviceTypeInfo
+        public override Fdt.Dtm.OnlineTransfer SupportedOnlineTransfer
         {
-            get { return _item.DTMTypeInfo; }
-        }
-
-        public DTMStateEnum DTMState
-        {
-            get { return _state; }
-        }
-
-        public DTMProxyEvents Events
-        {
-            get { return _events; }
-        }
-
-        public int DTMProcessID
-        {
-            get { return System.Diagnostics.Process.GetCurrentProcess().Id; }
-        }
-
-        public bool IsBusy
-        {
-            get { return _state == DTMStateEnum.Busy; }
-        }
-
-        public bool IsGUIOpened
-        {
-            get { return false; }
-        }
-
-        public bool IsOnline
-        {
-            get { return _state >= DTMStateEnum.Online; }
-        }
-
-        public bool IsScanningForHardware
-        {
-            get { return false; }
-        }
-
-        public bool SupportsHardwareScan
-        {
-            get { return false; }
-        }
-
-        public OnlineTransfer SupportedOnlineTransfer
-        {
-            get { return FDTDTM is Jigfdt.Fdt100.IDtmOnlineParameter ? OnlineTransfer.Upload | OnlineTransfer.Download : OnlineTransfer.None; }
-        }
-
-        public bool HasBlocks
-        {
-            get { return false; }
-        }
-
-        public bool HasCommChannels
-        {
-            get { return false; }
-        }
-
-        public bool HasModules
-        {
-            get { return false; }
+            get { return FDTDTM is IDtmOnlineParameter ? Fdt.Dtm.OnlineTransfer.Upload | Fdt.Dtm.OnlineTransfer.Download : Fdt.Dtm.OnlineTransfer.None; }
         }
 
         public bool HasProcessChannels
@@ -109,34 +42,9 @@ namespace OEMFDTContainer.Runtime.Impl
             get { return false; }
         }
 
-        public IDTMProxyList Blocks
-        {
-            get { throw NotSupported("Blocks"); }
-        }
-
-        public ICommChannelProxyList CommChannels
-        {
-            get { throw NotSupported("CommChannels"); }
-        }
-
-        public IModuleProxyList Modules
-        {
-            get { throw NotSupported("Modules"); }
-        }
-
         public IProcessChannelProxyList ProcessChannels
         {
             get { throw NotSupported("ProcessChannels"); }
-        }
-
-        public FunctionInfo DTMFunctions
-        {
-            get { throw NotSupported("DTMFunctions"); }
-        }
-
-        public string DefaultFunctionId
-        {
-            get { throw NotSupported("DefaultFunctionId"); }
         }
 
         public BusAddress[] BusAddress
@@ -149,69 +57,61 @@ namespace OEMFDTContainer.Runtime.Impl
             get { throw NotSupported("DTMInstanceDataList"); }
         }
 
+        /// <summary>
+        /// The DTM's whole parameter document (IDtmParameter, parameter path empty).
+        /// </summary>
         public DTMParameterXml DTMParameters
         {
-            get { throw NotSupported("DTMParameters"); }
-            set { throw NotSupported("DTMParameters"); }
+            get { return new DTMParameterXml(ParameterInterface().GetParameters(string.Empty)); }
+            set
+            {
+                if (!ParameterInterface().SetParameters(string.Empty, value.Xml))
+                {
+                    throw new DTMException(DTMID, "The DTM refused the parameters.");
+                }
+            }
         }
 
-        public void GoOnline(ConnectMode connectMode)
+        internal override void Start()
         {
-            SetState(DTMStateEnum.Online);
+            var persistence = FDTDTM as UCOMIPersistStreamInit;
+            if (persistence != null)
+            {
+                persistence.InitNew();
+            }
+            if (!FDTDTM.Environment(DTMID, this))
+            {
+                throw new DTMStartException(DTMID, "The DTM refused its environment.");
+            }
+            if (!FDTDTM.InitNew(InitDocument()))
+            {
+                throw new DTMStartException(DTMID, "The DTM refused the device type.");
+            }
+            if (!FDTDTM.Config(UserDocument()))
+            {
+                throw new DTMStartException(DTMID, "The DTM refused the user information.");
+            }
         }
 
-        public void GoOffline(bool forced)
+        /// <summary>
+        /// The DTM reports Online through OnOnlineStateChanged once it is connected.
+        /// </summary>
+        public override void GoOnline(Fdt.Dtm.ConnectMode connectMode)
         {
+            if (!FDTDTM.SetCommunication(null))
+            {
+                throw new InvalidDTMStateException(DTMID, "The DTM could not take its communication.");
+            }
+        }
+
+        public override void GoOffline(bool forced)
+        {
+            if (!FDTDTM.PrepareToReleaseCommunication() && !forced)
+            {
+                throw new DTMOfflineRequestException(DTMID, "The DTM cannot release its communication now.");
+            }
+            FDTDTM.ReleaseCommunication();
             SetState(DTMStateEnum.Offline);
-        }
-
-        public void UploadParameters()
-        {
-            RequireOnline("UploadParameters");
-            throw NotSupported("UploadParameters");
-        }
-
-        public void DownloadParameters()
-        {
-            RequireOnline("DownloadParameters");
-            throw NotSupported("DownloadParameters");
-        }
-
-        public void CancelOperation()
-        {
-        }
-
-        public void ScanHardware(DTMScanResultHandler callback)
-        {
-            throw NotSupported("ScanHardware");
-        }
-
-        public void CancelScanHardware()
-        {
-        }
-
-        public void ExecuteFunction(FunctionItem functionItem)
-        {
-            throw NotSupported("ExecuteFunction");
-        }
-
-        public void OpenGUI(bool modal)
-        {
-            throw NotSupported("OpenGUI");
-        }
-
-        public void OpenGUI(Guid applicationId, bool modal)
-        {
-            throw NotSupported("OpenGUI");
-        }
-
-        public void CloseAllGUIs()
-        {
-        }
-
-        public void SetChildBusAddresses(string[] childDtmIds)
-        {
-            throw NotSupported("SetChildBusAddresses");
         }
 
         public void SetChildBusAddresses(ChildBusAddress[] addresses, ChildBusAddress.ShowUserInterfaceEnum handling)
@@ -250,44 +150,126 @@ namespace OEMFDTContainer.Runtime.Impl
         }
 
         /// <summary>
-        /// Saving the DTM writes its list item's data into the project.
+        /// As a frame releases a DTM's COM object: PrepareToRelease, then the reference is dropped.
         /// </summary>
-        public void Save()
+        protected override void Release()
         {
-            _item.MarkChanged();
+            FDTDTM.PrepareToRelease();
         }
 
-        public void Dispose()
+        private IDtmParameter ParameterInterface()
         {
-            if (IsOnline)
+            var parameter = FDTDTM as IDtmParameter;
+            if (parameter == null)
             {
-                SetState(DTMStateEnum.Offline);
+                throw NotSupported("DTMParameters");
             }
-            _item.ReleaseProxy(this);
+            return parameter;
         }
 
-        private void SetState(DTMStateEnum state)
+        /// <summary>
+        /// The DTMInit document of the DTM type's device types (fdt:DtmDeviceType elements).
+        /// </summary>
+        private string InitDocument()
         {
-            if (_state == state)
+            var typeInfo = (Fdt12xTypeInfoProvider)Item.DTMTypeInfo;
+            var document = new XElement(XName.Get("FDT", "x-schema:DTMInitSchema.xml"), new XAttribute(XNamespace.Xmlns + "fdt", FdtDataTypes.NamespaceName));
+            if (!string.IsNullOrEmpty(typeInfo.XmlDeviceTypeInfo))
             {
-                return;
+                document.Add(XElement.Parse(typeInfo.XmlDeviceTypeInfo).DescendantsAndSelf(FdtDataTypes + "DtmDeviceType"));
             }
-            _state = state;
-            _events.OnDTMStateChanged(this, DTMID, state, null);
-            _item.OnStateChanged(state);
+            return document.ToString(SaveOptions.DisableFormatting);
         }
 
-        private void RequireOnline(string function)
+        /// <summary>
+        /// The FDTUserInformation document of the project's user; an administrator works as planning
+        /// engineer with administrator rights.
+        /// </summary>
+        private string UserDocument()
         {
-            if (!IsOnline)
-            {
-                throw new InvalidDTMStateException(DTMID, function + " needs the DTM online.");
-            }
+            XNamespace userInformation = "x-schema:FDTUserInformationSchema.xml";
+            UserRoleEnum role = _user == null ? UserRoleEnum.Observer : _user.UserRole;
+            string[] levels = { "observer", "operator", "maintenance", "planningEngineer", "planningEngineer" };
+            return new XElement(userInformation + "FDT", new XAttribute(XNamespace.Xmlns + "fdt", FdtDataTypes.NamespaceName),
+                new XElement(userInformation + "FDTUserInformation",
+                    new XAttribute("userName", _user == null ? string.Empty : _user.UserName ?? string.Empty),
+                    new XAttribute("userLevel", levels[(int)role]),
+                    new XAttribute("administrator", role == UserRoleEnum.Administrator ? "1" : "0"))).ToString(SaveOptions.DisableFormatting);
         }
 
-        private DTMFunctionNotSupportedException NotSupported(string function)
+        #region IFdtContainer: the DTM's calls to its frame
+
+        string IFdtContainer.GetXmlSchemaPath()
         {
-            return new DTMFunctionNotSupportedException(DTMID, "The DTM does not offer " + function + ".");
+            return null;
         }
+
+        bool IFdtContainer.LockDataSet(string systemTag)
+        {
+            return true;
+        }
+
+        void IFdtContainer.OnScanResponse(string invokeId, string response)
+        {
+        }
+
+        bool IFdtContainer.SaveRequest(string systemTag)
+        {
+            Save();
+            return true;
+        }
+
+        bool IFdtContainer.UnlockDataSet(string systemTag)
+        {
+            return true;
+        }
+
+        void IDtmEvents.OnApplicationClosed(string invokeId)
+        {
+        }
+
+        void IDtmEvents.OnErrorMessage(string systemTag, string errorMessage)
+        {
+        }
+
+        void IDtmEvents.OnFunctionChanged(string systemTag)
+        {
+        }
+
+        void IDtmEvents.OnOnlineStateChanged(string systemTag, bool online)
+        {
+            SetState(online ? DTMStateEnum.Online : DTMStateEnum.Offline);
+        }
+
+        void IDtmEvents.OnParameterChanged(string systemTag, string parameter)
+        {
+            Save();
+        }
+
+        void IDtmEvents.OnPreparedToRelease(string systemTag)
+        {
+        }
+
+        void IDtmEvents.OnPreparedToReleaseCommunication(string systemTag)
+        {
+        }
+
+        void IDtmEvents.OnProgress(string systemTag, string title, int percent, bool show)
+        {
+        }
+
+        void IDtmAuditTrailEvents.OnAuditTrailEvent(string systemTag, string message)
+        {
+        }
+
+        void IDtmAuditTrailEvents.OnEndTransaction(string systemTag)
+        {
+        }
+
+        void IDtmAuditTrailEvents.OnStartTransaction(string systemTag)
+        {
+        }
+
+        #endregion
     }
 }

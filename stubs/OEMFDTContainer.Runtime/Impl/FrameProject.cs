@@ -27,6 +27,7 @@ namespace OEMFDTContainer.Runtime.Impl
             _record = record;
             UserInfo = userInfo;
             DataAccessMode = dataAccessMode;
+            _dtmList.UserInfo = userInfo;
             _topology = new Topology(_dtmList, () => ProjectName);
             _customAttributes.Changed = WriteRecord;
             _dtmList.Events.DTMChanged += (sender, dtmId) => WriteRecord();
@@ -100,13 +101,11 @@ namespace OEMFDTContainer.Runtime.Impl
                 foreach (IDTMRecord2 dtmRecord in _record.DTMTable)
                 {
                     XElement dtm = XElement.Parse(Encoding.UTF8.GetString(dtmRecord.LoadEngineeringData()));
-                    var typeInfo = new Fdt12xTypeInfoProvider
-                    {
-                        Name = (string)dtm.Attribute("name"),
-                        DTMType = (DtmCategory)Enum.Parse(typeof(DtmCategory), (string)dtm.Attribute("category")),
-                        DtmProgId = (string)dtm.Attribute("progId"),
-                        XmlDeviceTypeInfo = (string)dtm.Element("DeviceType")
-                    };
+                    TypeInfoProvider typeInfo = dtm.Attribute("deviceModel") == null
+                        ? (TypeInfoProvider)new Fdt12xTypeInfoProvider { DtmProgId = (string)dtm.Attribute("progId"), XmlDeviceTypeInfo = (string)dtm.Element("DeviceType") }
+                        : new Fdt2TypeInfoProvider { DeviceModel = (string)dtm.Attribute("deviceModel"), DeviceTypeId = (Guid)dtm.Attribute("deviceTypeId"), DtmRootPath = (string)dtm.Attribute("rootPath") };
+                    typeInfo.Name = (string)dtm.Attribute("name");
+                    typeInfo.DTMType = (DtmCategory)Enum.Parse(typeof(DtmCategory), (string)dtm.Attribute("category"));
                     DTMListItem item = _dtmList.Add(dtmRecord.DTMID, (string)dtm.Attribute("tag"), typeInfo);
                     item.Dataset = (string)dtm.Element("Dataset");
                     item.Attributes.LoadXml(dtmRecord.LoadCustomAttributes());
@@ -158,11 +157,13 @@ namespace OEMFDTContainer.Runtime.Impl
             {
                 IDTMRecord2 dtmRecord = _record.DTMTable.FirstOrDefault(r => string.Equals(r.DTMID, item.DTMID, StringComparison.OrdinalIgnoreCase)) ?? _record.DTMTable.Add(item.DTMID);
                 var typeInfo = item.DTMTypeInfo as Fdt12xTypeInfoProvider;
+                var fdt2TypeInfo = item.DTMTypeInfo as Fdt2TypeInfoProvider;
                 var dtm = new XElement("DTM",
                     new XAttribute("tag", item.TAG ?? string.Empty),
                     new XAttribute("name", item.DTMTypeInfo.Name ?? string.Empty),
                     new XAttribute("category", item.DTMTypeInfo.DTMType),
                     new XAttribute("progId", typeInfo == null ? string.Empty : typeInfo.DtmProgId ?? string.Empty),
+                    fdt2TypeInfo == null ? null : new[] { new XAttribute("deviceModel", fdt2TypeInfo.DeviceModel ?? string.Empty), new XAttribute("deviceTypeId", fdt2TypeInfo.DeviceTypeId), new XAttribute("rootPath", fdt2TypeInfo.DtmRootPath ?? string.Empty) },
                     new XElement("DeviceType", typeInfo == null ? null : typeInfo.XmlDeviceTypeInfo),
                     item.Dataset == null ? null : new XElement("Dataset", item.Dataset));
                 dtmRecord.SaveEngineeringData(Encoding.UTF8.GetBytes(dtm.ToString(SaveOptions.DisableFormatting)));

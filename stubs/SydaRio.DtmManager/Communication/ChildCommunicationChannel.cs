@@ -8,8 +8,14 @@ namespace SydaRio.DtmManager.Communication
         public ChildCommunicationChannel(ChildCommunicationBase communication, ChildScanningBase scanning,
                                          ChildSubTopologyBase subTopology, ChildDtmEventsBase events)
         {
+            Communication = communication;
+            Scanning = scanning;
             SubTopology = subTopology;
         }
+
+        public ChildCommunicationBase Communication { get; private set; }
+
+        public ChildScanningBase Scanning { get; private set; }
 
         public ChildSubTopologyBase SubTopology { get; private set; }
     }

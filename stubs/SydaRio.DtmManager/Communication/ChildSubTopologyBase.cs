@@ -8,13 +8,34 @@ using Fdt.Dtm;
 using Fdt.Dtm.CommonComponent.Contract.DtmOperations;
 using Fdt.Dtm.CommonComponent.Infrastructure.DtmOperations;
 using Fdt.Dtm.Network;
+using SydaRio.DtmManager.FdtIntegration;
 
 namespace SydaRio.DtmManager.Communication
 {
     public abstract class ChildSubTopologyBase
     {
+        private readonly DtmOperationService _dtmOperation;
+        private readonly DtmOperationExecutionType _executionType;
+
         protected ChildSubTopologyBase(DtmOperationService dtmOperation, DtmOperationExecutionType executionType)
         {
+            _dtmOperation = dtmOperation;
+            _executionType = executionType;
+        }
+
+        /// <summary>The frame tells the DTM that it placed a child below a channel.</summary>
+        public ManualDtmOperation BeginChildAdded(string channelId, TypeInfo typeInfo, Guid dtmSystemTag, Guid dtmSystemTagOfPredecessor)
+        {
+            return OperationRunner.Run(_dtmOperation, _executionType, new ManualDtmOperation(),
+                                       op => ChildAdded(op, channelId, typeInfo, dtmSystemTag, dtmSystemTagOfPredecessor));
+        }
+
+        /// <summary>The frame has the DTM set its children's bus addresses; the operation ends with the addresses set.</summary>
+        public ManualDtmOperation<FdtList<DeviceAddressInfo>> BeginSetChildrenAddresses(string channelId, FdtList<DeviceAddressInfo> addressList,
+                                                                                       SetDeviceAddressMethod setAddressMode)
+        {
+            return OperationRunner.Run(_dtmOperation, _executionType, new ManualDtmOperation<FdtList<DeviceAddressInfo>>(),
+                                       op => SetChildrenAddresses(op, channelId, addressList, setAddressMode, (info, state) => { }));
         }
 
         protected abstract void ValidateAddChild(ManualDtmOperation<bool> operation, string channelId, TypeInfo typeInfo, Guid dtmSystemTag);

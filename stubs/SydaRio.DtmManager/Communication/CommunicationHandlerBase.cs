@@ -40,6 +40,37 @@ namespace SydaRio.DtmManager.Communication
 
         public abstract IEnumerable<CommunicationChannelConfiguration> GetChannelConfigurations();
 
+        /// <summary>
+        /// The frame takes the DTM online: the runtime information reads OnlineRequested while the
+        /// DTM connects, Online once it has, and Offline again when connecting throws.
+        /// </summary>
+        public void GoOnline(ConnectMode onlineConnectMode, DeviceTypeCheckMode deviceTypeCheckMode)
+        {
+            DtmRuntimeInformation runtimeInformation = DeviceModel.DtmComponent.RuntimeInformation;
+            runtimeInformation.DtmOnlineState = OnlineState.OnlineRequested;
+            try
+            {
+                StartCommunication(onlineConnectMode, deviceTypeCheckMode);
+            }
+            catch (Exception)
+            {
+                runtimeInformation.DtmOnlineState = OnlineState.Offline;
+                throw;
+            }
+
+            runtimeInformation.DtmOnlineState = OnlineState.Online;
+        }
+
+        /// <summary>
+        /// The frame takes the DTM offline; the state stays Online while the DTM disconnects, so it
+        /// can still release what it holds, and reads Offline afterwards.
+        /// </summary>
+        public void GoOffline(ProgressCallback progress)
+        {
+            StopCommunication(progress);
+            DeviceModel.DtmComponent.RuntimeInformation.DtmOnlineState = OnlineState.Offline;
+        }
+
         protected abstract void StartCommunication(ConnectMode onlineConnectMode, DeviceTypeCheckMode deviceTypeCheckMode);
 
         protected abstract void StopCommunication(ProgressCallback progress);

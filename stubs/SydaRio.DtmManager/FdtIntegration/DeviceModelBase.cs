@@ -3,11 +3,14 @@
 // creates the DTM's own components and hands them over through the protected setters; the base
 // gives them the component services, the proxies, the offline dataset and its persistence.
 using System;
+using System.Collections.Generic;
 using System.Globalization;
 using System.Linq;
+using System.Reflection;
 using Fdt.Dtm.Functions;
 using SydaRio.DtmManager.Communication;
 using SydaRio.DtmManager.Globalization;
+using SydaRio.DtmManager.Gui;
 using SydaRio.DtmManager.Parameter;
 using SydaRio.DtmManager.Parameter.Groups;
 using SydaRio.DtmManager.Parameter.Interfaces;
@@ -26,7 +29,8 @@ namespace SydaRio.DtmManager.FdtIntegration
             }
 
             DtmComponent = dtmComponent;
-            DtmProxies = new DtmProxyManager(dtmComponent.FrameApplication);
+            dtmComponent.DeviceModel = this;
+            DtmProxies = new DtmProxyManager(dtmComponent);
             ResourceProvider = new ResourceProvider();
             CurrentCulture = CultureInfo.CurrentUICulture;
         }
@@ -76,12 +80,59 @@ namespace SydaRio.DtmManager.FdtIntegration
         }
 
         /// <summary>
-        /// The DTM's executable function with the id, as the frame lists it; no frame lists any in
-        /// this build.
+        /// The DTM's executable function with the id, as the frame lists it, or null for an id the
+        /// DTM does not have.
         /// </summary>
         public ExecutableFunction GetExecutableFunction(int functionId)
         {
-            return null;
+            string id = functionId.ToString(CultureInfo.InvariantCulture);
+            return GetExecutableFunctions().FirstOrDefault(function => function.FunctionId == id);
+        }
+
+        /// <summary>
+        /// The DTM's user interface functions as the frame lists them: one for each constant marked
+        /// ExecutableFunctionId in the classes marked ExecutableFunctionIdConstants of the device
+        /// model's assembly and the assemblies it references that build on this framework.
+        /// </summary>
+        public IEnumerable<ExecutableFunction> GetExecutableFunctions()
+        {
+            Assembly own = GetType().Assembly;
+            string framework = typeof(ExecutableFunctionIdAttribute).Assembly.GetName().Name;
+            var assemblies = new List<Assembly> { own };
+            foreach (AssemblyName reference in own.GetReferencedAssemblies())
+            {
+                try
+                {
+                    Assembly assembly = Assembly.Load(reference);
+                    if (assembly.GetReferencedAssemblies().Any(name => name.Name == framework))
+                    {
+                        assemblies.Add(assembly);
+                    }
+                }
+                catch (Exception)
+                {
+                    // An assembly the runtime cannot load holds no function ids of the DTM.
+                }
+            }
+
+            return assemblies.SelectMany(LoadableTypes)
+                             .Where(type => type.IsDefined(typeof(ExecutableFunctionIdConstantsAttribute), false))
+                             .SelectMany(type => type.GetFields(BindingFlags.Public | BindingFlags.Static))
+                             .Where(field => field.IsLiteral && field.IsDefined(typeof(ExecutableFunctionIdAttribute), false))
+                             .Select(field => (ExecutableFunction)new UiFunction { FunctionId = Convert.ToString(field.GetRawConstantValue(), CultureInfo.InvariantCulture) })
+                             .ToList();
+        }
+
+        private static IEnumerable<Type> LoadableTypes(Assembly assembly)
+        {
+            try
+            {
+                return assembly.GetTypes();
+            }
+            catch (ReflectionTypeLoadException ex)
+            {
+                return ex.Types.Where(type => type != null);
+            }
         }
 
         public IParameterGroup GetOfflineParameterGroup(string groupId)

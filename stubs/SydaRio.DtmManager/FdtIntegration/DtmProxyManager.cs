@@ -8,13 +8,16 @@ namespace SydaRio.DtmManager.FdtIntegration
 {
     public class DtmProxyManager
     {
-        private readonly IFrameApplication _frameApplication;
+        private readonly DtmComponent _dtmComponent;
         private readonly Dictionary<Guid, KeyValuePair<IDtmProxy, int>> _proxies = new Dictionary<Guid, KeyValuePair<IDtmProxy, int>>();
         private readonly object _lock = new object();
 
-        public DtmProxyManager(IFrameApplication frameApplication)
+        /// <summary>
+        /// Proxies come from the frame the component is loaded by at the time they are asked for.
+        /// </summary>
+        public DtmProxyManager(DtmComponent dtmComponent)
         {
-            _frameApplication = frameApplication;
+            _dtmComponent = dtmComponent;
         }
 
         public IDtmProxy GetProxy(Guid dtmSystemTag)
@@ -28,12 +31,12 @@ namespace SydaRio.DtmManager.FdtIntegration
                     return entry.Key;
                 }
 
-                if (_frameApplication == null)
+                if (_dtmComponent.FrameApplication == null)
                 {
                     throw new InvalidOperationException("The DTM is not loaded by a frame application.");
                 }
 
-                IDtmProxy proxy = _frameApplication.GetDtmProxy(dtmSystemTag);
+                IDtmProxy proxy = _dtmComponent.FrameApplication.GetDtmProxy(dtmSystemTag);
                 if (proxy == null)
                 {
                     throw new ArgumentException("The frame knows no DTM with this system tag.", "dtmSystemTag");
@@ -61,7 +64,7 @@ namespace SydaRio.DtmManager.FdtIntegration
                 }
 
                 _proxies.Remove(dtmSystemTag);
-                _frameApplication.ReleaseDtmProxy(entry.Key);
+                _dtmComponent.FrameApplication.ReleaseDtmProxy(entry.Key);
             }
         }
 

@@ -21,11 +21,12 @@ namespace SydaRio.DtmManager.FdtIntegration
 
         public Guid ActiveDeviceType { get; private set; }
 
-        public Guid DtmSystemTag { get; private set; }
+        public Guid DtmSystemTag { get; internal set; }
 
         public string DtmSystemGuiLabel { get; set; }
 
-        public OnlineState DtmOnlineState { get; private set; }
+        /// <summary>Set by the framework while the frame takes the DTM online and offline.</summary>
+        public OnlineState DtmOnlineState { get; internal set; }
 
         public ITypeConfiguration GetDeviceType(Guid deviceTypeId)
         {

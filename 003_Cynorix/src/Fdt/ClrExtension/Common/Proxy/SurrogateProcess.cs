@@ -6,6 +6,7 @@ using System.Threading;
 using Cynorix.ClrExtension.Common.Messages;
 using Cynorix.ClrExtension.Common.ObjectManagement;
 using Cynorix.ClrExtension.Common.ObjectManagement.Interfaces;
+using Cynorix.ClrExtension.Common.ObjectManagement.RemoteProxies;
 using Fdt.Dtm;
 using Fdt.Dtm.Functions;
 using Fdt.Dtm.Ui;
@@ -17,8 +18,9 @@ namespace Cynorix.ClrExtension.Common.Proxy
     /// <summary>
     /// Owns the helper process lifetime: starts it lazily on the first load, relays calls in both
     /// directions, and shuts it down once the object table has stayed empty for the grace period.
+    /// It is the object loader that the extension proxy hands out for one target and configuration.
     /// </summary>
-    internal class SurrogateProcess : IGenericInvocation, IDisposable
+    internal class SurrogateProcess : IGenericInvocation, IObjectLoader
     {
         /// <summary>
         /// Five seconds after the local managedObjectTable becomes empty,
@@ -55,7 +57,7 @@ namespace Cynorix.ClrExtension.Common.Proxy
             _shutdownTimer = new Timer(ShutdownTimerCallback, null, Timeout.Infinite, Timeout.Infinite);
         }
 
-        public event System.Action Crashed;
+        public event ObjectLoaderCrashedEventHandler Crashed;
 
         public IDtm LoadDtm(DtmObjectLoadingInfo objectLoadingInfo)
         {
@@ -115,6 +117,39 @@ namespace Cynorix.ClrExtension.Common.Proxy
                 throw new InvalidOperationException();
             }
             _surrogateManager.CloseClientWindow(dtmUiFunctionRef);
+        }
+
+        IDtm IObjectLoader.CreateDtmProxy(DtmObjectLoadingInfo objectLoadingInfo)
+        {
+            return LoadDtm(objectLoadingInfo);
+        }
+
+        IDtmInfoBuilder IObjectLoader.CreateDtmInfoBuilderProxy(DtmObjectLoadingInfo objectLoadingInfo)
+        {
+            return LoadDtmInfoBuilder(objectLoadingInfo);
+        }
+
+        IDtmUiFunction IObjectLoader.CreateDtmUiFunctionProxy(DtmObjectLoadingInfo objectLoadingInfo)
+        {
+            return LoadDtmUi(objectLoadingInfo);
+        }
+
+        IStaticFunction IObjectLoader.CreateStaticFunctionProxy(DtmObjectLoadingInfo objectLoadingInfo)
+        {
+            return LoadStaticFunction(objectLoadingInfo);
+        }
+
+        /// <summary>
+        /// The control is a window of the helper; its handle is what the frame receives.
+        /// </summary>
+        Object IObjectLoader.CreateDtmUiFunctionControl(IDtmUiFunction dtmUiFunction)
+        {
+            return CreateClientWindow(((RemoteProxyBase)dtmUiFunction).ObjectReference);
+        }
+
+        void IObjectLoader.CloseDtmUiFunctionControl(IDtmUiFunction dtmUiFunction)
+        {
+            CloseClientWindow(((RemoteProxyBase)dtmUiFunction).ObjectReference);
         }
 
         /// <summary>
@@ -198,7 +233,7 @@ namespace Cynorix.ClrExtension.Common.Proxy
             // an orderly close, so that exit raises nothing.
             if (_shutdownSignal != null)
             {
-                Crashed?.Invoke();
+                Crashed?.Invoke(this);
                 CloseSurrogate();
             }
         }

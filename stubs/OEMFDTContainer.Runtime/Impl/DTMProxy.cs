@@ -1,0 +1,239 @@
+// Stand-in for the OEM FDT container runtime's proxy of a running DTM: what the FDT 1.2 and FDT 2
+// proxies share (identity, state, events, the calls no DTM here offers). The derived proxies start
+// their DTM and hand it the frame's own calls; what they cannot hand on raises
+// DTMFunctionNotSupportedException.
+using System;
+using Fdt.Dtm;
+using Fdt.Dtm.Functions;
+using OEMFDTContainer.Runtime.Exceptions;
+
+namespace OEMFDTContainer.Runtime.Impl
+{
+    internal abstract class DTMProxy : IDTMProxy
+    {
+        private readonly DTMProxyEvents _events = new DTMProxyEvents();
+        private DTMStateEnum _state = DTMStateEnum.Offline;
+
+        protected DTMProxy(DTMListItem item)
+        {
+            Item = item;
+        }
+
+        protected DTMListItem Item { get; private set; }
+
+        public string DTMID
+        {
+            get { return Item.DTMID; }
+        }
+
+        public string TAG
+        {
+            get { return Item.TAG; }
+            set { Item.TAG = value; }
+        }
+
+        public abstract FDTVersion FdtVersion { get; }
+
+        public TypeInfoProvider DTMDeviceTypeInfo
+        {
+            get { return Item.DTMTypeInfo; }
+        }
+
+        public DTMStateEnum DTMState
+        {
+            get { return _state; }
+        }
+
+        public DTMProxyEvents Events
+        {
+            get { return _events; }
+        }
+
+        public int DTMProcessID
+        {
+            get { return System.Diagnostics.Process.GetCurrentProcess().Id; }
+        }
+
+        public bool IsBusy
+        {
+            get { return _state == DTMStateEnum.Busy; }
+        }
+
+        public bool IsGUIOpened
+        {
+            get { return false; }
+        }
+
+        public bool IsOnline
+        {
+            get { return _state >= DTMStateEnum.Online; }
+        }
+
+        public bool IsScanningForHardware
+        {
+            get { return false; }
+        }
+
+        public bool SupportsHardwareScan
+        {
+            get { return false; }
+        }
+
+        public abstract OnlineTransfer SupportedOnlineTransfer { get; }
+
+        public bool HasBlocks
+        {
+            get { return false; }
+        }
+
+        public bool HasCommChannels
+        {
+            get { return false; }
+        }
+
+        public bool HasModules
+        {
+            get { return false; }
+        }
+
+        public IDTMProxyList Blocks
+        {
+            get { throw NotSupported("Blocks"); }
+        }
+
+        public ICommChannelProxyList CommChannels
+        {
+            get { throw NotSupported("CommChannels"); }
+        }
+
+        public IModuleProxyList Modules
+        {
+            get { throw NotSupported("Modules"); }
+        }
+
+        public FunctionInfo DTMFunctions
+        {
+            get { throw NotSupported("DTMFunctions"); }
+        }
+
+        public string DefaultFunctionId
+        {
+            get { throw NotSupported("DefaultFunctionId"); }
+        }
+
+        public void ExecuteFunction(FunctionItem functionItem)
+        {
+            throw NotSupported("ExecuteFunction");
+        }
+
+        public void OpenGUI(bool modal)
+        {
+            throw NotSupported("OpenGUI");
+        }
+
+        public void OpenGUI(Guid applicationId, bool modal)
+        {
+            throw NotSupported("OpenGUI");
+        }
+
+        public void CloseAllGUIs()
+        {
+        }
+
+        public abstract void GoOnline(ConnectMode connectMode);
+
+        public abstract void GoOffline(bool forced);
+
+        public void UploadParameters()
+        {
+            RequireOnline("UploadParameters");
+            throw NotSupported("UploadParameters");
+        }
+
+        public void DownloadParameters()
+        {
+            RequireOnline("DownloadParameters");
+            throw NotSupported("DownloadParameters");
+        }
+
+        public void CancelOperation()
+        {
+        }
+
+        public void ScanHardware(DTMScanResultHandler callback)
+        {
+            throw NotSupported("ScanHardware");
+        }
+
+        public void CancelScanHardware()
+        {
+        }
+
+        public void SetChildBusAddresses(string[] childDtmIds)
+        {
+            throw NotSupported("SetChildBusAddresses");
+        }
+
+        /// <summary>
+        /// Saving the DTM writes its list item's data into the project.
+        /// </summary>
+        public void Save()
+        {
+            Item.MarkChanged();
+        }
+
+        /// <summary>
+        /// An online DTM is taken offline first; then the DTM is released, also when that failed.
+        /// </summary>
+        public void Dispose()
+        {
+            try
+            {
+                if (IsOnline)
+                {
+                    GoOffline(true);
+                }
+            }
+            finally
+            {
+                try
+                {
+                    Release();
+                }
+                finally
+                {
+                    Item.ReleaseProxy(this);
+                }
+            }
+        }
+
+        /// <summary>Starts the DTM (the list item drops the proxy when this throws).</summary>
+        internal abstract void Start();
+
+        protected abstract void Release();
+
+        protected void SetState(DTMStateEnum state)
+        {
+            if (_state == state)
+            {
+                return;
+            }
+            _state = state;
+            _events.OnDTMStateChanged(this, DTMID, state, null);
+            Item.OnStateChanged(state);
+        }
+
+        protected void RequireOnline(string function)
+        {
+            if (!IsOnline)
+            {
+                throw new InvalidDTMStateException(DTMID, function + " needs the DTM online.");
+            }
+        }
+
+        protected DTMFunctionNotSupportedException NotSupported(string function)
+        {
+            return new DTMFunctionNotSupportedException(DTMID, "The DTM does not offer " + function + ".");
+        }
+    }
+}
