@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Text;
+using Fdt.Dtm.Functions;
 using Fdt.Frame.ImportExport;
 using GaltaVia.FrameFccExtension;
 using GaltaVia.FrameFccExtension.Impl;
@@ -120,6 +121,13 @@ namespace FrameShellHost
             openedBoard.OpenDTMSlient();
             openedHart.OpenDTMSlient();
             Console.WriteLine("Opened one by one: " + Describe(openedBoard) + " with a parameter document of " + ((DTMItem)openedBoard).DTMParameters.Xml.Length + " characters, " + Describe(openedHart));
+            foreach (DTMItem dtm in new[] { openedBoard, openedHart })
+            {
+                foreach (ExecutableFunction function in dtm.DTMFunctions.Functions)
+                {
+                    Console.WriteLine("  function of " + dtm.TAG + ": " + function.FunctionId + (function.Label == null ? string.Empty : " '" + function.Label + "'") + (function is UiFunction ? " (user interface, Windows only)" : string.Empty));
+                }
+            }
             Console.WriteLine("Running DTMs for FF H1: " + string.Join(", ", dtmList.GetDTMItemsByNetworkType(ffNetwork).Select(Tag)));
             // The board DTM connects to its board (the board driver's stand-in) and reports Online.
             openedBoard.GoOnline();

@@ -1,5 +1,7 @@
+using System.Linq;
 using System.Threading;
 using Fdt.Dtm;
+using Fdt.Dtm.Functions;
 using GaltaVia.FrameFccExtension.Impl;
 using GaltaVia.FrameInterface;
 using OEMFDTContainer.Runtime;
@@ -28,6 +30,9 @@ namespace GaltaViaFrameFccExtension.Tests
             Assert.Equal(DTMStateEnum.Offline, ((DTMItem)board).DTMState);
             Assert.Contains("x-schema:DTMParameterSchema.xml", ((DTMItem)board).DTMParameters.Xml);
             Assert.Equal(2, dtmList.Running.Length);
+            // The board's function document (ActiveX screens) and the HART device model's UI functions.
+            Assert.Contains(((DTMItem)board).DTMFunctions.Functions, function => function is UiFunction && function.Label == "LiveList");
+            Assert.Equal(new[] { "5", "6", "7", "8", "9", "10", "99" }, ((DTMItem)hart).DTMFunctions.Functions.Select(function => ((UiFunction)function).FunctionId).OrderBy(int.Parse));
             Assert.True(board.GoOnline());
             for (int wait = 0; wait < 100 && ((DTMItem)board).DTMState != DTMStateEnum.Online; wait++)
             {

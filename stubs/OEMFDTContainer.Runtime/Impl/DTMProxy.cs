@@ -1,7 +1,7 @@
 // Stand-in for the OEM FDT container runtime's proxy of a running DTM: what the FDT 1.2 and FDT 2
 // proxies share (identity, state, events, the calls no DTM here offers). The derived proxies start
-// their DTM and hand it the frame's own calls; what they cannot hand on raises
-// DTMFunctionNotSupportedException.
+// their DTM and hand it the frame's own calls (functions among them); what they cannot hand on, a
+// DTM user interface among it, raises DTMFunctionNotSupportedException.
 using System;
 using Fdt.Dtm;
 using Fdt.Dtm.Functions;
@@ -111,20 +111,19 @@ namespace OEMFDTContainer.Runtime.Impl
             get { throw NotSupported("Modules"); }
         }
 
-        public FunctionInfo DTMFunctions
-        {
-            get { throw NotSupported("DTMFunctions"); }
-        }
+        /// <summary>The functions the DTM lists, as executable functions (UI functions open a user interface).</summary>
+        public abstract FunctionInfo DTMFunctions { get; }
 
+        /// <summary>
+        /// No DTM here states a default function: the FDT 1.2 function document has no such entry
+        /// and the DTM framework's device model names none.
+        /// </summary>
         public string DefaultFunctionId
         {
             get { throw NotSupported("DefaultFunctionId"); }
         }
 
-        public void ExecuteFunction(FunctionItem functionItem)
-        {
-            throw NotSupported("ExecuteFunction");
-        }
+        public abstract void ExecuteFunction(FunctionItem functionItem);
 
         public void OpenGUI(bool modal)
         {
@@ -234,6 +233,12 @@ namespace OEMFDTContainer.Runtime.Impl
         protected DTMFunctionNotSupportedException NotSupported(string function)
         {
             return new DTMFunctionNotSupportedException(DTMID, "The DTM does not offer " + function + ".");
+        }
+
+        /// <summary>A DTM user interface (WPF for FDT 2, ActiveX for FDT 1.2) runs on Windows only.</summary>
+        protected DTMFunctionNotSupportedException UserInterfaceNotSupported(ExecutableFunction function, string kind)
+        {
+            return new DTMFunctionNotSupportedException(DTMID, "Function " + function.FunctionId + " opens the DTM's " + kind + " user interface, which runs on Windows only.");
         }
     }
 }

@@ -2,14 +2,22 @@
 // as an FDT 1.2 frame does (new persistent data, IDtm.Environment with the proxy as the DTM's
 // container, IDtm.InitNew with the device type, IDtm.Config with the project's user), hands the
 // frame's calls to the DTM and follows the state the DTM reports through its container callbacks.
+// Its functions are the top-level entries of the DTM's function document (IDtm.GetFunctions); a
+// function with a user interface (ActiveX) does not run here, one without is invoked.
 // A DTM goes online with the communication of the top of the topology (none), as a communication
 // DTM does; the DTM's data is not kept, so every start is a new DTM instance.
 using System;
+using System.Globalization;
 using System.Xml.Linq;
+using CommonServices.Xml;
+using Fdt;
+using Fdt.Dtm.Functions;
 using Jigfdt.COMInterop;
 using Jigfdt.Fdt100;
 using OEMFDTContainer.Runtime.Exceptions;
 using OEMFDTContainer.Runtime.Xml;
+using FunctionCall = Fdt.Xml.DTMFunctionCallSchema;
+using FunctionsDocument = Fdt.Xml.DTMFunctionsSchema;
 
 namespace OEMFDTContainer.Runtime.Impl
 {
@@ -69,6 +77,49 @@ namespace OEMFDTContainer.Runtime.Impl
                 {
                     throw new DTMException(DTMID, "The DTM refused the parameters.");
                 }
+            }
+        }
+
+        /// <summary>
+        /// The Function and StandardFunction entries of the DTM's function document for the user's
+        /// operation phase (a standard function opens the DTM's user interface for its application).
+        /// </summary>
+        public override FunctionInfo DTMFunctions
+        {
+            get
+            {
+                var document = (FunctionsDocument.FDT)XmlSettingsBase.CreateObject(FDTDTM.GetFunctions(OperationPhaseDocument()), typeof(FunctionsDocument.FDT), null);
+                var functions = new FdtList<FunctionItem>();
+                foreach (FunctionsDocument.Function function in document.Functions.Function)
+                {
+                    ExecutableFunction item = function.hasGUI ? new UiFunction() : new ExecutableFunction();
+                    item.FunctionId = function.functionId.ToString(CultureInfo.InvariantCulture);
+                    item.Label = function.label;
+                    functions.Add(item);
+                }
+                foreach (FunctionsDocument.StandardFunction function in document.Functions.StandardFunction)
+                {
+                    functions.Add(new UiFunction { FunctionId = function.functionId.ToString(CultureInfo.InvariantCulture), Label = function.name });
+                }
+                return new FunctionInfo { Functions = functions };
+            }
+        }
+
+        /// <summary>
+        /// A function without user interface is invoked (IDtm.InvokeFunctionRequest); the DTM runs it
+        /// on its own.
+        /// </summary>
+        public override void ExecuteFunction(FunctionItem functionItem)
+        {
+            var function = (ExecutableFunction)functionItem;
+            if (function is UiFunction)
+            {
+                throw UserInterfaceNotSupported(function, "ActiveX");
+            }
+            var call = new FunctionCall.FDT { FDTFunctionCall = new FunctionCall.FDTFunctionCall { functionId = int.Parse(function.FunctionId, CultureInfo.InvariantCulture) } };
+            if (!FDTDTM.InvokeFunctionRequest(Guid.NewGuid().ToString(), call.GetXML(null)))
+            {
+                throw new DTMException(DTMID, "The DTM refused function " + function.FunctionId + ".");
             }
         }
 
@@ -195,6 +246,16 @@ namespace OEMFDTContainer.Runtime.Impl
                     new XAttribute("userName", _user == null ? string.Empty : _user.UserName ?? string.Empty),
                     new XAttribute("userLevel", levels[(int)role]),
                     new XAttribute("administrator", role == UserRoleEnum.Administrator ? "1" : "0"))).ToString(SaveOptions.DisableFormatting);
+        }
+
+        /// <summary>
+        /// The FDTOperationPhase document of the user's phase; maintenance works in the runtime phase.
+        /// </summary>
+        private string OperationPhaseDocument()
+        {
+            XNamespace operationPhase = "x-schema:FDTOperationPhaseSchema.xml";
+            string[] phases = { "engineering", "commissioning", "runtime", "runtime" };
+            return new XElement(operationPhase + "FDT", new XAttribute(operationPhase + "operationPhase", phases[(int)(_user == null ? OperationPhaseEnum.Engineering : _user.OperationPhase)])).ToString(SaveOptions.DisableFormatting);
         }
 
         #region IFdtContainer: the DTM's calls to its frame

@@ -1,13 +1,15 @@
 // Stand-in for the OEM FDT container runtime's proxy of an FDT 2 DTM. It creates the DTM as the
 // DTM Common Component does (the interaction manager loads the device model with its DTM component
 // for the device type and the instance's system tag), is the frame's proxy of that DTM to other
-// DTMs, and takes it online and offline through its communication handler.
+// DTMs, takes it online and offline through its communication handler and lists the device model's
+// executable functions (all of them WPF user interfaces, which do not run here).
 using System;
 using System.IO;
 using Cynorix.ClrExtension;
 using Fdt;
 using Fdt.Deployment;
 using Fdt.Dtm;
+using Fdt.Dtm.Functions;
 using Fdt.Dtm.Network;
 using OEMFDTContainer.Runtime.Exceptions;
 using SydaRio.DtmManager.FdtIntegration;
@@ -90,6 +92,19 @@ namespace OEMFDTContainer.Runtime.Impl
         {
             Component.DeviceModel.CommunicationHandler.GoOffline((progress, state) => { });
             SetState(DTMStateEnum.Offline);
+        }
+
+        public override FunctionInfo DTMFunctions
+        {
+            get { return new FunctionInfo { Functions = new FdtList<FunctionItem>(Component.DeviceModel.GetExecutableFunctions()) }; }
+        }
+
+        /// <summary>
+        /// The device model's functions are user interface functions, hosted by WPF.
+        /// </summary>
+        public override void ExecuteFunction(FunctionItem functionItem)
+        {
+            throw UserInterfaceNotSupported((ExecutableFunction)functionItem, "WPF");
         }
 
         public void SetChildBusAddresses(FdtList<DeviceAddressInfo> deviceAddressInfos, SetDeviceAddressMethod method)

@@ -6,5 +6,7 @@ namespace Fdt.Dtm.Functions
     [DataContract]
     public class FunctionInfo
     {
+        [DataMember]
+        public FdtList<FunctionItem> Functions { get; set; }
     }
 }

@@ -6,5 +6,7 @@ namespace Fdt.Dtm.Functions
     [DataContract]
     public abstract class FunctionItem
     {
+        [DataMember]
+        public string Label { get; set; }
     }
 }
