@@ -22,9 +22,11 @@ namespace NIBoardDtmHost
     /// The FDT 1.2 frame's part: its container, topology and ActiveX interfaces, which the DTM calls back, and the
     /// event sink of the communication requests it sends through the DTM's channel.
     /// </summary>
-    internal sealed class Frame : IFdtContainer, IFdtTopology, IFdtActiveX, IFdtCommunicationEvents
+    public class Frame : IFdtContainer, IFdtTopology, IFdtActiveX, IFdtCommunicationEvents
     {
         public const string SystemTag = "NIBoard";
+        public const string FFH1 = "036D1497-387B-11D4-86E1-00E0987270B9";
+        public readonly CommunicationBoard Board = new CommunicationBoard();
         public readonly ManualResetEvent Online = new ManualResetEvent(false);
         public readonly ManualResetEvent CommunicationReleased = new ManualResetEvent(false);
         public readonly AutoResetEvent Scanned = new AutoResetEvent(false);
@@ -35,7 +37,7 @@ namespace NIBoardDtmHost
         public void OnApplicationClosed(string invokeId) { }
         public void OnErrorMessage(string systemTag, string errorMessage) { Console.WriteLine("DTM error: {0}", errorMessage); }
         public void OnFunctionChanged(string systemTag) { }
-        public void OnOnlineStateChanged(string systemTag, bool online) { Console.WriteLine("Event: {0} is {1}", systemTag, online ? "online" : "offline"); if (online) Online.Set(); }
+        public void OnOnlineStateChanged(string systemTag, bool online) { Console.WriteLine("Event: {0} is {1}", systemTag, online ? "online" : "offline"); if (online) Online.Set(); else Online.Reset(); }
         public void OnParameterChanged(string systemTag, string parameter) { }
         public void OnPreparedToRelease(string systemTag) { Console.WriteLine("Event: {0} prepared to release", systemTag); }
         public void OnPreparedToReleaseCommunication(string systemTag) { CommunicationReleased.Set(); }
@@ -68,12 +70,90 @@ namespace NIBoardDtmHost
         public void OnDisconnectResponse(string invokeId, string response) { Response = response; Answered.Set(); }
         public void OnTransactionResponse(string invokeId, string response) { Response = response; Answered.Set(); }
 
+        /// <summary>The FDT 1.2 start: new data, Environment, InitNew with the board's device type, Config with the user.</summary>
+        public bool Start()
+        {
+            IDtm dtm = Board;
+            ((UCOMIPersistStreamInit)Board).InitNew();
+            return dtm.Environment(SystemTag, this)
+                && dtm.InitNew("<FDT xmlns=\"x-schema:DTMInitSchema.xml\" xmlns:fdt=\"x-schema:FDTDataTypesSchema.xml\"><fdt:DtmDeviceType manufacturerId=\"0\" deviceTypeId=\"1\"/></FDT>")
+                && dtm.Config("<FDT xmlns=\"x-schema:FDTUserInformationSchema.xml\"><FDTUserInformation userName=\"host\" userLevel=\"planningEngineer\" administrator=\"1\" projectName=\"NIBoardDtmHost\"/></FDT>");
+        }
+
+        /// <summary>Sets the board's communication, which takes it online on its own link, and waits for the event.</summary>
+        public bool GoOnline()
+        {
+            return ((IDtm)Board).SetCommunication(null) && Online.WaitOne(60000);
+        }
+
+        /// <summary>Takes the board offline and releases it, as the frame does when it closes the DTM.</summary>
+        public void Release()
+        {
+            IDtm dtm = Board;
+            dtm.PrepareToReleaseCommunication();
+            CommunicationReleased.WaitOne(30000);
+            dtm.ReleaseCommunication();
+            dtm.PrepareToRelease();
+        }
+
+        public IFdtCommunication Channel
+        {
+            get
+            {
+                object first = 1;   // the channel collection counts from 1
+                return (IFdtCommunication)((IDtmChannel)Board).GetChannels().get_Item(ref first);
+            }
+        }
+
         /// <summary>Sends one request through the channel and waits for its answer.</summary>
         public FDT Ask(Func<bool> request)
         {
-            if (!request() || !Answered.WaitOne(30000))
-                throw new Exception("The channel did not answer.");
-            return (FDT)XmlSettingsBase.CreateObject(Response, typeof(FDT), null);
+            lock (Answered)
+            {
+                if (!request() || !Answered.WaitOne(30000))
+                    throw new Exception("The channel did not answer.");
+                return (FDT)XmlSettingsBase.CreateObject(Response, typeof(FDT), null);
+            }
+        }
+
+        /// <summary>A device DTM's way in: a session on the channel.</summary>
+        public string Connect()
+        {
+            FDT connect = new FDT { ConnectRequest = new ConnectRequest() };
+            return Ask(() => Channel.ConnectRequest(this, "connect", FFH1, Document(connect))).ConnectResponse.communicationReference;
+        }
+
+        /// <summary>An FMS connection in a session to a VFD of the device at a node.</summary>
+        public string InitiateFms(string session, ushort node, string vfdTag)
+        {
+            FDT initiate = new FDT { FmsInitiateRequest = new FmsInitiateRequest { communicationReference = session } };
+            initiate.FmsInitiateRequest.DataLinkAddress = new DataLinkAddress { _nodeId = node };
+            initiate.FmsInitiateRequest.VfdTag = new VfdTag { vfdTag = vfdTag };
+            return Ask(() => Channel.TransactionRequest("initiate", Document(initiate))).FmsInitiateResponse.communicationReference;
+        }
+
+        public FDT Read(string fms, uint index)
+        {
+            FDT read = new FDT { FmsReadRequest = new FmsReadRequest { communicationReference = fms } };
+            read.FmsReadRequest.AccessSpecificationVar = new AccessSpecificationVar { Index = new Index { index = index } };
+            return Ask(() => Channel.TransactionRequest("read-" + index, Document(read)));
+        }
+
+        public FDT Write(string fms, uint index, byte[] value)
+        {
+            FDT write = new FDT { FmsWriteRequest = new FmsWriteRequest { communicationReference = fms } };
+            write.FmsWriteRequest.AccessSpecificationVar = new AccessSpecificationVar { Index = new Index { index = index } };
+            write.FmsWriteRequest.CommunicationData = new Fdt.Xml.FDTDataTypesSchema.CommunicationData { byteArray = value };
+            return Ask(() => Channel.TransactionRequest("write-" + index, Document(write)));
+        }
+
+        public static string Document(FDT fdt)
+        {
+            fdt.AddNamespace("", "x-schema:FdtFFH1CommunicationSchema.xml");
+            fdt.AddNamespace("fdt", "x-schema:FDTDataTypesSchema.xml");
+            fdt.AddNamespace("fms", "x-schema:FdtFFFmsSchema.xml");
+            fdt.AddNamespace("fftypes", "x-schema:FdtFFDataTypesSchema.xml");
+            return fdt.GetXML(null);
         }
     }
 
@@ -85,18 +165,13 @@ namespace NIBoardDtmHost
     /// </summary>
     internal static class Program
     {
-        private const string FFH1 = "036D1497-387B-11D4-86E1-00E0987270B9";
-
         [STAThread]
         private static int Main(string[] args)
         {
             Frame frame = new Frame();
-            CommunicationBoard board = new CommunicationBoard();
+            CommunicationBoard board = frame.Board;
             IDtm dtm = board;
-            ((UCOMIPersistStreamInit)board).InitNew();
-            if (!dtm.Environment(Frame.SystemTag, frame)
-                || !dtm.InitNew("<FDT xmlns=\"x-schema:DTMInitSchema.xml\" xmlns:fdt=\"x-schema:FDTDataTypesSchema.xml\"><fdt:DtmDeviceType manufacturerId=\"0\" deviceTypeId=\"1\"/></FDT>")
-                || !dtm.Config("<FDT xmlns=\"x-schema:FDTUserInformationSchema.xml\"><FDTUserInformation userName=\"host\" userLevel=\"planningEngineer\" administrator=\"1\" projectName=\"NIBoardDtmHost\"/></FDT>"))
+            if (!frame.Start())
             {
                 Console.WriteLine("The DTM refused its start; state {0}", board.StateManager.State);
                 return 1;
@@ -107,13 +182,12 @@ namespace NIBoardDtmHost
                 Console.Write(" [{0}] {1}", function.functionId, function.label);
             Console.WriteLine();
 
-            if (!dtm.SetCommunication(null) || !frame.Online.WaitOne(60000))
+            if (!frame.GoOnline())
             {
                 Console.WriteLine("The board did not go online; state {0}", board.StateManager.State);
                 return 1;
             }
-            object first = 1;   // the channel collection counts from 1
-            IFdtChannel channel = ((IDtmChannel)board).GetChannels().get_Item(ref first);
+            IFdtChannel channel = (IFdtChannel)frame.Channel;
             Console.WriteLine("Channel {0}", channel.GetChannelPath());
 
             ((IFdtChannelSubTopology)channel).ScanRequest("scan-1");
@@ -137,56 +211,33 @@ namespace NIBoardDtmHost
 
             // A device DTM's part through the channel: a session, an FMS connection to the first device's VFD, and the
             // function block's TAG_DESC (relative index 2) read, written and read back.
-            IFdtCommunication communication = (IFdtCommunication)channel;
             FoundationFieldbusH1Device target = (FoundationFieldbusH1Device)scan.FoundationFieldbusH1Device[0];
-            FDT connect = new FDT { ConnectRequest = new ConnectRequest() };
-            string session = frame.Ask(() => communication.ConnectRequest(frame, "connect-1", FFH1, Document(connect))).ConnectResponse.communicationReference;
-            FDT initiate = new FDT { FmsInitiateRequest = new FmsInitiateRequest { communicationReference = session } };
-            initiate.FmsInitiateRequest.DataLinkAddress = new DataLinkAddress { _nodeId = target.DataLinkAddress._nodeId };
-            initiate.FmsInitiateRequest.VfdTag = new VfdTag { vfdTag = ((VfdIdentification)target.VfdIdentification[0]).vfdTag };
-            string fms = frame.Ask(() => communication.TransactionRequest("initiate-1", Document(initiate))).FmsInitiateResponse.communicationReference;
+            string session = frame.Connect();
+            string fms = frame.InitiateFms(session, target.DataLinkAddress._nodeId, ((VfdIdentification)target.VfdIdentification[0]).vfdTag);
             uint index = (uint)functionBlockStart + 2;
-            Console.WriteLine("TAG_DESC of {0} (index {1}) before: \"{2}\"", target.tag, index, Read(frame, communication, fms, index));
-            byte[] text = Encoding.ASCII.GetBytes("Written by NIBoardDtmHost".PadRight(32));
-            FDT write = new FDT { FmsWriteRequest = new FmsWriteRequest { communicationReference = fms } };
-            write.FmsWriteRequest.AccessSpecificationVar = new AccessSpecificationVar { Index = new Index { index = index } };
-            write.FmsWriteRequest.CommunicationData = new Fdt.Xml.FDTDataTypesSchema.CommunicationData { byteArray = text };
-            FDT written = frame.Ask(() => communication.TransactionRequest("write-1", Document(write)));
+            Console.WriteLine("TAG_DESC of {0} (index {1}) before: \"{2}\"", target.tag, index, Read(frame, fms, index));
+            FDT written = frame.Write(fms, index, Encoding.ASCII.GetBytes("Written by NIBoardDtmHost".PadRight(32)));
             Console.WriteLine("Write: {0}", written.FmsStandardResponse != null ? "done" : "refused");
-            Console.WriteLine("TAG_DESC after: \"{0}\"", Read(frame, communication, fms, index));
-            Console.WriteLine("Index 999: {0}", Read(frame, communication, fms, 999));
+            Console.WriteLine("TAG_DESC after: \"{0}\"", Read(frame, fms, index));
+            Console.WriteLine("Index 999: {0}", Read(frame, fms, 999));
             FDT disconnect = new FDT { DisconnectRequest = new DisconnectRequest { communicationReference = session } };
-            frame.Ask(() => communication.DisconnectRequest("disconnect-1", Document(disconnect)));
+            frame.Ask(() => frame.Channel.DisconnectRequest("disconnect-1", Frame.Document(disconnect)));
 
             if (Array.IndexOf(args, "gui") >= 0)
                 ShowGui(frame, board, functions);
 
-            dtm.PrepareToReleaseCommunication();
-            frame.CommunicationReleased.WaitOne(30000);
-            dtm.ReleaseCommunication();
-            dtm.PrepareToRelease();
+            frame.Release();
             Console.WriteLine("Released; state {0}", board.StateManager.State);
             return 0;
         }
 
-        private static string Read(Frame frame, IFdtCommunication communication, string fms, uint index)
+        private static string Read(Frame frame, string fms, uint index)
         {
-            FDT read = new FDT { FmsReadRequest = new FmsReadRequest { communicationReference = fms } };
-            read.FmsReadRequest.AccessSpecificationVar = new AccessSpecificationVar { Index = new Index { index = index } };
-            FDT answer = frame.Ask(() => communication.TransactionRequest("read-" + index, Document(read)));
+            FDT answer = frame.Read(fms, index);
             if (answer.FmsReadResponse != null)
                 return Encoding.ASCII.GetString(answer.FmsReadResponse.CommunicationData.byteArray).TrimEnd();
             Fdt.Xml.FdtFFFmsSchema.ErrorInfo error = answer.FmsServiceError.CommonErrorType.ErrorInfo;
             return string.Format("FMS error class {0} code {1}: {2}", error.errorClass, error.errorCode, error.additionalDescription);
-        }
-
-        private static string Document(FDT fdt)
-        {
-            fdt.AddNamespace("", "x-schema:FdtFFH1CommunicationSchema.xml");
-            fdt.AddNamespace("fdt", "x-schema:FDTDataTypesSchema.xml");
-            fdt.AddNamespace("fms", "x-schema:FdtFFFmsSchema.xml");
-            fdt.AddNamespace("fftypes", "x-schema:FdtFFDataTypesSchema.xml");
-            return fdt.GetXML(null);
         }
 
         /// <summary>

@@ -47,7 +47,7 @@ namespace FdtNI.Tests
         [Fact]
         public void FmsWriteOfABlockParameterIsReadBack()
         {
-            string fms = frame.InitiateFms(0x15, "FBAP_PT-102");
+            string fms = frame.InitiateFms(frame.Connect(), 0x15, "FBAP_PT-102");
             byte[] text = System.Text.Encoding.ASCII.GetBytes("written by a test".PadRight(32));
 
             Assert.NotNull(frame.Write(fms, FunctionBlockTagDesc, text).FmsStandardResponse);
@@ -57,7 +57,7 @@ namespace FdtNI.Tests
         [Fact]
         public void ReadOfAnIndexTheDeviceDoesNotHoldEndsInTheFmsErrorOfTheBoard()
         {
-            string fms = frame.InitiateFms(0x14, "FBAP_TT-101");
+            string fms = frame.InitiateFms(frame.Connect(), 0x14, "FBAP_TT-101");
 
             FDT answer = frame.Read(fms, 999);
 
