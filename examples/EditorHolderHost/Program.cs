@@ -121,7 +121,6 @@ namespace EditorHolderHost
             grid.PropertyValueChanged += (sender, e) =>
             {
                 Console.WriteLine("{0} set to {1}", e.ChangedItem.Label, e.ChangedItem.Value);
-                if (pick != null) form.Close();
             };
             if (pick != null)
             {
@@ -130,6 +129,8 @@ namespace EditorHolderHost
                     // Select the row and click its drop-down arrow, the one visible button in the grid's view.
                     grid.SelectedGridItem = grid.SelectedGridItem.Parent.GridItems["PressureUnit"];
                     Descendants(grid).OfType<Button>().First(button => button.Visible).PerformClick();
+                    // The click returns once the pick is taken, whether or not it changed the value.
+                    form.Close();
                 };
             }
             Application.Run(form);

@@ -38,6 +38,9 @@ namespace GaltaViaFrameFccExtension.Tests
             CatalogDeviceIdentificationMatchInfo match = Assert.Single(catalog.DeviceTypesMatchingDeviceIdentQuery(Scanned("0", "1")));
             Assert.Equal("NI-FBUS Communication Board", match.DeviceType.Name);
             Assert.Equal(0, match.MatchingLevel);
+            // The board is an FDT 1.2 DTM: the FDT 2 query does not answer with it.
+            Assert.Equal("NI-FBUS Communication Board", Assert.Single(catalog.DeviceTypesMatchingDeviceIdentQuery1(Scanned("0", "1"))).DeviceType.Name);
+            Assert.Empty(catalog.DeviceTypesMatchingDeviceIdentQueryFDT2(Scanned("0", "1")));
         }
 
         [Fact]

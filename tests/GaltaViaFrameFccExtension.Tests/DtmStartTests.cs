@@ -1,7 +1,10 @@
+using System.Diagnostics;
+using System.IO;
 using System.Linq;
 using System.Threading;
 using Fdt.Dtm;
 using Fdt.Dtm.Functions;
+using GaltaVia.FrameFccExtension;
 using GaltaVia.FrameFccExtension.Impl;
 using GaltaVia.FrameInterface;
 using OEMFDTContainer.Runtime;
@@ -40,9 +43,47 @@ namespace GaltaViaFrameFccExtension.Tests
             }
             Assert.Equal(DTMStateEnum.Online, ((DTMItem)board).DTMState);
 
-            _fdtService.DisposeAllDTMs();
+            // The online board is released once, after its own offline report: no call into it fails.
+            var traced = new StringWriter();
+            var listener = new TextWriterTraceListener(traced);
+            Trace.Listeners.Add(listener);
+            try
+            {
+                _fdtService.DisposeAllDTMs();
+                ((DTMItem)board).Dispose();
+            }
+            finally
+            {
+                Trace.Listeners.Remove(listener);
+            }
             Assert.Empty(dtmList.Running);
             Assert.Equal(DTMStateEnum.Loaded, ((DTMItem)board).DTMState);
+            Assert.Empty(_exceptionManager.Reported);
+            Assert.DoesNotContain("at Fdt.DeviceTypes.DTM.Jigfdt.Fdt100.IDtm.", traced.ToString());
+        }
+
+        [Fact]
+        public void ImportedBoardIsACommunicationDtmOfItsProtocol()
+        {
+            const string BoardId = "9a000000-0000-4000-8000-000000000009";
+            const string TransmitterId = "9a000000-0000-4000-8000-000000006620";
+            var topology = (TopologyService)_fdtService.ProjectService.TopologyService;
+            topology.Import(new TopologyImportAllProgress(), topology.GetFdt2ImportDataFromFdt1(@"<FDT xmlns='x-schema:FDTTopologyImportExportSchema.xml' xmlns:fdt='x-schema:FDTDataTypesSchema.xml'><Description><Source projectName='Plant 9' label='Unit 9' /></Description>
+  <DTMNode label='FF Gateway Board 9' identifier='" + BoardId + @"'><DTM progId='Fdt.NI.CommunicationBoard' name='NI-FBUS Communication Board' />
+    <DTMSubNodes><ChannelNode fdt:id='NI_interface0-0' fdt:tag='interface0-0' label='H1 link 0'><ChannelSubNodes>
+      <DTMNode label='PT-6620' identifier='" + TransmitterId + @"'><DTM progId='Plant.PressureTransmitter' name='FF Pressure Transmitter' /></DTMNode>
+    </ChannelSubNodes></ChannelNode></DTMSubNodes>
+  </DTMNode>
+</FDT>"), null, null, false, new ImportBehavior { KeepDtmSystemTags = true });
+            var dtmList = (DTMListService)_fdtService.ProjectService.DTMListService;
+            var foundationFieldbus = new NetworkType { NetworkTypeName = "FOUNDATION Fieldbus H1", RequiredProtocolID = "036D1497-387B-11D4-86E1-00E0987270B9" };
+
+            IDTMItem board = dtmList[BoardId];
+            IDTMItem transmitter = dtmList[TransmitterId];
+
+            Assert.True(board.OpenDTMSlient());
+            Assert.Equal(new[] { board }, dtmList.GetDTMItemsByDeviceTypes(_fdtService.CurrentCatalog.GetAssociatedDeviceTypes(foundationFieldbus)));
+            Assert.Equal(new[] { transmitter }, dtmList.AllDeviceDTMs);
             Assert.Empty(_exceptionManager.Reported);
         }
 

@@ -69,11 +69,12 @@ namespace OEMFDTContainer.Runtime.Impl
 
         /// <summary>
         /// The device types of the scanned protocol whose manufacturer and device type ids agree
-        /// with the scan.
+        /// with the scan, of DTMs of the FDT version asked for (an FDT 2 DTM has no ProgId).
         /// </summary>
         public MatchingDeviceResult[] DeviceTypesMatchingDeviceIdentQuery(GeneralDeviceIdentificationInfo deviceIdentificationInfo, bool fdt1)
         {
             return _identifications.Where(e => e != null
+                    && string.IsNullOrEmpty(e.DeviceTypes.DTM.ProgId) != fdt1
                     && Same(e.BusProtocol, deviceIdentificationInfo.ProtocolID)
                     && Same(e.ManufacturerId, deviceIdentificationInfo.ManufacturerId)
                     && Same(e.DeviceTypeId, deviceIdentificationInfo.DeviceTypeId))

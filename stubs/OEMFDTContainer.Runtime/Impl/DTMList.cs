@@ -13,6 +13,7 @@ using Fdt.Frame;
 using Fdt.Frame.ImportExport;
 using Fdt.Frame.Ui;
 using Fdt.InteractionManagement;
+using OEMFDTContainer.Runtime.DTMCatalogData;
 using OEMFDTContainer.Runtime.Exceptions;
 
 namespace OEMFDTContainer.Runtime.Impl
@@ -27,6 +28,9 @@ namespace OEMFDTContainer.Runtime.Impl
 
         /// <summary>The user of the project, whom the DTMs are configured for.</summary>
         internal UserInformation UserInfo { get; set; }
+
+        /// <summary>Opens the runtime's DTM catalogue, whose entries give an imported DTM its type.</summary>
+        internal Func<IDTMCatalog> Catalog { get; set; }
 
         /// <summary>The Common Component's interaction manager that loads the FDT 2 DTMs, made on first use.</summary>
         internal InteractionManager InteractionManager
@@ -93,7 +97,8 @@ namespace OEMFDTContainer.Runtime.Impl
 
         /// <summary>
         /// An FDT 1.2 node gives its DTM through the DTM information XML: the first "progId" and
-        /// "name" attributes found in it. The system tag is kept when asked and still free.
+        /// "name" attributes found in it. An installed DTM has the type of its ProgId's catalogue
+        /// entry, one that is not installed is a device. The system tag is kept when asked and still free.
         /// </summary>
         internal DTMListItem ImportDTM(DtmNode dtmNode, bool keepSystemTag)
         {
@@ -103,11 +108,13 @@ namespace OEMFDTContainer.Runtime.Impl
                 throw new RuntimeFrameException("Only FDT 1.2 DTM nodes with DTM information can be imported.");
             }
             XElement dtmInfo = XElement.Parse(fdt1Node.DtmInfoXml);
+            string progId = AttributeValue(dtmInfo, "progId");
+            DeviceTypeInfoEntry installed = string.IsNullOrEmpty(progId) ? null : Catalog().DeviceTypeQuery(null, null).FirstOrDefault(t => t.DTM.ProgId == progId);
             var typeInfo = new Fdt12xTypeInfoProvider
             {
-                DtmProgId = AttributeValue(dtmInfo, "progId"),
+                DtmProgId = progId,
                 Name = AttributeValue(dtmInfo, "name") ?? dtmNode.DtmSystemGuiLabel,
-                DTMType = DtmCategory.Device,
+                DTMType = installed == null ? DtmCategory.Device : installed.DTMType,
                 XmlDeviceTypeInfo = fdt1Node.DtmInfoXml
             };
             string dtmId = keepSystemTag && dtmNode.DtmSystemTag != Guid.Empty && Find(dtmNode.DtmSystemTag.ToString()) == null

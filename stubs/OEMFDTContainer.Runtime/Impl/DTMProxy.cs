@@ -183,9 +183,14 @@ namespace OEMFDTContainer.Runtime.Impl
 
         /// <summary>
         /// An online DTM is taken offline first; then the DTM is released, also when that failed.
+        /// A released proxy is not released again.
         /// </summary>
         public void Dispose()
         {
+            if (Item.RunningProxy != this)
+            {
+                return;
+            }
             try
             {
                 if (IsOnline)

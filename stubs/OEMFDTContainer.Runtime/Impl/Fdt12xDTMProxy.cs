@@ -8,6 +8,7 @@
 // DTM does; the DTM's data is not kept, so every start is a new DTM instance.
 using System;
 using System.Globalization;
+using System.Threading;
 using System.Xml.Linq;
 using CommonServices.Xml;
 using Fdt;
@@ -24,7 +25,9 @@ namespace OEMFDTContainer.Runtime.Impl
     internal class Fdt12xDTMProxy : DTMProxy, IFDT12xDTMProxy, IFdtContainer
     {
         private static readonly XNamespace FdtDataTypes = "x-schema:FDTDataTypesSchema.xml";
+        private const int OfflineTimeout = 30000;
         private readonly UserInformation _user;
+        private readonly ManualResetEvent _offline = new ManualResetEvent(true);
 
         public Fdt12xDTMProxy(DTMListItem item, IDtm dtm, UserInformation user)
             : base(item)
@@ -155,12 +158,17 @@ namespace OEMFDTContainer.Runtime.Impl
             }
         }
 
+        /// <summary>
+        /// An online DTM disconnects on its own and reports Offline through OnOnlineStateChanged; its
+        /// communication is released after that report.
+        /// </summary>
         public override void GoOffline(bool forced)
         {
             if (!FDTDTM.PrepareToReleaseCommunication() && !forced)
             {
                 throw new DTMOfflineRequestException(DTMID, "The DTM cannot release its communication now.");
             }
+            _offline.WaitOne(OfflineTimeout);
             FDTDTM.ReleaseCommunication();
             SetState(DTMStateEnum.Offline);
         }
@@ -299,6 +307,14 @@ namespace OEMFDTContainer.Runtime.Impl
 
         void IDtmEvents.OnOnlineStateChanged(string systemTag, bool online)
         {
+            if (online)
+            {
+                _offline.Reset();
+            }
+            else
+            {
+                _offline.Set();
+            }
             SetState(online ? DTMStateEnum.Online : DTMStateEnum.Offline);
         }
 

@@ -21,13 +21,14 @@ namespace OEMFDTContainer.Runtime.Impl
         private bool _loading;
         private bool _disposed;
 
-        public FrameProject(IDBAdapter2 database, IProjectRecord2 record, UserInformation userInfo, DataAccessModeEnum dataAccessMode)
+        public FrameProject(IDBAdapter2 database, IProjectRecord2 record, UserInformation userInfo, DataAccessModeEnum dataAccessMode, Func<IDTMCatalog> catalog)
         {
             _database = database;
             _record = record;
             UserInfo = userInfo;
             DataAccessMode = dataAccessMode;
             _dtmList.UserInfo = userInfo;
+            _dtmList.Catalog = catalog;
             _topology = new Topology(_dtmList, () => ProjectName);
             _customAttributes.Changed = WriteRecord;
             _dtmList.Events.DTMChanged += (sender, dtmId) => WriteRecord();
