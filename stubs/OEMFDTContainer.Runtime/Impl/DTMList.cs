@@ -29,8 +29,8 @@ namespace OEMFDTContainer.Runtime.Impl
         /// <summary>The user of the project, whom the DTMs are configured for.</summary>
         internal UserInformation UserInfo { get; set; }
 
-        /// <summary>Opens the runtime's DTM catalogue, whose entries give an imported DTM its type.</summary>
-        internal Func<IDTMCatalog> Catalog { get; set; }
+        /// <summary>The runtime's DTM catalogue, opened on the first import; its entries give an imported DTM its type.</summary>
+        internal Lazy<IDTMCatalog> Catalog { get; set; }
 
         /// <summary>The Common Component's interaction manager that loads the FDT 2 DTMs, made on first use.</summary>
         internal InteractionManager InteractionManager
@@ -109,7 +109,7 @@ namespace OEMFDTContainer.Runtime.Impl
             }
             XElement dtmInfo = XElement.Parse(fdt1Node.DtmInfoXml);
             string progId = AttributeValue(dtmInfo, "progId");
-            DeviceTypeInfoEntry installed = string.IsNullOrEmpty(progId) ? null : Catalog().DeviceTypeQuery(null, null).FirstOrDefault(t => t.DTM.ProgId == progId);
+            DeviceTypeInfoEntry installed = string.IsNullOrEmpty(progId) ? null : Catalog.Value.DeviceTypeQuery(null, null).FirstOrDefault(t => t.DTM.ProgId == progId);
             var typeInfo = new Fdt12xTypeInfoProvider
             {
                 DtmProgId = progId,

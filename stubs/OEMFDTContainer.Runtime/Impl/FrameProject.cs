@@ -21,7 +21,7 @@ namespace OEMFDTContainer.Runtime.Impl
         private bool _loading;
         private bool _disposed;
 
-        public FrameProject(IDBAdapter2 database, IProjectRecord2 record, UserInformation userInfo, DataAccessModeEnum dataAccessMode, Func<IDTMCatalog> catalog)
+        public FrameProject(IDBAdapter2 database, IProjectRecord2 record, UserInformation userInfo, DataAccessModeEnum dataAccessMode, Lazy<IDTMCatalog> catalog)
         {
             _database = database;
             _record = record;

@@ -54,7 +54,7 @@ namespace OEMFDTContainer.Runtime.Impl
         {
             RequireStarted();
             IProjectRecord2 record = environment.Database.CreateProjectRecord(projectName);
-            return new FrameProject(environment.Database, record, _userInformation, DataAccessModeEnum.ReadWrite, () => GetDTMCatalog(DataAccessModeEnum.Read, logEventListener));
+            return new FrameProject(environment.Database, record, _userInformation, DataAccessModeEnum.ReadWrite, new Lazy<IDTMCatalog>(() => GetDTMCatalog(DataAccessModeEnum.Read, logEventListener)));
         }
 
         public IFrameProject OpenProject(string projectName, IEnvironment environment, DataAccessModeEnum dataAccessMode, UserInformation userInformation, out UserInformation[] competitiveUsers, ILogEventListener logEventListener)
@@ -62,7 +62,7 @@ namespace OEMFDTContainer.Runtime.Impl
             RequireStarted();
             competitiveUsers = new UserInformation[0];
             IProjectRecord2 record = environment.Database.OpenProjectRecord(projectName, dataAccessMode);
-            var project = new FrameProject(environment.Database, record, userInformation, dataAccessMode, () => GetDTMCatalog(DataAccessModeEnum.Read, logEventListener));
+            var project = new FrameProject(environment.Database, record, userInformation, dataAccessMode, new Lazy<IDTMCatalog>(() => GetDTMCatalog(DataAccessModeEnum.Read, logEventListener)));
             project.Load();
             return project;
         }
