@@ -170,12 +170,17 @@ namespace Cynorix.ClrExtension.Common.Transporters.NamedPipeTransporters
             }
             else
             {
+                EnvelopeFormatter formatter;
+                byte[] readBuffer;
                 lock (_formatterLock)
                 {
-                    if (_formatter == null)
-                    {
-                        return;
-                    }
+                    formatter = _formatter;
+                    readBuffer = _readBuffer;
+                }
+
+                if (formatter == null)
+                {
+                    return;
                 }
 
                 bool messageComplete;
@@ -192,7 +197,7 @@ namespace Cynorix.ClrExtension.Common.Transporters.NamedPipeTransporters
 
                 if (messageComplete)
                 {
-                    _formatter.OnReceivedMessage(_readBuffer, idelength);
+                    formatter.OnReceivedMessage(readBuffer, idelength);
                 }
                 else
                 {
