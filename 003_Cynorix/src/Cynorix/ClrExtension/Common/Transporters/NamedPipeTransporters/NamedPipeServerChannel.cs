@@ -30,13 +30,20 @@ namespace Cynorix.ClrExtension.Common.Transporters.NamedPipeTransporters
             
             // If the client is already connected, reading starts now; otherwise it is deferred
             // until the connection completes.
-            if (_clientConnected)
+            bool startNow;
+            lock (_serverStreamLock)
             {
-                StartListening(_serverStream);
-                return;
+                startNow = _clientConnected;
+                if (!startNow)
+                {
+                    _listeningRequested = true;
+                }
             }
 
-            _listeningRequested = true;
+            if (startNow)
+            {
+                StartListening(_serverStream);
+            }
         }
 
         void ITransportServerChannel.Shutdown()
@@ -66,7 +73,7 @@ namespace Cynorix.ClrExtension.Common.Transporters.NamedPipeTransporters
             _clientConnected = false;
             _listeningRequested = false;
 
-            _serverStream.BeginWaitForConnection(OnClientConnected, null);
+            _serverStream.BeginWaitForConnection(OnClientConnected, _serverStream);
         }
 
         public event Action ClientDisconnected;
@@ -131,16 +138,27 @@ namespace Cynorix.ClrExtension.Common.Transporters.NamedPipeTransporters
 
         private void OnClientConnected(IAsyncResult asyncResult)
         {
-            _serverStream.EndWaitForConnection(asyncResult);
-
-            // Set before checking the deferred flag; a StartListening call that races in between
-            // may start no reads or start reading twice.
-            _clientConnected = true;
-
-            if (_listeningRequested)
+            var stream = (NamedPipeServerStream)asyncResult.AsyncState;
+            bool startNow;
+            lock (_serverStreamLock)
             {
-                StartListening(_serverStream);
+                // The channel was shut down or restarted before a client connected.
+                if (stream == null || stream != _serverStream)
+                {
+                    return;
+                }
+
+                stream.EndWaitForConnection(asyncResult);
+
+                // Set together with the deferred flag check under the lock, so reading starts once.
+                _clientConnected = true;
+                startNow = _listeningRequested;
                 _listeningRequested = false;
+            }
+
+            if (startNow)
+            {
+                StartListening(stream);
             }
         }
     }
