@@ -237,7 +237,7 @@ namespace Cynorix.ClrExtension.Common.Transporters
             {
                 // Requests arriving outside Initialized are dropped quietly rather than throwing
                 // on the channel's read thread.
-                if (!ValidateInitializedState("OnRequestReceived " + request.GetType().Name, true))
+                if (!ValidateInitializedState("OnRequestReceived " + request.GetType().Name, false))
                 {
                     return;
                 }
