@@ -44,6 +44,7 @@ namespace FrameExportImport
         /// <param name="exportData"></param>
         public void ExportEnd(TopologyImportExport exportData)
         {
+            int exitCode = 0;
             try
             {
                 // Kept even if saving fails, so callers can still reach the data.
@@ -52,16 +53,18 @@ namespace FrameExportImport
             }
             catch (InvalidDTMStateException)
             {
+                exitCode = 1;
             }
             catch (Exception)
             {
+                exitCode = 1;
             }
             finally
             {
                 m_ei.isDone = true;
-                // Ends the whole process with code 0 even when saving failed, because every
-                // exception above is swallowed; nothing after Export in Main runs.
-                System.Environment.Exit(0);
+                // Ends the whole process with a non-zero code when saving failed;
+                // nothing after Export in Main runs.
+                System.Environment.Exit(exitCode);
             }
 
             
