@@ -46,6 +46,7 @@ namespace GaltaVia.FrameFccExtension.ActiveX
     private ElementHost _elementHost;
         private bool _closeRequested;
         private bool _closeWindowCalled;
+        private Control _activeXHost;
         private const int ActionAreaHeight = 34;
         private const int StatusAreaHeight = 26;
         private ActionArea _actionArea;
@@ -105,7 +106,7 @@ namespace GaltaVia.FrameFccExtension.ActiveX
     object IEnvironmentWindow.AddActiveXControl(string progId)
     {
       object control = this.CreateActiveXHostControl( progId );
-      this.AddWinFormsControl(control as Control);
+      this.AddWinFormsControl(this._activeXHost);
       return control;
     }
     
@@ -289,10 +290,14 @@ namespace GaltaVia.FrameFccExtension.ActiveX
     {
         // Ignored while a close request is being processed, so the driver cannot close the window
         // from inside its own answer.
-        if (this._closeRequested) return;
+        if (this._closeRequested)
+        {
+            this._closeWindowCalled = true;
+            return;
+        }
 
-        // Set only for the duration of OnCloseControl, so code reached from that call can tell it
-        // came through here.
+        // Otherwise set only for the duration of OnCloseControl, so code reached from that call can
+        // tell it came through here.
         this._closeWindowCalled = true;
         this._fdtService.OnCloseControl(this);        
         this._closeWindowCalled = false;        
@@ -459,6 +464,7 @@ namespace GaltaVia.FrameFccExtension.ActiveX
       activeXHost = CreateActiveXHost(activeXtype);
       if (activeXHost == null)
         activeXHost = new DTMActiveXHost(guid);
+      this._activeXHost = activeXHost;
 
 
       // BeginInit and EndInit are always paired, and EndInit runs in finally.
