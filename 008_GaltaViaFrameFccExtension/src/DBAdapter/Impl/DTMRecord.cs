@@ -129,7 +129,7 @@ namespace GaltaVia.FrameFccExtension.DBAdapter.Impl
 
         public DBRecordEvents Events
         {
-            get;
+            get { return base.Events; }
         }
 
         #endregion
