@@ -142,8 +142,10 @@ namespace GaltaVia.FrameFccExtension
                     ((SydaRio.FdtContainer.DbAdapter.DBAdapter2)this.Environment.Database).FlushProject(this.CurProjectName);
                 }
             }
-            catch
-            { }
+            catch (Exception ex)
+            {
+                ExceptionManager.HandleException(ex, false);
+            }
         }
 
         /// <summary>
@@ -159,7 +161,9 @@ namespace GaltaVia.FrameFccExtension
                 }
             }
             catch (Exception ex)
-            { }
+            {
+                ExceptionManager.HandleException(ex, false);
+            }
         }
 
         internal void OnControlUnRegistered(string dtmId, string functionId)
@@ -431,9 +435,14 @@ namespace GaltaVia.FrameFccExtension
                     }
                     catch (Exception ex)
                     {
-                        // On a load failure the error is reported and execution continues, so
-                        // Import may receive a null importData.
+                        // On a load failure the error is reported and the restore stops without
+                        // importing or marking the stored XML as restored.
                         ExceptionManager.HandleException(new Exception(ex.Message + m_resourceService.GetString("ImportDeviceData_FormatError")), false);
+                        if (HandleDTMFinishEvent != null)
+                        {
+                            HandleDTMFinishEvent();
+                        }
+                        return;
                     }
 
                     if (HandleDTMUpdateEvent != null)
