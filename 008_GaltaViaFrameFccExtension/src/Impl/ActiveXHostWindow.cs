@@ -273,8 +273,11 @@ namespace GaltaVia.FrameFccExtension.Impl
 
         protected override void Dispose(bool disposing)
         {
-            // The ActiveX host is released on every dispose path, not only when disposing is true.
-            DisposeActiveXHost();
+            // The ActiveX host is released only on explicit dispose, never from the finalizer.
+            if (disposing)
+            {
+                DisposeActiveXHost();
+            }
 
             if (disposing && components != null)
             {
