@@ -89,6 +89,11 @@ namespace GaltaVia.FrameFccExtension.Impl
                     // CodeBase is read first; the default value is used only when it is missing or
                     // empty, and a CodeBase may be a URI, not a plain path.
                     path = (clsidKey?.GetValue("CodeBase") as string);
+                    Uri codeBaseUri;
+                    if (!string.IsNullOrEmpty(path) && Uri.TryCreate(path, UriKind.Absolute, out codeBaseUri) && codeBaseUri.IsFile)
+                    {
+                        path = codeBaseUri.LocalPath;
+                    }
                     if (string.IsNullOrEmpty(path))
                     {
                         path = (clsidKey?.GetValue(null) as string);
