@@ -1972,7 +1972,7 @@ namespace GaltaVia.FrameFccExtension.Impl
                 }
                 catch (Exception ex)
                 {
-                    m_exceptionManager.HandleException(null, ex.InnerException.Message, true);
+                    m_exceptionManager.HandleException(null, (ex.InnerException ?? ex).Message, true);
                     return false;
                 }
                 
@@ -3324,7 +3324,7 @@ namespace GaltaVia.FrameFccExtension.Impl
                                 }
                                 catch (Exception ex)
                                 {
-                                    MessageBox.Show(ex.InnerException.ToString());
+                                    m_exceptionManager.HandleException(null, ex.InnerException ?? ex, true);
                                 }
                             }
 
@@ -3811,10 +3811,13 @@ namespace GaltaVia.FrameFccExtension.Impl
                 if (!startSequencer)
                     return true;
 
-                if (!ExecutingSequencer)
+                lock (this)
                 {
-                    ExecutingSequencer = true;
-                    return true;
+                    if (!ExecutingSequencer)
+                    {
+                        ExecutingSequencer = true;
+                        return true;
+                    }
                 }
             }
             if (!m_executingSequencerFinishedEvent.WaitOne())
