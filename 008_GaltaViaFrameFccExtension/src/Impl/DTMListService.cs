@@ -313,7 +313,7 @@ namespace GaltaVia.FrameFccExtension.Impl
             foreach (IDTMItem dtmItem in m_dtmListWrapper.Running)
             {
                 // Only the first running item with this id is disposed.
-                if (dtmItem.DTMID == dtmId)
+                if (dtmItem != null && dtmItem.DTMID == dtmId)
                 {
                     dtmItem.Dispose(); 
                     return;
@@ -333,7 +333,8 @@ namespace GaltaVia.FrameFccExtension.Impl
             }
             foreach (IDTMItem dtmItem in m_dtmListWrapper.Running)
             {
-                dtmItem.Dispose(); 
+                if (dtmItem != null)
+                    dtmItem.Dispose(); 
             }
         }//DisposeDTMProxies
 
@@ -437,7 +438,7 @@ namespace GaltaVia.FrameFccExtension.Impl
             // Only running items are searched, not every wrapped item.
             foreach (IDTMItem dtmItem in this.m_dtmListWrapper.Running)
             {
-                if (dtmItem.DTMDeviceTypeInfo is Fdt12xTypeInfoProvider)
+                if (dtmItem != null && dtmItem.DTMDeviceTypeInfo is Fdt12xTypeInfoProvider)
                 {
                     foreach(OEMFDTContainer.Runtime.DTMCatalogData.DeviceTypeInfoEntry deviceTypeInfo in deviceTypes)
                     {
