@@ -43,7 +43,7 @@ namespace GaltaVia.FrameFccExtension.Impl
                 fe.Height = double.NaN;
             }
 
-            Size desSize = Size.Empty;
+            Size desSize = new Size(0, 0);
 
             // An unbounded constraint lets the control report its full natural size.
             control.Measure(new Size(double.PositiveInfinity, double.PositiveInfinity));
@@ -65,7 +65,7 @@ namespace GaltaVia.FrameFccExtension.Impl
                     UserControl userControl = (UserControl)control;
 
                     // The fallback applies only to a UserControl with explicit positive sizes;
-                    // otherwise desSize stays empty.
+                    // otherwise desSize stays zero.
                     if (
                         !double.IsNaN(userControl.Width) &&
                         !double.IsNaN(userControl.Height) &&
