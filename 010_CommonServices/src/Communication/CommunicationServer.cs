@@ -417,8 +417,13 @@ namespace CommonServices.Communication
 
             ISession session = sessionMgr[sessionRef];
 
-            // Assumes the session exists; an unknown session reference makes this throw. The
+            // Without a known session nothing is removed here. The
             // session is unregistered only if closing it removed its tasks.
+            if (session == null)
+            {
+                return taskRemoved;
+            }
+
             taskRemoved = session.Close(true);
 
             if (taskRemoved)
