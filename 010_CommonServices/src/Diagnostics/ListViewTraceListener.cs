@@ -450,9 +450,9 @@ namespace CommonServices.Diagnostics
             if (category == null)
                 throw new ArgumentNullException("category");
 
-            // Matching is ordinal-culture CompareTo and case sensitive. With a null m_Category,
-            // any non-null category compares greater and is dropped.
-            if (category.CompareTo(m_Category) != 0)
+            // Matching is ordinal-culture CompareTo and case sensitive. A null or empty m_Category
+            // accepts every category.
+            if (m_Category != null && m_Category.Length > 0 && category.CompareTo(m_Category) != 0)
                 // We are listening to a different category of trace
                 // message. Phft.
                 return;
@@ -570,7 +570,7 @@ namespace CommonServices.Diagnostics
             if (category == null)
                 throw new ArgumentNullException("category");
 
-            if (category.CompareTo(m_Category) != 0)
+            if (m_Category != null && m_Category.Length > 0 && category.CompareTo(m_Category) != 0)
                 // We are listening to a different category of trace
                 // message. Phft.
                 return;
