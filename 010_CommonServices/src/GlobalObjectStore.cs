@@ -84,9 +84,12 @@ namespace CommonServices
 		/// </summary>
 		public static object GetObject(string key)
 		{
-			// Read without taking the lock, unlike the other members; a missing key yields null
+			// Read under the same lock as the other members; a missing key yields null
 			// rather than an exception.
-			return m_ObjectSore[key];
+			lock(m_ObjectSore)
+			{
+				return m_ObjectSore[key];
+			}
 		}
 
 		/// <summary>
