@@ -8,6 +8,8 @@ namespace CommonServices.IO
 	/// </summary>
 	public abstract class File
 	{
+		[DllImport("user32.dll")]
+		private static extern bool DestroyIcon(IntPtr hIcon);
 
 		public static System.Drawing.Icon GetSmalIcon(string filename)
 		{
@@ -30,7 +32,10 @@ namespace CommonServices.IO
 
 			// The icon comes from shfi.hIcon. The value returned by SHGetFileInfo is the system
 			// image list handle and is not used here.
-			System.Drawing.Icon icon = System.Drawing.Icon.FromHandle(shfi.hIcon);
+			System.Drawing.Icon shellIcon = System.Drawing.Icon.FromHandle(shfi.hIcon);
+			System.Drawing.Icon icon = (System.Drawing.Icon)shellIcon.Clone();
+			shellIcon.Dispose();
+			DestroyIcon(shfi.hIcon);
 
 			return icon;
 			
