@@ -147,8 +147,8 @@ namespace CommonServices.InteropServices
 				{
 					objectArray[i] = null;
 				}
-				// Steps 16 bytes per element, the VARIANT size this loop assumes.
-				p = (IntPtr)(((int)p) + 16);
+				// Steps one VARIANT per element: 16 bytes in a 32-bit process, 24 in a 64-bit one.
+				p = new IntPtr(p.ToInt64() + 8 + 2 * IntPtr.Size);
 			}
 			// The array block is freed only after every element has been read and cleared.
 			if(freeMemory)
@@ -195,12 +195,12 @@ namespace CommonServices.InteropServices
 			{
 				return stringArray;
 			}
-			// The block is read as an array of 32-bit pointers, one per string.
-			int[] intPtrs = new int[size];
+			// The block is read as an array of native pointers, one per string.
+			IntPtr[] intPtrs = new IntPtr[size];
 			Marshal.Copy(pArray, intPtrs, 0, size);
 			for (int i = 0; i < size; i++)
 			{
-				IntPtr temp = (IntPtr)intPtrs[i];
+				IntPtr temp = intPtrs[i];
 				// A null element pointer yields a null string.
 				stringArray[i] = Marshal.PtrToStringUni(temp);
 				if(freeMemory)
