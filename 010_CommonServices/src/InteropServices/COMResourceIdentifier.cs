@@ -95,7 +95,7 @@ namespace CommonServices.InteropServices
 	/// <summary>Defines an identifier that is used to uniquely identify a COM object.</summary>
 	[Serializable]
 	[TypeConverter(typeof(COMResourceIdentifierConverter))]
-	public class COMResourceIdentifier : ICloneable
+	public class COMResourceIdentifier : ICloneable, ISerializable
 	{
 		#region Private Fields
 		private const string fragmentSerializationName = "COMResourceIdentifier.Fragment";
@@ -156,6 +156,10 @@ namespace CommonServices.InteropServices
 		/// <summary>Constructs and initializes a new instance of the <see cref="COMResourceIdentifier"/> class.</summary>
 		public COMResourceIdentifier(string uri)
 		{ m_uriBuilder = new UriBuilder(uri); 
+			if(m_uriBuilder.Fragment.Replace ("#", "").Length == 0)
+			{
+				Clsid = Guid.Empty;
+			}
 		}
 
         /// <summary>Constructs and initializes a new instance of the <see cref="COMResourceIdentifier"/> class.</summary>
@@ -347,9 +351,12 @@ namespace CommonServices.InteropServices
 
         public object Clone ()
         {
-            // Only the CLSID and host are copied, so the clone loses ProgID, port, scheme and
-            // UserType.
+            // The CLSID, host, scheme, port, ProgID and UserType are all copied.
             COMResourceIdentifier clone = new COMResourceIdentifier ( this.Clsid, this.Host);
+            clone.Scheme = this.Scheme;
+            clone.Port = this.Port;
+            clone.ProgID = this.ProgID;
+            clone.UserType = this.UserType;
             return clone;
         }
 	}
