@@ -145,9 +145,17 @@ namespace CommonServices.InteropServices
 				}
 
 				COMServerClient serverClone = (COMServerClient)base.Clone ();
-				// The clone shares the same server reference, so releasing it through one client
-				// leaves the other holding a released object.
-				serverClone.m_Server = this.m_Server; 
+				// The clone takes its own reference on a COM server, so releasing it through one
+				// client leaves the other's reference usable.
+				if (this.m_Server != null && Marshal.IsComObject (this.m_Server))
+				{
+					serverClone.m_IUnknown = Marshal.GetIUnknownForObject (this.m_Server);
+					serverClone.m_Server = Marshal.GetObjectForIUnknown (serverClone.m_IUnknown);
+				}
+				else
+				{
+					serverClone.m_Server = this.m_Server; 
+				}
 				return serverClone; 
 			}
 			finally
