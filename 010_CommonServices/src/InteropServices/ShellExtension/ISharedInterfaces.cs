@@ -94,19 +94,19 @@ namespace CommonServices.InteropServices.ShellExtension
         /// only valid on success.
         /// </summary>
         [PreserveSig]
-        Int64 CreateViewObject(IntPtr hwndOwner, ref Guid riid, [Out] out IntPtr ppv);
+        Int32 CreateViewObject(IntPtr hwndOwner, ref Guid riid, [Out] out IntPtr ppv);
 
         /// <summary>
         /// rgfInOut carries the requested attribute bits in and the supported bits out.
         /// </summary>
         [PreserveSig]
-        Int64 GetAttributesOf(UInt32 cidl, IntPtr apidl, ref Int32 rgfInOut);
+        Int32 GetAttributesOf(UInt32 cidl, IntPtr apidl, ref Int32 rgfInOut);
         void GetUIObjectOf(IntPtr hwndOwner, UInt32 cidl, IntPtr apidl, ref Guid riid, ref UInt32 rgfReserved, ref IntPtr ppv);
         /// <summary>
         /// The returned STRRET may hold shell-allocated memory that the caller owns.
         /// </summary>
         void GetDisplayNameOf(IntPtr pidl, UInt32 uFlags, out STRRET pName);
-        void SetNameOf(IntPtr hwnd, IntPtr pidl, IntPtr pszName, Int64 uFlags, out IntPtr ppidlOut);
+        void SetNameOf(IntPtr hwnd, IntPtr pidl, IntPtr pszName, UInt32 uFlags, out IntPtr ppidlOut);
      
     }
 
@@ -128,7 +128,7 @@ namespace CommonServices.InteropServices.ShellExtension
         /// is thrown for it.
         /// </summary>
         [PreserveSig]
-        Int64 TranslateAcceleratorA(IntPtr pmsg);
+        Int32 TranslateAcceleratorA(IntPtr pmsg);
         void EnableModeless(bool fEnable);
         void UIActivate(UInt32 uState);
         void Refresh();
@@ -170,9 +170,9 @@ namespace CommonServices.InteropServices.ShellExtension
         /// <summary>
         /// grfMode selects read or write access to the stream that keeps view state.
         /// </summary>
-        void GetViewStateStream(Int64 grfMode, ref System.Runtime.InteropServices.UCOMIStream ppStrm);
+        void GetViewStateStream(UInt32 grfMode, ref System.Runtime.InteropServices.UCOMIStream ppStrm);
         void GetControlWindow(UInt32 id, ref IntPtr phwnd);
-        void SendControlMsg(UInt32 id, UInt32 uMsg, Int16 wParam, Int64 lParam, ref Int64 pret);
+        void SendControlMsg(UInt32 id, UInt32 uMsg, Int16 wParam, IntPtr lParam, ref Int64 pret);
         void QueryActiveShellView(ref IShellView ppshv);
         void OnViewWindowActive(IShellView pshv);
         void SetToolbarItems(IntPtr lpButtons, UInt32 nButtons, UInt32 uFlags);
