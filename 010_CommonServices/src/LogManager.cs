@@ -123,7 +123,7 @@ namespace CommonServices
 			if(v_WithDate)
 			{
 				string strDate;
-				strDate=(DateTime.Now.Year.ToString() + DateTime.Now.Month + DateTime.Now.Day);
+				strDate=(DateTime.Now.Year.ToString() + DateTime.Now.Month.ToString("00") + DateTime.Now.Day.ToString("00"));
 				strPath=strPath+"-"+strDate;
 			}
 
