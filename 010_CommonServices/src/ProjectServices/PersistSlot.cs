@@ -214,16 +214,17 @@ namespace CommonServices.ProjectServices
         }
 
         /// <summary>
-        /// Reads up to cb bytes from the current position, but always writes all cb; a short read
-        /// passes trailing zero bytes.
+        /// Reads up to cb bytes from the current position and writes only the bytes actually
+        /// read.
         /// </summary>
         public void CopyTo(UCOMIStream pstm, long cb,
             IntPtr pcbRead, IntPtr pcbWritten)
         {
             Byte[] buffer = new byte[cb];
             // cb is cast to int, so counts above int.MaxValue overflow.
+            long start = m_dataStream.Position;
             Read(buffer, (int)cb, pcbRead);
-            pstm.Write(buffer, (int)cb, pcbWritten);
+            pstm.Write(buffer, (int)(m_dataStream.Position - start), pcbWritten);
         }
 
         public void Revert()
