@@ -80,23 +80,23 @@ namespace CommonServices.ProjectServices
 		}
 
 		/// <summary>
-		/// The size equals the XML character count, as Save writes one byte per character.
+		/// The size equals the character count of the XML as Save writes it, one byte per character.
 		/// </summary>
 		public void GetSizeMax(out long pCbSize)
 		{
 			// Get string representation
-			string str = this.GetXML(null);
+			string str = ToSingleByteXml(this.GetXML(null));
 			pCbSize = str.Length;
 		}
 
 		/// <summary>
-		/// Writes the XML as one byte per character, keeping only the low byte of each char, to
-		/// match how Load reads it back.
+		/// Writes the XML as one byte per character, writing characters above that range as
+		/// character references, to match how Load reads it back.
 		/// </summary>
 		public bool Save(UCOMIStream pstm, bool fClearDirty)
 		{
 			// Get string representation
-			string str = this.GetXML(null);
+			string str = ToSingleByteXml(this.GetXML(null));
 
 			// Turn string representation into byte array
 			char[] charout = str.ToCharArray();
@@ -110,6 +110,25 @@ namespace CommonServices.ProjectServices
 				m_IsDirty = false;
 
 			return true;
+		}
+
+		private static string ToSingleByteXml(string str)
+		{
+			StringBuilder sb = new StringBuilder(str.Length);
+			for (int i = 0; i < str.Length; i++)
+			{
+				char c = str[i];
+				if (c <= 0xFF)
+					sb.Append(c);
+				else if (char.IsHighSurrogate(c) && i + 1 < str.Length && char.IsLowSurrogate(str[i + 1]))
+				{
+					sb.Append("&#").Append(char.ConvertToUtf32(c, str[i + 1])).Append(';');
+					i++;
+				}
+				else
+					sb.Append("&#").Append((int)c).Append(';');
+			}
+			return sb.ToString();
 		}
 
 		#region IPersistentData Members
