@@ -22,7 +22,7 @@ namespace CommonServices.Resources
 			m_Resources =  new NamedCollection();
 			ResourceManager res = null;
 			for (Type t  = basetype;
-				 !basetype.BaseType.Equals(t);
+				 t != null;
 				  t = t.BaseType)
 			{
 				// GetString forces the resources to load, so a type without an embedded resource
