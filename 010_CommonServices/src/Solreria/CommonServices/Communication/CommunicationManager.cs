@@ -195,6 +195,8 @@ namespace CommonServices.Communication
 					throw serverException;
 				throw exp;
 			}
+			if (serverException != null)
+				throw serverException;
 		}
 
 		private void WireClientState()
