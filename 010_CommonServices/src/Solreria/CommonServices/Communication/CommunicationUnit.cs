@@ -449,20 +449,25 @@ namespace CommonServices.Communication
 		#region Task Handling
 		private void DoPrepareToWork(object commCtx)
 		{
+			bool prepareLockHeld = false;
 			try
 			{
 				// The writer lock is released before DoUserPrepare so the user step can raise
 				// state events and take locks without blocking others.
 				SynchRoot.AcquireWriterLock(c_WriterLockTimeOut);
+				prepareLockHeld = true;
 				((CommunicationUnit.Entity)m_entity).LastError = null;
 				StateInt = CommunicationStatesEnum.OnlinePending;
 				// If DoUserPrepare throws, this lock is already released, and the catch takes it
 				// again to record the error.
 				SynchRoot.ReleaseWriterLock();
+				prepareLockHeld = false;
 				DoUserPrepare(commCtx);
 			}
 			catch (Exception exp)
 			{
+				if (prepareLockHeld)
+					SynchRoot.ReleaseWriterLock();
 				bool lockAcquired = false;
 				try
 				{
