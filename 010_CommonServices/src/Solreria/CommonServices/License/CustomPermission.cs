@@ -94,7 +94,7 @@ namespace CommonServices.License
 
         /// <summary>
         /// Against null only a restricted permission counts as a subset; otherwise this is true
-        /// only when both flags match, so restricted is not a subset of unrestricted.
+        /// when this is restricted or the target is unrestricted.
         /// </summary>
         public override bool IsSubsetOf(IPermission target)
         {
@@ -107,7 +107,7 @@ namespace CommonServices.License
             {
                 CustomPermission operand = (CustomPermission)target;
 
-                if (m_Unrestricted == operand.IsUnrestricted())
+                if (!m_Unrestricted || operand.IsUnrestricted())
                 {
                     return true;
                 }
