@@ -47,10 +47,10 @@ namespace CommonServices.Windows.Forms
             {
                 componentProperties = TypeDescriptor.GetProperties(m_Component, new Attribute[] { new BindableAttribute(true) });
             }
-			// DisplayProperty is an empty string by default, not null, so this branch runs even
-			// when no display field is set, and then no property matches.
+			// DisplayProperty is an empty string by default, not null, so an empty name is
+			// treated as no display field set.
 			if (m_TopologySchema != null &&
-				m_TopologySchema.DisplayProperty != null)
+				!string.IsNullOrEmpty(m_TopologySchema.DisplayProperty))
 			{
 				foreach (PropertyDescriptor property in componentProperties)
 				{
@@ -67,11 +67,11 @@ namespace CommonServices.Windows.Forms
                     defaultProperty = componentProperties[0];
 			}
 
-            // With no property found the type name is shown; a property value of null would throw
-            // here, and the caller's catch ends the whole update.
+            // With no property found the type name is shown; a property value of null is shown
+            // as empty text.
             string newText = m_Component.GetType().Name;
             if (defaultProperty != null)
-                newText = defaultProperty.GetValue(m_Component).ToString();
+                newText = Convert.ToString(defaultProperty.GetValue(m_Component));
             Text = newText;
 		}
 		internal void PopulateData()
