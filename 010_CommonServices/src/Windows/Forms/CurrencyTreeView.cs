@@ -153,7 +153,7 @@ namespace CommonServices.Windows.Forms
                 else if (SelectedNode != null)
                     node = (ContainerNode)SelectedNode.Parent;
                 if (node == null)
-                    currencyManager = this.BindingContext[DataSource,""];
+                    currencyManager = this.BindingContext[DataSource, DataMember];
                 else
                     currencyManager = this.BindingContext[DataSource, node.State.RelationMember];
                 // Any pending edit on the current record is dropped before the manager is handed
@@ -252,9 +252,10 @@ namespace CommonServices.Windows.Forms
 		// added or removed.
         private void CurrencyTreeView_ListChanged(object sender, ListChangedEventArgs e)
         {
-            // Each list change drops any edit in progress on the current record before nodes are
-            // touched.
-            m_ListManager.CancelCurrentEdit();
+            // Each list change other than an add drops any edit in progress on the current record
+            // before nodes are touched.
+            if (e.ListChangedType != ListChangedType.ItemAdded)
+                m_ListManager.CancelCurrentEdit();
             // Before the handle exists there is no UI thread to marshal to; the tree is filled
             // later by PopulateData.
             if (IsHandleCreated)
@@ -289,12 +290,11 @@ namespace CommonServices.Windows.Forms
                         if (list.Count > 0)
                             o = list[e.NewIndex];
                         ComponentNode node = null;
-                        // An existing node at NewIndex is kept as is; a node is only created when
-                        // the index lies past the end, so an insert in the middle adds nothing.
+                        // A node is only created when the tree holds fewer nodes than the list.
                         if (treenodeList.Count > 0 && treenodeList.Count > e.NewIndex)
                             node = (ComponentNode)treenodeList[e.NewIndex];
-                        // New items are always appended, not inserted at NewIndex.
-                        if (treenodeList.Count <= e.NewIndex)
+                        // New items are inserted at NewIndex.
+                        if (treenodeList.Count < list.Count)
                         {
                             node = new ComponentNode(o);
                             // The schema must be set before PrepareText and PopulateData, which
@@ -302,7 +302,7 @@ namespace CommonServices.Windows.Forms
                             node.m_TopologySchema = topologySchema;
                             node.PrepareText(list);
                             ((CurrencyTreeView)treeView).SetImage(node);
-                            treenodeList.Add(node);
+                            treenodeList.Insert(e.NewIndex, node);
                             if (treeView is CurrencyTreeView && ((CurrencyTreeView)treeView).NodeChanged != null)
                                 ((CurrencyTreeView)treeView).NodeChanged(node);
                             // Child containers are added after the node is in the tree, because
@@ -476,9 +476,9 @@ namespace CommonServices.Windows.Forms
                     throw new Exception("BadDataSourceForComplexBinding");
             }
 
-            // An IListSource needs a member naming the list inside it, so an empty member is
-            // refused.
-            if (dataSource is IListSource)
+            // An IListSource holding a collection of lists needs a member naming the list inside
+            // it, so an empty member is refused.
+            if (dataSource is IListSource && ((IListSource)dataSource).ContainsListCollection)
             {
                 if (dataMember == null || dataMember == string.Empty)
                     throw new Exception("BadDataSourceForComplexBinding");
