@@ -340,11 +340,10 @@ namespace CommonServices.Windows.Forms
                                         }
                                     }
                                 }
-                                catch (Exception )
+                                catch (Exception ex)
                                 {
-                                    // Breaks into an attached debugger on any failure while
-                                    // adding.
-                                    Debugger.Break();
+                                    // Traces any failure while adding.
+                                    Trace.WriteLine(ex);
                                 }
 
                                 // Selecting the first row when it is the only one gives a
@@ -681,6 +680,10 @@ namespace CommonServices.Windows.Forms
         /// </summary>
         private void ListViewGrid_HandleDestroyed(object sender, EventArgs e)
         {
+            if (RecreatingHandle)
+            {
+                return;
+            }
             HandleDestroyed -= new EventHandler(ListViewGrid_HandleDestroyed);
             UnWireSource();
         }
