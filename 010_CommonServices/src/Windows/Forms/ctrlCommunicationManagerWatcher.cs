@@ -200,8 +200,11 @@ namespace CommonServices.Windows.Forms
 			listViewGrid_CommunicationUnits.DataSource = m_Units;
 			listViewGrid_CommunicationUnits.RefreshData();
 
-			// Reset the captions first so that panes without a unit drop ids left by an earlier
-			// container.
+			// Reset the captions and task pools first so that panes without a unit drop ids and
+			// pools left by an earlier container.
+			tpw_Manager.TaskPool = null;
+			tpw_Client.TaskPool = null;
+			tpw_Server.TaskPool = null;
 			tpw_Manager.Caption = "Task Pool Watcher";
 			tpw_Client.Caption = "Task Pool Watcher";
 			tpw_Server.Caption = "Task Pool Watcher";
