@@ -146,9 +146,12 @@ namespace CommonServices.Xml
             {
                 StringReader v_StrReader = new StringReader(v_XML);
                 XmlTextReader v_NetReader = new XmlTextReader(v_StrReader);
+                v_NetReader.ProhibitDtd = true;
                 v_Reader = new XmlValidatingReader(v_NetReader);
                 if (v_SchemasPath != null)
                     v_Reader.XmlResolver = new SchemaResolver(v_SchemasPath);
+                else
+                    v_Reader.XmlResolver = null;
                 v_Reader.Namespaces = true;
                 v_Reader.ValidationType = ValidationType.XDR;
 
