@@ -729,9 +729,9 @@ namespace Fdt.Communication
                 TraceUtils.FunctionEnd(TypeManager.generalTraceSwitch, "SetChannelParameters");
             }
 
-            // Reached only after an exception, and then it reports success, unlike the other
+            // Reached only after an exception, and then it reports failure, like the other
             // wrappers.
-            return true; 
+            return false; 
         }
 
         string IFdtChannel.GetChannelPath()
@@ -764,11 +764,11 @@ namespace Fdt.Communication
 
         protected override void DoUserRelease(object commCtx)
         {
-            // Blocks the release thread, polling every 100 ms, until the state becomes Online or
-            // CommunicationSet; there is no timeout.
+            // Blocks the release thread, polling every 100 ms, until the state leaves GoingOnline,
+            // whether it ends as Online, CommunicationSet or any other state.
             if (TypeManager.StateManager.State == "GoingOnline")
             {
-                while (TypeManager.StateManager.State != "Online" && TypeManager.StateManager.State != "CommunicationSet")
+                while (TypeManager.StateManager.State == "GoingOnline")
                     System.Threading.Thread.Sleep(100);
             }
 
