@@ -731,6 +731,10 @@ namespace Fdt.DeviceTypes
                 // work done by OnSetCommunication.
                 this.OnReleaseCommunication();
 
+                if (m_CommunicationManager != null)
+                    m_CommunicationManager.CommunicationStateChanged -= new CommunicationStateChangedEventHandler(this.m_CommunicationManager_CommunicationStateChanged);
+                FdtCommunication = null;
+
                 StateManager.CancelTransition();
                 Trace.WriteLineIf(generalTraceSwitch.TraceError, ex);
             }
@@ -1078,11 +1082,13 @@ namespace Fdt.DeviceTypes
         void IFdtCommunicationEvents.OnAbort(string communicationReference)
         {
             TraceUtils.FunctionBegins(generalTraceSwitch, "IFdtCommunicationEvents.OnAbort");
+            bool begun = false;
             try
             {
                 // The transition is ended in finally even when the abort hook throws, so an abort
                 // never leaves the state machine mid-transition.
                 StateManager.BeginTransition("OnAbort");
+                begun = true;
                 OnAbort(communicationReference);
             }
             catch (Exception e)
@@ -1091,7 +1097,8 @@ namespace Fdt.DeviceTypes
             }
             finally
             {
-                StateManager.EndTransition();
+                if (begun)
+                    StateManager.EndTransition();
                 TraceUtils.FunctionEnd(generalTraceSwitch, "IFdtCommunicationEvents.OnAbort");
             }
         }
