@@ -98,7 +98,9 @@ namespace Fdt {
                 this.m_Settings.Save();
             }
 
-            this.generalTraceSwitch.Level = this.m_PersistentBag.TraceLevel;
+            if (this.m_PersistentBag != null) {
+                this.generalTraceSwitch.Level = this.m_PersistentBag.TraceLevel;
+            }
 
             if (this.m_Settings.InitialTraceToEventLog == true) {
                 this.CreateTraceEventLogListener(TraceLevel.Verbose);
@@ -146,6 +148,7 @@ namespace Fdt {
                 bool chnlOpened = false;
                 IDictionary prop = new Hashtable();
                 prop["typeFilterLevel"] = "Full"; // New Remoting (2005) default security is not enought for the bypass function of FDT communication (Advise)
+                prop["rejectRemoteRequests"] = true;
                 for (int i = 0; (i < 100) && (chnlOpened == false); i++) {
                     prop["port"] = chnlPort + i;
                     try {
@@ -173,7 +176,9 @@ namespace Fdt {
 
         public TraceSwitch generalTraceSwitch {
             get {
-                this.m_generalTraceSwitch.Level = m_PersistentBag.TraceLevel;
+                if (m_PersistentBag != null) {
+                    this.m_generalTraceSwitch.Level = m_PersistentBag.TraceLevel;
+                }
                 return m_generalTraceSwitch;
             }
         }
@@ -464,8 +469,11 @@ namespace Fdt {
                     }
 
                     incCount++;
+                    if (incCount > maxFileCount) {
+                        retry = false;
+                    }
                     String strToReplace = String.Format("{0}.", incCount);
-                    logFileName = logFileName.Replace(".", strToReplace);
+                    logFileName = Path.Combine(Path.GetDirectoryName(logFileName), Path.GetFileName(logFileName).Replace(".", strToReplace));
                 }
             }
         }
