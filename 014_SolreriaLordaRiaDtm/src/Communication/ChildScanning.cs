@@ -54,7 +54,7 @@ namespace Solreria.LordaRia.Dtm.Communication
                     serverUri = "http://localhost:5000/api";
                 }
 
-                int mux = ((OfflineDataset)_deviceModel.OfflineDataset).GetGarvaVelCommModel().IsMux;
+                int mux = ((OfflineDataset)_deviceModel.OfflineDataset).GetGarvaVelCommModel()?.IsMux ?? 0;
                 // Channel ids look like "HART Channel_0", so the second part after '_' is the
                 // channel number; an id without '_' throws here and ends up in the catch.
                 var splitChannelId = channelId.Split('_');
@@ -82,7 +82,7 @@ namespace Solreria.LordaRia.Dtm.Communication
                 // per port.
                 global::LordaRia.CommunicationDriver.MnCommServicesClient client =
                                                         _deviceModel.DeviceServerConnections.GetConnection(serverUri,
-                                                        ((OfflineDataset)_deviceModel.OfflineDataset).GetGarvaVelCommModel().ComPort);
+                                                        ((OfflineDataset)_deviceModel.OfflineDataset).GetGarvaVelCommModel()?.ComPort ?? 0);
 
                 if (cancellationToken.IsCancellationRequested)
                 {
