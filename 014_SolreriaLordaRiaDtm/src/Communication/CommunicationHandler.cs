@@ -186,7 +186,7 @@ namespace Solreria.LordaRia.Dtm.Communication
             // The session guid from the service is stored in the dataset so that StopCommunication
             // can release the same session.
             _GUID = result.Body.Guid;
-            mn.GetGarvaVelCommModel().Guid = _GUID;
+            if (mn.GetGarvaVelCommModel() != null) mn.GetGarvaVelCommModel().Guid = _GUID;
 
             IsOnline = true;
             ((OfflineDataset)_deviceModel.OfflineDataset).IsOnline = IsOnline;
@@ -293,7 +293,7 @@ namespace Solreria.LordaRia.Dtm.Communication
             }
 
             // The guid is cleared so a later scan or connect does not reuse the closed session.
-            mn.GetGarvaVelCommModel().Guid = "";
+            if (mn.GetGarvaVelCommModel() != null) mn.GetGarvaVelCommModel().Guid = "";
             IsOnline = false;
             ((OfflineDataset)_deviceModel.OfflineDataset).IsOnline = IsOnline;
             _deviceModel.DtmComponent.Functions.SendUiFunctionEvent(new DtmGoOfflineEventData());
