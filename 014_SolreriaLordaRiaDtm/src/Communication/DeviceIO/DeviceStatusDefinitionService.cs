@@ -50,7 +50,7 @@ namespace Solreria.LordaRia.Dtm.Communication.DeviceIO
                 // fallback name joins both ids in hex and reads the result back as decimal: for
                 // manufacturer 55 and device type 32 the hex digits are "37" and "20", so 0x3720
                 // gives the file name "55_14112.xml".
-                string DeviceTypeIdHex = Convert.ToInt32(_DeviceTypeId).ToString("X");
+                string DeviceTypeIdHex = Convert.ToInt32(_DeviceTypeId).ToString("X2");
                 string ManufacturerIdHex = Convert.ToInt32(_ManufacturerId).ToString("X");
                 int DeviceType = Convert.ToInt32("0x" + ManufacturerIdHex + DeviceTypeIdHex, 16);                
                 folder = _ManufacturerId + "." + DeviceType.ToString();
