@@ -267,6 +267,16 @@ namespace Solreria.LordaRia.Dtm.Communication.DeviceIO {
 
             // Only the first element with that tag name is checked.
             signXml.LoadXml((XmlElement)nodeList[0]);
+            // The signature must reference the whole document.
+            bool coversDoc = false;
+            foreach (Reference reference in signXml.SignedInfo.References) {
+                if (reference.Uri == "" || reference.Uri == "#xpointer(/)") {
+                    coversDoc = true;
+                }
+            }
+            if (!coversDoc) {
+                return false;
+            }
             return signXml.CheckSignature(Key);
         }
 
