@@ -32,7 +32,7 @@ namespace Solreria.LordaRia.Dtm.Communication.DeviceIO {
                     value = HARTCodec.DecodeSmallInteger(dataResp, paraDef.StartIndex, paraDef.EndIndex);
                     string enumVal = value.ToString();
                     // An enum value with no mapping is shown as its raw number.
-                    if (paraDef.EnumValues.ContainsKey(enumVal)) {
+                    if (paraDef.EnumValues != null && paraDef.EnumValues.ContainsKey(enumVal)) {
                         val = paraDef.EnumValues[enumVal];
                     } else {
                         val = enumVal;
