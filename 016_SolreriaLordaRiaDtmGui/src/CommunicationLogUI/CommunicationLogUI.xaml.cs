@@ -64,7 +64,7 @@ namespace Solreria.LordaRia.Dtm.Gui.CommunicationLogUI
                 sv = VisualTreeHelper.GetChild(VisualTreeHelper.GetChild(DataGridLog, 0), 0) as ScrollViewer;           
             if (e.VerticalOffset > prevOffset || e.VerticalOffset == prevOffset)
             {
-                scrollOffset++;
+                scrollOffset = e.VerticalOffset + 1;
                 sv.ScrollToVerticalOffset(scrollOffset);
             }
             if(0.0 == e.VerticalOffset)
