@@ -9,11 +9,13 @@ namespace Solreria.LordaRia.Dtm.Gui.NetworkSettingUi
     public partial class NetworkSettingsUI : System.Windows.Controls.UserControl
     {
         NetworkSettingsUIViewModel _viewModel;
+        DispatcherTimer servicesHeartBeat;
 
         public NetworkSettingsUI(NetworkSettingsUIViewModel viewMode)
         {
             this.InitializeComponent();
             this._viewModel = viewMode;
+            this.Unloaded += NetworkSettingsUI_Unloaded;
         }
 
         private void SerialInterface_SelectionChanged(object sender, SelectionChangedEventArgs e)
@@ -146,12 +148,21 @@ namespace Solreria.LordaRia.Dtm.Gui.NetworkSettingUi
 
         private void UserControl_Loaded(object sender, RoutedEventArgs e)
         {
-            // Ticks run on the UI thread every five seconds; a new timer is created each time
-            // Loaded fires.
-            DispatcherTimer servicesHeartBeat = new DispatcherTimer();
-            servicesHeartBeat.Interval = TimeSpan.FromSeconds(5);
-            servicesHeartBeat.Tick += new EventHandler(servicesHeartBeat_Tick);
+            // Ticks run on the UI thread every five seconds; one timer is created and restarted
+            // each time Loaded fires.
+            if (servicesHeartBeat == null)
+            {
+                servicesHeartBeat = new DispatcherTimer();
+                servicesHeartBeat.Interval = TimeSpan.FromSeconds(5);
+                servicesHeartBeat.Tick += new EventHandler(servicesHeartBeat_Tick);
+            }
             servicesHeartBeat.Start();
+        }
+
+        private void NetworkSettingsUI_Unloaded(object sender, RoutedEventArgs e)
+        {
+            if (servicesHeartBeat != null)
+                servicesHeartBeat.Stop();
         }
 
         private void servicesHeartBeat_Tick(object sender, EventArgs e)
