@@ -589,6 +589,10 @@ namespace Solreria.LordaRia.Dtm.Gui.NetworkSettingUi
             {
                 // Int32.Parse throws on any non-numeric Value. All lists built in CustomInitialize
                 // use numeric Values, and the placeholder port saves as 0.
+                if(_networkInfo == null)
+                {
+                    _networkInfo = new NetworkSettingsInfo();
+                }
                 _networkInfo.SerialInterface = Int32.Parse(SelectedSerialInterface.Value);
                 if(IsHARTMode)
                 {
@@ -678,9 +682,13 @@ namespace Solreria.LordaRia.Dtm.Gui.NetworkSettingUi
             }
             else if(parameter.ToString() == "AdvSetCommand")
             {
-                // Expects _networkInfo to have been set already, either by a settings response or
-                // by a Test. The current connected flag is sent along with it before the advanced
-                // UI is requested.
+                // _networkInfo is normally set already, either by a settings response or by a
+                // Test; otherwise an empty one is created. The current connected flag is sent
+                // along with it before the advanced UI is requested.
+                if(_networkInfo == null)
+                {
+                    _networkInfo = new NetworkSettingsInfo();
+                }
                 _networkInfo.IsConnected = _bIsConnected;
                 // send http address and port
                 SetNetworkSettingsInfoRequest request = new SetNetworkSettingsInfoRequest(InvokeId, _networkInfo);
@@ -891,7 +899,7 @@ namespace Solreria.LordaRia.Dtm.Gui.NetworkSettingUi
                     response.Info.Retries = 3;
                 }
                 SelectedRetries = RetriesSelections.FirstOrDefault(item => item.Value == response.Info.Retries.ToString());
-                SelectedTimeout = TimeoutSelections[response.Info.Timeout];
+                SelectedTimeout = TimeoutSelections[Math.Max(response.Info.Timeout, 1) - 1];
                 EnableHARTCommLog = EnableGarvaVelCommLogSelections[response.Info.EnableGarvaVelCommLog];
 
             }
