@@ -11,6 +11,7 @@ namespace Solreria.LordaRia.Dtm.Shared.DtmUiMessages
     [DataContract]
     public class LS_StopPollingRequest:RequestBase
     {
+        [DataMember]
         public LiveScanningInfo LS_Info { get; set; }
 
         /// <summary>
