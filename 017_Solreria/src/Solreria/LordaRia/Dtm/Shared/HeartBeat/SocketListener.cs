@@ -96,9 +96,9 @@ namespace Solreria.LordaRia.Dtm.Shared.HeartBeat
                 _s.Bind(ep);
                 // A backlog of 0 lets the system choose its minimum queue length.
                 _s.Listen(0);
+                IsStart = true;
                 ReceiveText("启动Socket监听...");
-                // IsStart starts false and nothing shown sets it true, so this loop runs only once
-                // something else enables it.
+                // IsStart is set just above and cleared by Stop, which ends this loop.
                 while (IsStart)
                 {
                     // Accept blocks; Stop closes the socket, which ends the wait with an
