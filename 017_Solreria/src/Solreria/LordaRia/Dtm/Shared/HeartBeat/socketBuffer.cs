@@ -28,9 +28,13 @@ namespace Solreria.LordaRia.Dtm.Shared.HeartBeat {
         private async void receiveData(Task<int> result) {
 
             if (result != null) {
+                if (result.Status != TaskStatus.RanToCompletion || result.Result == 0) {
+                    onDisconnected();
+                    return;
+                }
                 lock (_lock) {
-                    // Always passes on the first two bytes, whatever the read returned.
-                    int haveread = 2;
+                    // Passes on the bytes the read returned.
+                    int haveread = result.Result;
 
                     byte[] dat = new ArraySegment<byte>(buffer, 0, haveread).ToArray();
                     OnDataReceived(dat);
