@@ -134,6 +134,9 @@ namespace Fdt.NI.BoardUtils
 		{
 			int Error = 0;
 
+			if (((Entity)m_entity).InterfaceConnectionId != 0)
+				return Error;
+
 			m_bPhysicalTopologyReady = false;
 			m_bPhysicalSubTopologyReady = false;
 
@@ -628,6 +631,11 @@ namespace Fdt.NI.BoardUtils
 									}
 									finally
 									{
+										if (VFDDesc1 != 0)
+										{
+											NIBoardManager.nifClose(VFDDesc1);
+											VFDDesc1 = 0;
+										}
 										bReadDDInfo = false;
 									}
 								}
