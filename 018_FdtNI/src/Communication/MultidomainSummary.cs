@@ -11,7 +11,7 @@ namespace Fdt.NI.Communication
     {
         readonly byte[] m_buffer;
         /// <summary>
-        /// The highest byte read is at index 8, so the buffer must hold at least 9 bytes or parsing
+        /// The highest byte read is at index 11, so the buffer must hold at least 12 bytes or parsing
         /// throws.
         /// </summary>
         public MultidomainSummary(byte[] buffer)
@@ -35,7 +35,7 @@ namespace Fdt.NI.Communication
 
             m_reserved = BitConverter.ToUInt16(temp, 0);
                    
-           offset++;
+           offset += 2;
 
            // Four big-endian bytes are reversed in place. For example, 00 00 01 00 becomes 256.
            temp = new byte[4];
@@ -46,7 +46,7 @@ namespace Fdt.NI.Communication
 
            m_multiDomainDescriptor_starting_index=  BitConverter.ToUInt32(temp,0);
 
-            offset += 2;
+            offset += 4;
 
             temp[0] = buffer[offset + 3];
             temp[1] = buffer[offset + 2];
