@@ -354,7 +354,7 @@ namespace Fdt.NI.Communication
                 // Busy-waits in 50 ms steps until the host is Online and the board has its
                 // physical topology. There is no upper limit, so a board that never becomes ready
                 // keeps this scan pending indefinitely.
-                while (typeMgr.StateManager.State != "Online" || !BoardInterface.PhysicalTopologyReady)
+                while (typeMgr.StateManager.State != "Online" || (BoardInterface != null && !BoardInterface.PhysicalTopologyReady))
                 {
                     Thread.Sleep(50);
                 }
@@ -716,9 +716,9 @@ namespace Fdt.NI.Communication
                     return;
                 }
 
-                // The old tag comes from the cached device, so a request for a device ID not in
-                // the list fails here after the tag is already written.
-                PostVariableEvent(audit, "DeviceTag", reqDt.SmSetPDTagRequest.tag, pd.PDTag);
+                // The old tag comes from the cached device; a device ID not in the list is
+                // audited with an empty old tag.
+                PostVariableEvent(audit, "DeviceTag", reqDt.SmSetPDTagRequest.tag, pd != null ? pd.PDTag : String.Empty);
                 PostFunctionEvent(audit, String.Format("nifSetTag ... SUCCESS"));
 
                 System.Threading.Thread.Sleep(timeOut);
@@ -738,8 +738,11 @@ namespace Fdt.NI.Communication
                     PostFunctionEvent(audit, String.Format("nifSetAddress ... SUCCESS"));
                     // After a new address is set, the device is refreshed and the thread waits up
                     // to 30000 ms for it to come back online.
-                    pd.ManualUpdate(false);
-                    pd.WaitToComeOnline(30000);
+                    if (pd != null)
+                    {
+                        pd.ManualUpdate(false);
+                        pd.WaitToComeOnline(30000);
+                    }
                 }
             }
             catch (Exception ex)
@@ -860,11 +863,12 @@ namespace Fdt.NI.Communication
                 }
                 // The previous address is read from the cached device after the change succeeded.
                 // The audit records the cached address as the old value.
-                PostVariableEvent(audit, "DeviceAddress", reqDt.SmSetAddressRequest.fftypes_nodeId.ToString(), pd.Address.ToString());
+                PostVariableEvent(audit, "DeviceAddress", reqDt.SmSetAddressRequest.fftypes_nodeId.ToString(), pd != null ? pd.Address.ToString() : String.Empty);
                 PostFunctionEvent(audit, String.Format("nifSetAddress ... SUCCESS"));
                 // Waits up to 30000 ms for the device to appear at its new address before the
                 // request completes.
-                pd.WaitToComeOnline(30000);
+                if (pd != null)
+                    pd.WaitToComeOnline(30000);
             }
             catch (Exception ex)
             {
@@ -1043,7 +1047,15 @@ namespace Fdt.NI.Communication
                 if (pDevice != null)
                     respDt.SmFindTagReply.DataLinkAddress._nodeId = UInt16.Parse(pDevice.Address.ToString());
             }
-            catch { }
+            catch (Exception ex)
+            {
+                Trace.WriteLineIf(TypeManager.generalTraceSwitch.TraceError, ex.Message);
+                throw;
+            }
+            finally
+            {
+                TraceUtils.FunctionEnd(TypeManager.generalTraceSwitch, "DoSmFindTagQuery");
+            }
         }
         #endregion
 
@@ -1595,7 +1607,12 @@ namespace Fdt.NI.Communication
                 }
                 IVFDSession vfdses = (IVFDSession)reqInfo.Session;
                 byte[] out_buffer;
-                this.NIBoardManager.nifGetObjectDescription(vfdses.VFDDesc, strObjectName, out out_buffer, reqDt.FmsGetOdRequest.allAttributes);
+                int nifError = this.NIBoardManager.nifGetObjectDescription(vfdses.VFDDesc, strObjectName, out out_buffer, reqDt.FmsGetOdRequest.allAttributes);
+                if (nifError != 0)
+                {
+                    Trace.WriteLineIf(TypeManager.generalTraceSwitch.TraceInfo, String.Format("nifGetObjectDescription return error {0}!", nifError));
+                    throw ErrorConverter.NIErrorToException(nifError, "nifGetObjectDescription");
+                }
                 respDt.FmsGetOdResponse = new Fdt.Xml.FdtFFFmsSchema.FmsGetOdResponse();
                 respDt.FmsGetOdResponse.communicationReference = reqInfo.Session.SessionId;
                 respDt.FmsGetOdResponse.CommunicationData = new Fdt.Xml.FDTDataTypesSchema.CommunicationData();
