@@ -133,7 +133,7 @@ namespace Fdt.NI.Communication
 								frmOptions.Dispose();
 								continue;
 							}
-							IFdtTopology topology = (IFdtTopology)TypeManager.FdtContainer;
+							IFdtTopology topology = TypeManager.FdtContainer as IFdtTopology;
 							if (topology == null)
 							{
 								MessageBox.Show("Container does not support IFdtTopology interface!");
@@ -163,7 +163,7 @@ namespace Fdt.NI.Communication
 						}
 						else if (frmOptions.rbtnDelete.Checked)
 						{
-							IFdtTopology topology = (IFdtTopology)TypeManager.FdtContainer;
+							IFdtTopology topology = TypeManager.FdtContainer as IFdtTopology;
 							if (topology == null)
 							{
 								MessageBox.Show("Container does not support IFdtTopology interface!");
@@ -174,7 +174,7 @@ namespace Fdt.NI.Communication
 							bool hr = true;
 							// With only one channel the devices are not deleted, since the last
 							// channel cannot be removed below.
-							if (channel.LinkedObjects.Count > 0 && channels.Count > 1)
+							if (channel.LinkedObjects.Count > 0 && ((IList)FdtChannels).Count > 1)
 							{
 								hr = false;
 								foreach (ConfiguredDTM hostedDevice in channel.LinkedObjects)
@@ -185,7 +185,7 @@ namespace Fdt.NI.Communication
 							}
 							if (hr)
 							{
-								if (channels.Count == 1)
+								if (((IList)FdtChannels).Count == 1)
 								{
 									MessageBox.Show("Channel cann't be removed as it is the last one. You can re-configure the channels through the 'Configuration' screen.");
 								}
