@@ -139,8 +139,8 @@ namespace Fdt.NI
 			int index = dateStr.IndexOf("built on");
 			if(index < 0)
 			{
-				// No "built on" text leaves the date string empty.
-				dateStr = "";
+				// No "built on" text leaves the build date unset.
+				return;
 			}
 			else
 			{
