@@ -48,6 +48,11 @@ namespace Fdt.Windows.Forms
 		
 		protected override void Dispose(System.Boolean disposing)
 		{
+			if (disposing)
+			{
+				UnWireSource();
+				UnWirePDContainer();
+			}
 			if (disposing && components != null)
 			{
 				components.Dispose();
@@ -349,6 +354,8 @@ namespace Fdt.Windows.Forms
 
 				}
 
+				if (strpdod.Length == 0)
+					return;
 				parameter = new PDParameter(strpdod, 0, 0);
 
 				// The lookup and the add run under one writer lock, so no other writer can add the
