@@ -57,6 +57,7 @@ namespace Fdt.NI.Windows.Forms
             // type.
             DataGridViewDisableButtonCell cell =
                 (DataGridViewDisableButtonCell)base.Clone();
+            cell.buttonText = this.buttonText;
             return cell;
         }
         /// <summary>
