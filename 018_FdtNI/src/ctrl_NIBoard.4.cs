@@ -81,9 +81,9 @@ namespace Fdt.NI
         if (this.m_GUIOwner.TraceListener == null || this.txTraceFileName.Text != persistentBag.TraceFileName || this.txTraceFolder.Text != persistentBag.TraceFilePath)
         {
           string fileName = Path.Combine(this.txTraceFolder.Text, this.txTraceFileName.Text);
-          // The listener is created with a fixed 2097152-byte (2 MB) limit and a count of 10, not
-          // with the nudMaxFileLenght and nudMaxFileCount values that are stored in the bag below.
-          this.m_GUIOwner.CreateTraceFileListener(fileName, (TraceLevel) this.cbTraceLevel.SelectedItem, 2097152L, 10);
+          // The listener is created with the nudMaxFileLenght and nudMaxFileCount values, the same
+          // values that are stored in the bag below.
+          this.m_GUIOwner.CreateTraceFileListener(fileName, (TraceLevel) this.cbTraceLevel.SelectedItem, (long) this.nudMaxFileLenght.Value, (int) this.nudMaxFileCount.Value);
         }
       }
       else
@@ -439,7 +439,11 @@ namespace Fdt.NI
         }
         selectedItem.ImageIndex = index;
       }
-      this.listView_Images.Refresh();
+      if (selectedItem.DeviceInstance)
+        this.instanceSettingsChanged(sender, e);
+      else
+        this.persistedSettingsChanged(sender, e);
+      this.listView_Links.Refresh();
     }
 
     private void btnScheduleStatistic_Click(object sender, EventArgs e)
