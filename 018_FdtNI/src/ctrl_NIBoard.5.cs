@@ -234,6 +234,7 @@ namespace Fdt.NI
                 {
                     ((NIBoardDTMPersistentBag)m_GUIOwner.PersistentBag).NIChannels.Remove(ch.PersistentBag);
                 }
+                this.persistedSettingsChanged(new object(), new EventArgs());
 
             }
             else
