@@ -141,6 +141,10 @@ namespace SydaRio.DtmManager.Gui.Controls
             CommandBindings.Add(new CommandBinding(ApplicationCommands.Cut, HandleCut, HandleCanCut));
             CommandBindings.Add(new CommandBinding(ApplicationCommands.Copy, HandleCopy, HandleCanCopy));
             CommandBindings.Add(new CommandBinding(ApplicationCommands.Paste, HandlePaste, HandleCanPaste));
+
+            // Builds the working copy from the default Bytes value, since no property change
+            // occurs until Bytes is set.
+            HandleBytesPropertyChanged();
         }
 
         private void HandleCanPaste(object sender, CanExecuteRoutedEventArgs args)
