@@ -31,6 +31,11 @@ namespace SydaRio.DtmManager.Gui.Globalization {
             if (_targetObject != null) {
                 Translate();
                 if (_rootResourceProvider != null) _rootResourceProvider.DataContextChanged += HandleDataContextChanged;
+                var targetElement = _targetObject as FrameworkElement;
+                if (targetElement != null) {
+                    targetElement.Loaded += HandleTargetLoaded;
+                    targetElement.Unloaded += HandleTargetUnloaded;
+                }
             }
             // This fallback runs only here, so a token "Save" with no translation shows "(Save)".
             // Later translations replace it with whatever the translator returns.
@@ -96,6 +101,22 @@ namespace SydaRio.DtmManager.Gui.Globalization {
 
         void HandleDataContextChanged(object sender, DependencyPropertyChangedEventArgs e) {
             Translate();
+        }
+
+        void HandleTargetLoaded(object sender, RoutedEventArgs e) {
+            if (_rootResourceProvider != null) {
+                _rootResourceProvider.DataContextChanged -= HandleDataContextChanged;
+                _rootResourceProvider.DataContextChanged += HandleDataContextChanged;
+            }
+            Translate();
+        }
+
+        void HandleTargetUnloaded(object sender, RoutedEventArgs e) {
+            if (_rootResourceProvider != null) _rootResourceProvider.DataContextChanged -= HandleDataContextChanged;
+            if (_currentTranslator != null) {
+                _currentTranslator.CurrentCultureChanged -= HandleTranslatorCultureChanged;
+                _currentTranslator = null;
+            }
         }
 
         private readonly DependencyObject _targetObject;
