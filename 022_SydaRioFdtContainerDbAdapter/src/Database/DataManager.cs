@@ -806,7 +806,7 @@ namespace SydaRio.FdtContainer.DbAdapter.Database
                 }
                 catch (Exception)
                 {
-
+                    throw;
                 }
 
                 maxIndex++;
@@ -964,7 +964,7 @@ namespace SydaRio.FdtContainer.DbAdapter.Database
 
         /// <summary>
         /// Forces every instance record of the DTMs stored for the project to load its data. The
-        /// DTMID is compared as is against the stored ids.
+        /// DTMID is upper-cased to match the stored ids.
         /// </summary>
         private void LoadAllDtmData(int projectId, IDTMTable2 dtmTable2)
         {
@@ -975,7 +975,7 @@ namespace SydaRio.FdtContainer.DbAdapter.Database
                 for (int i = 0; i < dtmTable2.Count(); i++)
                 {
                     var dtmRecord = dtmTable2[i];
-                    var dtmId = dtmRecord.DTMID;
+                    var dtmId = dtmRecord.DTMID.ToString().ToUpperInvariant();
                     if (!dtmList.Contains(dtmId))
                     {
                         continue;
