@@ -72,8 +72,8 @@ namespace SydaRio.FdtContainer.DbAdapter.FileOperation
             _remoteStream = dataAccessMode == DataAccessModeEnum.ReadOnly
                 ? new FileStream(_remoteFile, FileMode.Open, FileAccess.Read, FileShare.ReadWrite) 
                 : new FileStream(_remoteFile, FileMode.Open, FileAccess.ReadWrite, FileShare.Read);
-            // The copy must happen after the stream is opened. File.Copy opens the file for
-            // reading, and FileShare.Read or ReadWrite on the held stream allows that.
+            // The copy must happen after the stream is opened. It reads through the held stream,
+            // so no second handle on the remote file is needed.
             LoadRemoteFileToLocal();
             _innerDbFile = new InnerDbFile(_tempPath);
             return _innerDbFile.OpenFile(dataAccessMode);
@@ -132,7 +132,11 @@ namespace SydaRio.FdtContainer.DbAdapter.FileOperation
         private void LoadRemoteFileToLocal()
         {
             // Overwrites the temp file that GetTempFileName created.
-            File.Copy(_remoteFile, _tempPath, true);
+            _remoteStream.Seek(0, SeekOrigin.Begin);
+            using (var localStream = new FileStream(_tempPath, FileMode.Create, FileAccess.Write, FileShare.None))
+            {
+                _remoteStream.CopyTo(localStream);
+            }
         }
 
         private void StoreLocalFileToRemote()
