@@ -108,9 +108,9 @@ namespace A
                     double outputLineOffset = 0.0;
                     inputLine.Calculate(out inputLineSlope, out inputLineOffset);
                     outputLine.Calculate(out outputLineSlope, out outputLineOffset);
-                    // Both fitted lines nearly flat means x at y=0 and y=100 would be huge or
+                    // Either fitted line nearly flat means x at y=0 and y=100 would be huge or
                     // infinite, so no bounds are reported.
-                    if ((Math.Abs(inputLineSlope) < MinSlope) && (Math.Abs(outputLineSlope) < MinSlope))
+                    if ((Math.Abs(inputLineSlope) < MinSlope) || (Math.Abs(outputLineSlope) < MinSlope))
                     {
                         return new float[] { 0f, 0f };
                     }
@@ -121,8 +121,8 @@ namespace A
                     else
                     {
                         // Average of the two lines' x where y = 0; e.g. slopes 10 and 20 with
-                        // offsets -10 and -20 give (1 + 1)/2 = 1. Only one flat line still passes
-                        // here and can divide by a tiny slope.
+                        // offsets -10 and -20 give (1 + 1)/2 = 1. Neither slope is near zero
+                        // here.
                         double aLine1 = -(inputLineOffset / inputLineSlope + outputLineOffset / outputLineSlope) / 2;
                         // Average x where y = 100; with the same lines this is (11 + 6)/2 = 8.5.
                         double aLine2 = ((100 - inputLineOffset) / inputLineSlope + (100 - outputLineOffset) / outputLineSlope) / 2;
