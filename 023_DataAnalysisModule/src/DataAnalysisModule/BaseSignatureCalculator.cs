@@ -177,12 +177,12 @@ namespace DataAnalysisModule
                     //在压力点列表中，偶数point记存的是X，奇数point存的是Y
                     for (int i = 0; i < tempPoints.Length; i = i + 2)
                     {
-                        tempPressList.Add((SytaNix.ToolUtility.FloatCultureParse(tempPoints[i]) / convert).ToString());
-                        tempPressList.Add(SytaNix.ToolUtility.FloatCultureParse(tempPoints[i + 1]).ToString());
+                        tempPressList.Add((SytaNix.ToolUtility.FloatCultureParse(tempPoints[i]) / convert).ToString(System.Globalization.CultureInfo.InvariantCulture));
+                        tempPressList.Add(SytaNix.ToolUtility.FloatCultureParse(tempPoints[i + 1]).ToString(System.Globalization.CultureInfo.InvariantCulture));
                     }
 
-                    // The values are written back with the current thread culture's ToString. How
-                    // they parse again depends on that culture's decimal separator.
+                    // The values are written back with the invariant culture, so the decimal
+                    // separator is always a point and never clashes with the list separator.
                     node.InnerText = string.Join(",", tempPressList.ToArray());
                 }
 
