@@ -26,8 +26,8 @@ namespace DataAnalysisModule
         public string m_sExtSigDetailTrendPoints;
 
         /// <summary>
-        /// Results are appended to this list and it is never cleared, so repeated calls on one
-        /// instance keep adding values to the array that the next call returns.
+        /// Results are appended to this list. GetSignResult clears it first, so the array that a
+        /// call returns holds only the values from that call.
         /// </summary>
         public List<float> m_pRstList = new List<float>();
         
@@ -111,9 +111,9 @@ namespace DataAnalysisModule
             }
             #endregion
 
+            m_pRstList.Clear();
             string strRst = GetDataAnlysisResult(cal, pressUnit, m_pRstList);
-            // The array is a snapshot of the whole accumulated list, including values added by
-            // earlier calls.
+            // The array is a snapshot of the list, holding only the values added by this call.
             m_fRstBuff = m_pRstList.ToArray();
             return strRst;
         }
@@ -177,9 +177,8 @@ namespace DataAnalysisModule
                     
                     string psr_Reault = ReflectUtil.GetFloatObjectProperty(standSigResult, ReportConstants.SigTest_ResultProperties[i]);
                     #region【解析计算测试结果】
-                    // When a property has no value, nothing is added to fRst. For that test, fRst
-                    // can therefore hold fewer than eight values, while m_strRst still holds eight
-                    // fields.
+                    // When a property has no value, -1 is added to fRst. fRst therefore holds eight
+                    // values, matching the eight fields in m_strRst.
                     if (E.b != psr_Reault)
                     {
                         fTemp = SytaNix.ToolUtility.FloatCultureParse(psr_Reault);
@@ -212,6 +211,7 @@ namespace DataAnalysisModule
                     else
                     {
                         fRstString = E.b;
+                        fRst.Add(-1);
                         resultString += ReportConstants.SigTest_ResultProperties[i] + E.C + psr_Reault + E.DD;
                     }
                     #endregion
