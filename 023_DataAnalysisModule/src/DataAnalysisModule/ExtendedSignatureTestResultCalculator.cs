@@ -224,10 +224,10 @@ namespace DataAnalysisModule
             if (firstRampCount * 2 + secondRampCount * 2 > rawData.Length)
             {
                 // When the two ramp counts claim more values than the data holds, the first ramp's
-                // share is rescaled proportionally and rounded half up. Example: 300 values with
-                // counts 100 and 100 gives 300*100/200+0.5 = 150.5, so 150 values go to the first
-                // ramp and the remaining 150 to the second.
-                firstRampCount = (int)((double)rawData.Length * firstRampCount / (firstRampCount + secondRampCount) + 0.5);
+                // share is rescaled proportionally in pairs and rounded half up. Example: 300 values
+                // (150 pairs) with counts 100 and 100 gives 150*100/200+0.5 = 75.5, so 75 pairs (150
+                // values) go to the first ramp and the remaining 150 values to the second.
+                firstRampCount = (int)((double)(rawData.Length / 2) * firstRampCount / (firstRampCount + secondRampCount) + 0.5);
             }
             int splitIndex = firstRampCount * 2;
             int firstLength = splitIndex;
