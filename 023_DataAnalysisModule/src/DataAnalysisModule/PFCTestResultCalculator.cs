@@ -32,9 +32,9 @@ namespace DataAnalysisModule
                 zero = SytaNix.ToolUtility.FloatCultureParse(settingElement.Attributes[StringResource.ZeroAttr()].Value);
                 fullScale = SytaNix.ToolUtility.FloatCultureParse(settingElement.Attributes[StringResource.FullScaleAttr()].Value);
             }
-            // Errors are only computed when zero exceeds fullScale by at least 0.01. For example,
-            // zero 4 and fullScale 20 give a shift of -16, which takes the N/A path.
-            float shift = zero - fullScale;
+            // Errors are only computed when fullScale exceeds zero by at least 0.01. For example,
+            // zero 20 and fullScale 4 give a shift of -16, which takes the N/A path.
+            float shift = fullScale - zero;
 
             XmlElement upSignalElement = stepNodes[0] as XmlElement;
             // Corrected data is preferred and raw signature data is the fallback. If neither node
