@@ -44,7 +44,7 @@ namespace DataAnalysisModule
             // Points are (setpoint, measured) pairs; a trailing odd element is never paired. An
             // empty array gives max 0, min float.MaxValue and a NaN average from 0/0.
             int count = points.Length / 2;
-            for (int i = 0; i < points.Length; i += 2)
+            for (int i = 0; i + 1 < points.Length; i += 2)
             {
                 float p = points[i];
                 // Error is the absolute distance between the two values of a pair, e.g. (40, 41.5)
@@ -400,7 +400,7 @@ namespace DataAnalysisModule
                 if (i % 2 == 0)
                 {
                     pt = new PointF();
-                    pt.X = line1[i];
+                    pt.X = isUp ? line1[i] : line2[i];
                     continue;
                 }
 
@@ -588,6 +588,7 @@ namespace DataAnalysisModule
 
                         listOutLine2.Add(line2_item_x);
                         listOutLine2.Add(line2_item_y);
+                        break;
                     }
 
                 }
