@@ -43,13 +43,13 @@ namespace DataAnalysisModule
             XmlNode node;
             node = SVI1K_doc.SelectSingleNode("//DeviceID");
             // DeviceID is required; a file without it throws here.
-            data.DeviceID = node.Value;
+            data.DeviceID = node.InnerText;
             node = SVI1K_doc.SelectSingleNode("//DevTag");
-            data.Tag = node == null ? string.Empty : node.Value;
+            data.Tag = node == null ? string.Empty : node.InnerText;
             node = SVI1K_doc.SelectSingleNode("//LogTime");
             if (node != null)
             {
-                data.CreateTime = ConversionUtil.ConvertFromTime(Convert.ToInt32(node.Value));
+                data.CreateTime = ConversionUtil.ConvertFromTime(Convert.ToInt32(node.InnerText));
             }
             else
             {
