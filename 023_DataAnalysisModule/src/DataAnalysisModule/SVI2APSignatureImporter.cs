@@ -214,8 +214,7 @@ namespace DataAnalysisModule
         }
 
         /// <summary>
-        /// Builds one XML test per text entry from the template; the Value assignments on element
-        /// nodes leave the template unchanged.
+        /// Builds one XML test per text entry from the template, filling its attributes.
         /// </summary>
         private List<SignatureData> TransformSignaturesTo(List<SignatureEntry> contents, string typeString, string deviceIdString, string tagString, string signatureDataFileName)
         {
@@ -234,14 +233,14 @@ namespace DataAnalysisModule
                     type = SignatureTestType.EXTENDED_SIGNATURE_TEST;
                 }
 
-                xmlDoc.SelectSingleNode("//Test").Value = type;
-                xmlDoc.SelectSingleNode("//DessIOD").Value = content.timestamp.ToString(ConstValue.DATE_TIME_FORMAT);
-                xmlDoc.SelectSingleNode("//DessIIT").Value = content.timestamp.ToString(ConstValue.TIME3_FORMAT);
-                XmlNode timeNode = xmlDoc.SelectSingleNode("//Header");
+                xmlDoc.SelectSingleNode("//Test/@type").Value = type;
+                xmlDoc.SelectSingleNode("//Header/@date").Value = content.timestamp.ToString(ConstValue.DATE_TIME_FORMAT);
+                xmlDoc.SelectSingleNode("//Header/@started").Value = content.timestamp.ToString(ConstValue.TIME3_FORMAT);
+                XmlNode timeNode = xmlDoc.SelectSingleNode("//Header/@time_t");
                 long time = ConversionUtil.ConvertFromDateTime(content.timestamp.ToUniversalTime());
                 timeNode.Value = time.ToString();
-                xmlDoc.SelectSingleNode("//Test").Value = typeString;
-                xmlDoc.SelectSingleNode("//DeviceId").Value = tagString;
+                xmlDoc.SelectSingleNode("//Header/@deviceId").Value = typeString;
+                xmlDoc.SelectSingleNode("//Header/@deviceTag").Value = tagString;
 
                 XmlNode generalNode = xmlDoc.SelectSingleNode("//GeneralResults");
                 XmlElement points = this.ExtractSignatureSettings(xmlDoc, content.data[0], type, deviceIdString);
@@ -287,15 +286,15 @@ namespace DataAnalysisModule
                     type = SignatureTestType.EXTENDED_SIGNATURE_TEST;
                 }
 
-                xmlDoc.SelectSingleNode("//Test").Value = type;
-                xmlDoc.SelectSingleNode("//guid").Value = loadType;
-                xmlDoc.SelectSingleNode("//DessIOD").Value = content.timestamp.ToString(ConstValue.DATE_TIME_FORMAT);
-                xmlDoc.SelectSingleNode("//DessIIT").Value = content.timestamp.ToString(ConstValue.TIME3_FORMAT);
-                XmlNode timeNode = xmlDoc.SelectSingleNode("//Header");
+                xmlDoc.SelectSingleNode("//Test/@type").Value = type;
+                xmlDoc.SelectSingleNode("//Test/@guid").Value = loadType;
+                xmlDoc.SelectSingleNode("//Header/@date").Value = content.timestamp.ToString(ConstValue.DATE_TIME_FORMAT);
+                xmlDoc.SelectSingleNode("//Header/@started").Value = content.timestamp.ToString(ConstValue.TIME3_FORMAT);
+                XmlNode timeNode = xmlDoc.SelectSingleNode("//Header/@time_t");
                 long time = ConversionUtil.ConvertFromDateTime(content.timestamp.ToUniversalTime());
                 timeNode.Value = time.ToString();
-                xmlDoc.SelectSingleNode("//Test").Value = typeString;
-                xmlDoc.SelectSingleNode("//DeviceId").Value = tagString;
+                xmlDoc.SelectSingleNode("//Header/@deviceId").Value = typeString;
+                xmlDoc.SelectSingleNode("//Header/@deviceTag").Value = tagString;
 
                 XmlNode generalNode = xmlDoc.SelectSingleNode("//GeneralResults");
                 XmlElement points = this.ExtractSignatureSettings(xmlDoc, content.data[0], type, deviceIdString);
