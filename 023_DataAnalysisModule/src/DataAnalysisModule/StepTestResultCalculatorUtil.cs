@@ -595,9 +595,9 @@ namespace DataAnalysisModule
                     target = x + (end - start) * percent;
                 }
 
-                // Samples whose time is within 0.01 of the start are excluded from the elapsed
+                // Samples whose value is within 0.01 of the start level are excluded from the elapsed
                 // time, so the result counts from the first sample that has left the start.
-                if (Math.Abs(x0 - start) < 0.01)
+                if (Math.Abs(x - start) < 0.01)
                 {
                     startCorrect += increment;
 
