@@ -803,7 +803,7 @@ namespace SytaNix
         {
             // hitIndex is -1 when nothing is selected, and after any load or clear-data action,
             // because series positions change then. Clearing needs a prior click on a line.
-            if (hitIndex == -1)
+            if (hitIndex == -1 || hitIndex >= this.chart_DiagGraph.ChartGroups[0].ChartData.SeriesList.Count)
             {
                 return;
             }
