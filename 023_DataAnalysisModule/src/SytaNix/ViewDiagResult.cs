@@ -146,10 +146,13 @@ namespace SytaNix
         {
             DataAnalysisConfig config = new DataAnalysisConfig();
             // The configured threshold is used only when the passed string does not parse.
-            // int.TryParse sets thresholdValue to 0 on failure, so an unparsable argument sets the
-            // static threshold to 0 rather than keeping the config value.
+            // An unparsable argument keeps the config value.
             int thresholdValue = (int)ToolUtility.FloatCultureParse(config.getThreshold());
-            int.TryParse(threshold, out thresholdValue);
+            int parsedValue;
+            if (int.TryParse(threshold, out parsedValue))
+            {
+                thresholdValue = parsedValue;
+            }
             // This is a static field, so the value applies to every control in the process, not
             // just this one.
             ExtendedSignatureTestResultCalculator.THRESHOLDPERCENTAGE = thresholdValue;
