@@ -53,6 +53,8 @@ namespace DorsaRel
         /// </summary>
         public void ImportStep()
         {
+            if (Disposing || IsDisposed)
+                return;
             if (step == 0)
             {
                 plImport.Controls.Clear();
