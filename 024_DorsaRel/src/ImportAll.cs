@@ -59,6 +59,14 @@ namespace DorsaRel
             {
                 plImport.Controls.Clear();
                 dlgCfg = new ImportConfigDialogForm(g_importFile, g_currentFile, g_CtrlEvent);
+                if (dlgCfg.IsDisposed)
+                {
+                    // The file could not be loaded and the form disposed itself, so this step is
+                    // skipped like the ones below.
+                    step = 1;
+                    ImportStep();
+                    return;
+                }
                 // A top-level form cannot be added as a child control, so TopLevel is cleared
                 // before the form is parented into the panel.
                 dlgCfg.TopLevel = false;

@@ -108,8 +108,8 @@ namespace DorsaRel
             catch (Exception ex)
             {
                 MessageBox.Show(DataManageConfig.TranslateString("LABEL_DATAMNG_MPORT_ERROR") + " " + ex.Message);
-                // A load failure disposes the form, so a caller that got it from the constructor
-                // holds a disposed dialog.
+                // A load failure disposes the form; callers check IsDisposed before showing a
+                // dialog they got from the constructor.
                 CloseDialog();
             }
         }
@@ -571,7 +571,8 @@ namespace DorsaRel
                 foreach (ListViewItem item in currentDataGrid.CheckedItems)
                 {
                     int index = item.Index;
-                    // Clears the imported text and colour; the row's check state is left as it is.
+                    // Clears the imported text, colour and the row's check state.
+                    currentDataGrid.Items[index].Checked = false;
                     currentDataGrid.Items[index].SubItems[3].Text = "";
                     currentDataGrid.Items[index].BackColor = SystemColors.Control;
                     currentDataGrid.Items[index].ForeColor = SystemColors.ControlText;
