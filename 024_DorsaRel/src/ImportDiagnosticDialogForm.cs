@@ -33,9 +33,9 @@ namespace DorsaRel
         /// </summary>
         private readonly Dictionary<string, Test> TestsCurrentCache = new Dictionary<string, Test>();
         /// <summary>
-        /// Holds current comments under their own Guid and imported comments under the test Guid.
+        /// Holds every current comment, then the imported ones; the whole list is written back.
         /// </summary>
-        private readonly Dictionary<string, Comment> CommentsCurrentCache = new Dictionary<string, Comment>();
+        private readonly List<Comment> CommentsCurrentCache = new List<Comment>();
         private readonly Dictionary<string, Test> TestsFileCache = new Dictionary<string, Test>();
         /// <summary>
         /// Keyed by each file comment's TestGuid.
@@ -124,9 +124,9 @@ namespace DorsaRel
                     }
                     if (!CommentsTestCurrentCache.ContainsKey(keyC) && CommentsFileCache.ContainsKey(keyC))
                     {
-                        // Imported comments are stored under the test Guid, unlike current
-                        // comments, which use their own Guid.
-                        CommentsCurrentCache.Add(keyT, CommentsFileCache[keyC]);
+                        // The imported comment joins the list and is recorded under the test
+                        // Guid.
+                        CommentsCurrentCache.Add(CommentsFileCache[keyC]);
                         CommentsTestCurrentCache.Add(keyT, CommentsFileCache[keyC]);
                     }
 				}
@@ -149,7 +149,7 @@ namespace DorsaRel
             }
 		    foreach (var curItem in CommentsCurrentCache)
 		    {
-                comments.Add(curItem.Value);
+                comments.Add(curItem);
 		    }
             xmlMofi.ImportTests(g_ImportFile, g_FullFilePath, tests);
             xmlMofi.ImportComments(g_ImportFile, g_FullFilePath, comments);
@@ -224,9 +224,9 @@ namespace DorsaRel
                 }
                 else if (!curItem.Guid.Equals("") && CommentsFileCache.ContainsKey(curItem.TestGuid))
                     CommentsTestCurrentCache[curItem.TestGuid] = curItem;
-                // Every current comment is added here, including any with an empty Guid;
-                // Dictionary.Add throws when a Guid repeats.
-                CommentsCurrentCache.Add(curItem.Guid, curItem);
+                // Every current comment is kept here, including any with an empty or repeated
+                // Guid, since the list written back replaces the stored comments.
+                CommentsCurrentCache.Add(curItem);
             }
 			//load view
 			if (fileData.Tests != null && fileData.Tests.Count != 0)
