@@ -16,12 +16,12 @@ namespace DorsaRel
             m_includeStartDocument = includeStartDocument;
         }
         public SpecialXmlWriter( System.IO.Stream sw, System.Text.Encoding encoding, bool includeStartDocument )
-          : base( sw , null)
+          : base( sw , encoding)
         {
             m_includeStartDocument = includeStartDocument;
         }
         public SpecialXmlWriter( string filePath, System.Text.Encoding encoding, bool includeStartDocument )
-          : base( filePath, null )
+          : base( filePath, encoding )
         {
             m_includeStartDocument = includeStartDocument;
         }
