@@ -80,7 +80,7 @@ namespace DorsaRel.Xml
                         scaledUpperSpringRange = scaledUpperSpringRangeInt.ToString();
                     }
 
-                    if (item.Name.Equals("DeviceType"))
+                    if (item.Name.Equals("DeviceType") && item.Value != "")
                     {
                         // Converting to int and back keeps only plain integer values; for example
                         // " 201" becomes "201". A non-numeric value throws and ends the merge
