@@ -139,15 +139,16 @@ namespace DorsaRel
         
         public void SaveCacheToFile(string filePath)
         {
+            bool copied = false;
             try
             {
                 // Starts from a full copy of the cache file, then trims sections according to the
-                // target path. Any exception is swallowed, which can leave an untrimmed copy
-                // behind.
+                // target path. Any exception is logged and the untrimmed copy is removed.
                 if (!GetCachePath().Equals(filePath))
                 {
                     //copy whole file
                     File.Copy(GetCachePath(), filePath, true);
+                    copied = true;
                 }
 
                 // The type checks search the whole path in this order, so a folder name containing
@@ -188,7 +189,7 @@ namespace DorsaRel
                     data.DtmDataSet = null;
                     data.Template = null;
                     // This needs g_InComingExinfo to have been set by EncodeXmlStringToExInfo.
-                    // Otherwise the exception is swallowed and the file stays as copied.
+                    // Otherwise the exception is logged and the copied file is removed.
                     string diaginfo = GetExinfoItem(g_InComingExinfo.ExInfo.DataInfo.items,"DIAGGUID");
                     // An empty DIAGGUID keeps every test.
                     if (!diaginfo.Equals(""))
@@ -214,6 +215,18 @@ namespace DorsaRel
             }
             catch (Exception ex)
             {
+                log.logException(ex);
+                try
+                {
+                    if (copied && File.Exists(filePath))
+                    {
+                        File.Delete(filePath);
+                    }
+                }
+                catch (Exception deleteEx)
+                {
+                    log.logException(deleteEx);
+                }
             }
         }
         #endregion
