@@ -254,6 +254,15 @@ namespace NextGenReportLibrary
                     m_FaultMaskLabeMap[15] = "LABEL_PFC_POS_SEN_FAIL1";
                     m_FaultMaskLabeMap[61] = "LABEL_PFC_POS_RAW_OOR1";
                 }
+                else
+                {
+                    m_FaultMaskLabeMap.Remove(36);
+                    m_FaultMaskLabeMap[20] = "LABEL_FAULTMASK_OPTIONS_MODULE_VREF_FAILURE";
+                    m_FaultMaskLabeMap[21] = "LABEL_FAULTMASK_OPTIONS_MODULE_VREF_ERROR";
+                    m_FaultMaskLabeMap[31] = "LABEL_PFC_POSITION_ERR";
+                    m_FaultMaskLabeMap.Remove(15);
+                    m_FaultMaskLabeMap[61] = "LABEL_FAULTMASK_AI_PV_OUT_OF_RANGE";
+                }
 
                 m_FaultMaskLabeMap[37] = "LABEL_FM_ACTUATOR_PRESSURE_SENSOR_FAULT";
                 m_FaultMaskLabeMap[38] = "";
