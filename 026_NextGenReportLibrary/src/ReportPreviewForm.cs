@@ -303,8 +303,10 @@ namespace NextGenReportLibrary
 
                 initSubReportTextBoxText(m_Comments.detail);
             }
-            catch (Exception)
+            catch (Exception ex)
             {
+                MessageBox.Show("Some report text could not be localised or filled: " + ex.Message,
+                    Text, MessageBoxButtons.OK, MessageBoxIcon.Warning);
             }
 
         }
