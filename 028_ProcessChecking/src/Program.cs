@@ -79,12 +79,18 @@ namespace ProcessChecking
 
             int bytesNeeded;
             // The buffer holds 1024 handles; bytesNeeded reports the size needed for all modules,
-            // which can exceed the buffer when a process has more than that.
+            // which can exceed the buffer when a process has more than that. The list is then read
+            // again into a buffer of that size.
             if (EnumProcessModulesEx(processHandle, moduleHandleArr, IntPtr.Size * moduleHandleArr.Length, out bytesNeeded, LIST_MODULES_ALL))
             {
+                if (bytesNeeded > IntPtr.Size * moduleHandleArr.Length)
+                {
+                    moduleHandleArr = new IntPtr[bytesNeeded / IntPtr.Size];
+                    EnumProcessModulesEx(processHandle, moduleHandleArr, IntPtr.Size * moduleHandleArr.Length, out bytesNeeded, LIST_MODULES_ALL);
+                }
                 // bytesNeeded is in bytes, so dividing by the pointer size gives a handle count,
                 // e.g. 800 bytes / 8 = 100 modules in a 64-bit process.
-                int numModules = bytesNeeded / IntPtr.Size;
+                int numModules = Math.Min(bytesNeeded / IntPtr.Size, moduleHandleArr.Length);
 
                 for (int i = 0; i < numModules; i++)
                 {         
