@@ -97,8 +97,9 @@ public class ReportAgent : ReportBase
 
             Report_Progress(this, new ProgressEventArgs(ProgressEventArgs.ProgressType.Report, 50, "Report Generating", true));
             bool bOK = false;
-            // There is no retry limit or timeout; the loop ends only on "OK", "Fail" or an
-            // exception, waiting 100 ms between polls while the status is "Wait".
+            // The loop ends on "OK", "Fail", an exception, or once polling has run longer than
+            // the HTTP client timeout, waiting 100 ms between polls while the status is "Wait".
+            var pollWatch = System.Diagnostics.Stopwatch.StartNew();
             while (true)
             {
                 try
@@ -113,6 +114,11 @@ public class ReportAgent : ReportBase
                     else if (strStatus == "Fail")
                     {
                         Console.WriteLine("Post failed with Failed Status.");
+                        break;
+                    }
+                    if (pollWatch.Elapsed > _httpClient.Timeout)
+                    {
+                        Console.WriteLine("Report status polling timed out.");
                         break;
                     }
                     Task.Delay(100).Wait();
