@@ -803,7 +803,7 @@ namespace SVI2APNextGenTasks
                     ushort min = 2;
                     ushort max = 10;
                     // The step time is read here but is not part of the sample rate check.
-                    ushort stepTime = Convert.ToUInt16(param.Task.Parameters["StepTime"].Value);
+                    ushort stepTime = (ushort)ConvertDecimalValue(param.Task.Parameters["StepTime"].Value, 0M);
                     ushort sampleRate = Convert.ToUInt16(e.Value);
                     if (sampleRate < min || sampleRate > max)
                     {
@@ -874,9 +874,8 @@ namespace SVI2APNextGenTasks
                 else if (param.Name == "StepIncrease")
                 {
                     decimal currentStepIncrease = Convert.ToDecimal(e.Value);
-                    // An empty max step makes Convert.ToDecimal throw a FormatException instead of
-                    // setting an error.
-                    decimal currentMaxStep = Convert.ToDecimal(param.Task.Parameters["MaxStep"].Value);
+                    // An empty max step is not compared here; its own required check reports it.
+                    decimal currentMaxStep = ConvertDecimalValue(param.Task.Parameters["MaxStep"].Value, decimal.MaxValue);
                     if (currentStepIncrease > currentMaxStep)
                     {
                         e.Error = "The step increase must be smaller than max step.";
