@@ -23,11 +23,11 @@ namespace ValveReportLibs.Auth
                     var payload = tokenHandler.ReadJwtToken(token).Payload;
                     var sessionInfo = JsonConvert.DeserializeObject<SessionInfo>(payload.SerializeToJson());
                     if (sessionInfo != null)
-                        _sessionInfo = sessionInfo;
+                        return sessionInfo;
                 }
             }
 
-            return _sessionInfo;
+            return null;
         }
 
         public string TenantID { get; set; }
