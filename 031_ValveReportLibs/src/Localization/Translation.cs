@@ -28,6 +28,7 @@ namespace ValveReportLibs.Localization
             if (langId == (int)enumLanguage.ENU) {
                 return;//English，no action
             }
+            lock (s_languageLock) {
             SetCurrentLanguage(langId);
             string textValue = string.Empty;//翻译后的值
             string disPlayText = string.Empty; 
@@ -153,6 +154,7 @@ namespace ValveReportLibs.Localization
                     }
                 }
             }
+            }
         }
         private string TranslateFieldText(List<string> i18nKeyArray, int index) {
             string retStr = string.Empty;
@@ -276,5 +278,6 @@ namespace ValveReportLibs.Localization
         #endregion
 
         private static ResourceHelper s_resourceHelper = new ResourceHelper();
+        private static readonly object s_languageLock = new object();
     }
 }
