@@ -18,8 +18,8 @@ namespace ValveReportLibs.ReportProcess
         readonly IMemoryCache _memoryCache;
         readonly ILogger<ReportProcessHandler> _logger;
         /// <summary>
-        /// Static so every instance shares it, but only SetStatus takes it; Remove and RemoveExpira
-        /// touch the same list and file without it.
+        /// Static so every instance shares it; SetStatus and Remove take it, RemoveExpira
+        /// touches the same list and file without it.
         /// </summary>
         private static readonly object _locker = new object();
         private readonly string _cacheName = "ReportCache";
@@ -144,6 +144,7 @@ namespace ValveReportLibs.ReportProcess
         {
             try
             {
+                lock (_locker)
                 if (_memoryCache.TryGetValue(_cacheName, out IList<ReportProcessModel>? list) && list != null)
                 {
                     var del = list.Where(e => e.ReportId == key).FirstOrDefault();
