@@ -172,6 +172,15 @@ public class GroupChartSubReport : DevExpress.XtraReports.UI.XtraReport {
         if (_seriesCount <= 0) {
             return;
         }
+        // 清除上一次打印留下的序列、副坐标轴和点，只保留设计器的第0个序列
+        while (xrChart2.Series.Count > 1) {
+            xrChart2.Series.Remove(xrChart2.Series[xrChart2.Series.Count - 1]);
+        }
+        xrChart2.Series[0].Points.Clear();
+        if (xrChart2.Diagram is DevExpress.XtraCharts.XYDiagram oldDiagram) {
+            oldDiagram.SecondaryAxesX.Clear();
+            oldDiagram.SecondaryAxesY.Clear();
+        }
         #region Series 图表
         // Series[0] is the designer-built series, so the first curve reuses it and every other
         // curve is appended after it. Series index i therefore matches data index i only while
@@ -239,6 +248,21 @@ public class GroupChartSubReport : DevExpress.XtraReports.UI.XtraReport {
 
                 diagram.SecondaryAxesY.AddRange(new DevExpress.XtraCharts.SecondaryAxisY[] { yAxis1 });
                 diagram.SecondaryAxesY[0].Title.Text = _chartAxisNames.AxisY2Name;
+            }
+
+            // 第一个序列按配置使用主坐标或副坐标
+            if (ser1.View is DevExpress.XtraCharts.XYDiagramSeriesViewBase view1) {
+                if (_chartSeriesCfgs[0].AxisX == 2 && diagram.SecondaryAxesX.Count > 0) {
+                    view1.AxisX = diagram.SecondaryAxesX[0];
+                } else {
+                    view1.AxisX = diagram.AxisX;
+                }
+
+                if (_chartSeriesCfgs[0].AxisY == 2 && diagram.SecondaryAxesY.Count > 0) {
+                    view1.AxisY = diagram.SecondaryAxesY[0];
+                } else {
+                    view1.AxisY = diagram.AxisY;
+                }
             }
 
             // 坐标轴的范围  "X1最小值|X1最大值|Y1最小值|Y1最大值|X2最小值|X2最大值|Y2最小值|Y2最大值"
@@ -355,7 +379,7 @@ public class GroupChartSubReport : DevExpress.XtraReports.UI.XtraReport {
 
             samplelview.AggregateFunction = DevExpress.XtraCharts.SeriesAggregateFunction.None;
 
-            if (_chartSeriesCfgs[i].AxisX == 2) {
+            if (_chartSeriesCfgs[i].AxisX == 2 && !string.IsNullOrEmpty(_chartAxisNames.AxisX2Name)) {
                 // 副坐标轴
                 samplelview.AxisXName = "Secondary AxisX 1";
                 if (xrChart2.Diagram is DevExpress.XtraCharts.XYDiagram xyDiagram) {
@@ -363,7 +387,7 @@ public class GroupChartSubReport : DevExpress.XtraReports.UI.XtraReport {
                 }
             }
 
-            if (_chartSeriesCfgs[i].AxisY == 2) {
+            if (_chartSeriesCfgs[i].AxisY == 2 && !string.IsNullOrEmpty(_chartAxisNames.AxisY2Name)) {
                 // 副坐标轴
                 samplelview.AxisYName = "Secondary AxisY 1";
                 if (xrChart2.Diagram is DevExpress.XtraCharts.XYDiagram xyDiagram) {
