@@ -203,6 +203,12 @@ namespace ValveReportLibs.ReportTemplates
         private void AddSeriesToChart()
         {
 
+            // Series 1 and up are rebuilt on every print.
+            while (xrChart2.Series.Count > 1)
+            {
+                xrChart2.Series.RemoveAt(xrChart2.Series.Count - 1);
+            }
+
             // Nothing to add when there are no series.
             if (_seriesCount <= 0)
             {
@@ -249,6 +255,7 @@ namespace ValveReportLibs.ReportTemplates
                 diagram.AxisX.QualitativeScaleOptions.AutoGrid = false;
 
                 //主次X坐标轴
+                diagram.SecondaryAxesX.Clear();
                 if (_chartAxisNames.AxisX2Name != null && _chartAxisNames.AxisX2Name.Length > 0)
                 {
                     DevExpress.XtraCharts.SecondaryAxisX newAxisX = new DevExpress.XtraCharts.SecondaryAxisX();
@@ -264,6 +271,7 @@ namespace ValveReportLibs.ReportTemplates
                     diagram.SecondaryAxesX[0].Title.Text = _chartAxisNames.AxisX2Name;
                 }
 
+                diagram.SecondaryAxesY.Clear();
                 if (_chartAxisNames.AxisY2Name != null && _chartAxisNames.AxisY2Name.Length > 0)
                 {
                     DevExpress.XtraCharts.SecondaryAxisY newAxisY = new DevExpress.XtraCharts.SecondaryAxisY();
@@ -277,6 +285,24 @@ namespace ValveReportLibs.ReportTemplates
                     diagram.SecondaryAxesY.AddRange(new DevExpress.XtraCharts.SecondaryAxisY[] {newAxisY});
                     diagram.SecondaryAxesY[0].Title.Text = _chartAxisNames.AxisY2Name;
 
+                }
+
+                DevExpress.XtraCharts.PointSeriesView view0 = (DevExpress.XtraCharts.PointSeriesView)(s.View);
+                if (_chartSeriesCfgs[0].AxisX == 2 && diagram.SecondaryAxesX.Count > 0)
+                {
+                    view0.AxisX = diagram.SecondaryAxesX[0];
+                }
+                else
+                {
+                    view0.AxisX = diagram.AxisX;
+                }
+                if (_chartSeriesCfgs[0].AxisY == 2 && diagram.SecondaryAxesY.Count > 0)
+                {
+                    view0.AxisY = diagram.SecondaryAxesY[0];
+                }
+                else
+                {
+                    view0.AxisY = diagram.AxisY;
                 }
 
                 //坐标轴范围设置|Xmin|Xmax|Ymin|Ymax|X2min|X2max|Y2min|Y2max|
