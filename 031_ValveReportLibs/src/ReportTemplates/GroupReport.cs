@@ -12,9 +12,9 @@ namespace ValveReportLibs.ReportTemplates;
 public partial class GroupReport : DevExpress.XtraReports.UI.XtraReport
 {
     /// <summary>
-    /// Cursor into GroupData for GetNextRowData. Only the constructor sets it to zero, so one
-    /// instance walks the list a single time. Rendering the same instance again continues from
-    /// where the last pass stopped.
+    /// Cursor into GroupData for GetNextRowData. It is set to zero in the constructor and again
+    /// before each document pass, so every pass of the same instance walks the list from the
+    /// start.
     /// </summary>
     private int _rowIndex;
 
@@ -78,6 +78,7 @@ public partial class GroupReport : DevExpress.XtraReports.UI.XtraReport
     {
         // The data source is chosen before any band prints. With no usable request, the designer's
         // objectDataSource1 stays in place.
+        _rowIndex = 0;
         var source = GetGroupReportData();
         if (source is not null)
         {
@@ -140,7 +141,7 @@ public partial class GroupReport : DevExpress.XtraReports.UI.XtraReport
         var req = _req as MultiRequestDTO;
         // With an empty list, or once the cursor passes the last row, this returns null and the
         // subreport is left unchanged for that pass.
-        if (req is null || (req.GroupData.Count <= 0) || (_rowIndex < 0 || _rowIndex >= req.GroupData.Count))
+        if (req is null || req.GroupData is null || (req.GroupData.Count <= 0) || (_rowIndex < 0 || _rowIndex >= req.GroupData.Count))
             return null;
 
         // Each call consumes one row, and each Detail pass of xrSubreport1 makes one call. Rows
