@@ -97,8 +97,8 @@ namespace ValveReportLibs.ReportTemplates
             _chartSeriesCfgs.Clear();
             _chartSeriesPointsList.Clear();
 
-            // With no series data, _seriesCount keeps its previous value and both lists stay
-            // empty.
+            // With no series data, _seriesCount is zero and both lists stay empty.
+            _seriesCount = 0;
             if (_chartSeriesDatas?.Count > 0)
             {
                 _seriesCount = _chartSeriesDatas.Count;
@@ -197,6 +197,10 @@ namespace ValveReportLibs.ReportTemplates
         private void AddSeriesToChart()
         {
             MarkerKind[] markers = new MarkerKind[] { MarkerKind.Circle, MarkerKind.Square, MarkerKind.Triangle, MarkerKind.Diamond, MarkerKind.Star, MarkerKind.InvertedTriangle };
+            while (xrChart2.Series.Count > 1)
+            {
+                xrChart2.Series.Remove(xrChart2.Series[xrChart2.Series.Count - 1]);
+            }
             // With zero series the designer series keeps its defaults and no axis titles or ranges
             // are applied.
             if (_seriesCount <= 0)
@@ -251,6 +255,8 @@ namespace ValveReportLibs.ReportTemplates
                     // Grid lines here follow the date-time scale, because automatic gridding is
                     // switched off only for the qualitative scale.
                     xyDiagram.AxisX.QualitativeScaleOptions.AutoGrid = false;
+                    xyDiagram.SecondaryAxesX.Clear();
+                    xyDiagram.SecondaryAxesY.Clear();
 
                     if (_chartAxisNames.AxisX2Name != null && _chartAxisNames.AxisX2Name.Length > 0)
                     {
@@ -419,7 +425,7 @@ namespace ValveReportLibs.ReportTemplates
                     seriesView.AggregateFunction = DevExpress.XtraCharts.SeriesAggregateFunction.None;
                     // Moving a series to X2 needs the secondary X axis to exist, which only
                     // happens when AxisX2Name is non-empty. The same holds for Y2 and AxisY2Name.
-                    if (_chartSeriesCfgs[i].AxisX == 2)
+                    if (_chartSeriesCfgs[i].AxisX == 2 && !string.IsNullOrEmpty(_chartAxisNames.AxisX2Name))
                     {
                         // Name of the corresponding axis
 
