@@ -237,14 +237,14 @@ namespace ValveReportLibs
                             resultRep.PrintingSystem.ContinuousPageNumbering = true;
                         }
 
-                        using (MemoryStream reportStream = new System.IO.MemoryStream())
+                        MemoryStream reportStream = new System.IO.MemoryStream();
                         {
                             try {
                                 // If every request was skipped, nothing is written and the empty
                                 // stream is still returned.
                                 if(resultRep!=null)resultRep.ExportToPdf(reportStream);
-                                // The using block disposes the stream on return, so the caller
-                                // gets an already disposed MemoryStream.
+                                // The stream is left open and handed to the caller, which
+                                // owns it from here on.
                                 return reportStream; 
                             }
                             catch (System.InvalidOperationException ex) {
