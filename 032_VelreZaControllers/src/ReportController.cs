@@ -132,8 +132,16 @@ namespace VelreZa.Controllers
                 // per-request state.
                 _ = Task.Run(() =>
                 {
-                    _reportProcessHandler.SetStatus(new ReportProcessModel { ReportId = filePath, Status = ProcessStatus.Processing });
-                    GenerateSingleSummaryReport(reportType, reportName, request, uniqueFilename, filePath, valveReport);
+                    try
+                    {
+                        _reportProcessHandler.SetStatus(new ReportProcessModel { ReportId = filePath, Status = ProcessStatus.Processing });
+                        GenerateSingleSummaryReport(reportType, reportName, request, uniqueFilename, filePath, valveReport);
+                    }
+                    catch (Exception ex)
+                    {
+                        _logger.LogError(ex, "Report generation failed for {ReportId}", filePath);
+                        _reportProcessHandler.SetStatus(new ReportProcessModel { ReportId = filePath, Status = ProcessStatus.Failed });
+                    }
                 });
             }
 
