@@ -100,7 +100,7 @@ namespace VV3DBUpgradeUtil
                             case "/F":
                             case "-F":
                                 isActionFileDB2014 = true;
-                                strDB2014BigSQLFile = args[2];
+                                strDB2014BigSQLFile = args[i + 1];
                                 break;
                             case "/DUMP":
                             case "-DUMP":
@@ -267,6 +267,7 @@ namespace VV3DBUpgradeUtil
                                         dt.TableName = strTable;
                                         System.Console.WriteLine("Table:[" + dt.TableName + "] transfer loading...");
                                         string sqlTruncate = "truncate table " + QuoteTableName(strTable);
+                                        bool isTruncated = true;
                                         try
                                         {
                                             // The parameter is not used by the truncate statement.
@@ -276,22 +277,22 @@ namespace VV3DBUpgradeUtil
                                         {
                                             // Truncate is refused while foreign keys reference the
                                             // table. The retry first calls NoCheckFkey on it. If
-                                            // the retry fails too, the error is dropped and the
-                                            // bulk insert still runs, adding to any rows already
-                                            // there.
+                                            // the retry fails too, the bulk insert is not run for
+                                            // this table.
                                             System.Console.WriteLine("Table:[" + dt.TableName + "] truncate failed..." + ex.Message);
                                             try
                                             {
                                                 SH2014.NoCheckFkey(strTable);
                                                 SH2014.ExecuteNonQuery(sqlTruncate, new SqlParameter[] { new SqlParameter("@tableName", (object)(1)) });
                                             }
-                                            catch (Exception) {}
+                                            catch (Exception) { isTruncated = false; }
                                         }
                                         try
                                         {
                                             // A failed insert is reported and the loop goes on to
                                             // the next table, so one table does not stop the
                                             // migration.
+                                            if (!isTruncated) throw new Exception("truncate failed");
                                             SH2014.BulkInsert(dt);
                                             System.Console.WriteLine("Table:[" + dt.TableName + "] transfer success...");
                                         }
