@@ -450,7 +450,8 @@ namespace VV3DBUpgradeUtil
             string curDBVersion = ReadCurDBVersion(type);
 
             IEnumerable<string> query = Directory.GetFiles(".", "*.sql");
-            string[] allDB = query.Select<string, string>((f) => Path.GetFileNameWithoutExtension(f)).ToArray();
+            string[] allDB = query.Select<string, string>((f) => Path.GetFileNameWithoutExtension(f))
+                .Where((n) => n.Split('.').All((p) => { short v; return short.TryParse(p, out v); })).ToArray();
             Array.Sort(allDB, new Comparer());
 
             // If the database has no readable version, the index is -1, and every script from the
@@ -485,7 +486,7 @@ namespace VV3DBUpgradeUtil
         public void InstallDB2014()
         {
 
-            InstallDB(SASqlCmdString + ".\\FFSVI", "FFSVI.sql", ConnectionType.Manual);
+            InstallDB("FFSVI", "FFSVI.sql", ConnectionType.SA);
         }
 
         /// <summary>
@@ -913,8 +914,8 @@ namespace VV3DBUpgradeUtil
         }
 
         /// <summary>
-        /// Compares dotted version names part by part as 16-bit numbers, using the part count of
-        /// s1.
+        /// Compares dotted version names part by part as 16-bit numbers, over the longer part
+        /// count.
         /// </summary>
         public class Comparer : IComparer<string>
         {
@@ -925,16 +926,27 @@ namespace VV3DBUpgradeUtil
                     string[] tmp1 = s1.Split('.');
                     string[] tmp2 = s2.Split('.');
 
-                    int count = tmp1.Length;
+                    int count = Math.Max(tmp1.Length, tmp2.Length);
                     for (int i = 0; i < count; i++)
                     {
+                        // A missing part sorts first. Numeric parts sort before non-numeric
+                        // parts, which compare ordinally.
+                        if (i >= tmp1.Length)
+                            return -1;
+                        if (i >= tmp2.Length)
+                            return 1;
                         short v1, v2;
-                        // A non-numeric part, a part over 32767, or s2 having fewer parts raises
-                        // an exception. That exception is swallowed, and the names compare as
-                        // equal from that point.
-                        v1 = short.Parse(tmp1[i]);
-                        v2 = short.Parse(tmp2[i]);
-                        if (v1 > v2)
+                        bool n1 = short.TryParse(tmp1[i], out v1);
+                        bool n2 = short.TryParse(tmp2[i], out v2);
+                        if (n1 != n2)
+                            return n1 ? -1 : 1;
+                        if (!n1)
+                        {
+                            int c = string.CompareOrdinal(tmp1[i], tmp2[i]);
+                            if (c != 0)
+                                return c;
+                        }
+                        else if (v1 > v2)
                             return 1;
                         else if (v1 < v2)
                             return -1;
@@ -944,8 +956,7 @@ namespace VV3DBUpgradeUtil
                 {
                 }
 
-                // Reached when every compared part matches, so "3.1" equals "3.1.5" when s1 is the
-                // shorter one.
+                // Reached when every part matches and both names have the same part count.
                 return 0;
             }
         }
