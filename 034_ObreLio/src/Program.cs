@@ -168,26 +168,34 @@ namespace ObreLio
             UserPrincipal up = UserPrincipal.Current;  // user you are currently logged in to the machine or server.
             // A null result means the group is not visible in the chosen context, and nothing is
             // added.
-            GroupPrincipal g = GroupPrincipal.FindByIdentity(pCtx, sGroup);  // Group to whom you want to add the above user to.
-            if (g == null) return false;
-            Dictionary<string, int> dic = new Dictionary<string, int>();
+            try
+            {
+                GroupPrincipal g = GroupPrincipal.FindByIdentity(pCtx, sGroup);  // Group to whom you want to add the above user to.
+                if (g == null) return false;
+                Dictionary<string, int> dic = new Dictionary<string, int>();
 
-            int i = 0;
-            foreach (var member in g.GetMembers(true)) 
-            { // Check whether the user already exists in the group. If yes, do not re-add the user again to the group else exception.
-                // Dictionary.Add throws on a repeated key, so two members with the same Name
-                // anywhere in the recursive member list end the method with an exception.
-                dic.Add(member.Name, i);
-                i++;
+                int i = 0;
+                foreach (var member in g.GetMembers(true)) 
+                { // Check whether the user already exists in the group. If yes, do not re-add the user again to the group else exception.
+                    // Two members with the same Name anywhere in the recursive member list are
+                    // recorded under a single key.
+                    dic[member.Name] = i;
+                    i++;
+                }
+
+                // Only the Name is compared, so a different account with the same display name also
+                // counts as already present.
+                if (dic.ContainsKey(up.Name)) return false;
+
+                g.Members.Add(up);
+                g.Save();
+                return true;
             }
-
-            // Only the Name is compared, so a different account with the same display name also
-            // counts as already present.
-            if (dic.ContainsKey(up.Name)) return false;
-
-            g.Members.Add(up);
-            g.Save();
-            return true;
+            catch (Exception ex)
+            {
+                AccessError(ex.Message);
+                return false;
+            }
         }
 
         /// <summary>
