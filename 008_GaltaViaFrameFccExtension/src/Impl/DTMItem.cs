@@ -1954,7 +1954,7 @@ namespace GaltaVia.FrameFccExtension.Impl
                             }
                             catch (Exception e)
                             {
-                                m_exceptionManager.HandleException(null, e.InnerException.Message, true);
+                                m_exceptionManager.HandleException(null, (e.InnerException ?? e).Message, true);
                             }
                         });
                     }
@@ -1967,7 +1967,7 @@ namespace GaltaVia.FrameFccExtension.Impl
                 }
                 catch (Exceptions.DTMOfflineRequestException offlineEx)
                 {
-                    m_exceptionManager.HandleException(null, offlineEx.InnerException.Message, true);
+                    m_exceptionManager.HandleException(null, (offlineEx.InnerException ?? offlineEx).Message, true);
                     return false;
                 }
                 catch (Exception ex)
