@@ -63,7 +63,7 @@ namespace GaltaVia.FrameFccExtension.DBAdapter.Impl
 
         public DBRecordEvents Events
         {
-            get;
+            get { return base.Events; }
         }
 
         #endregion
