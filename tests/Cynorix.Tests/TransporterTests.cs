@@ -35,6 +35,27 @@ namespace Cynorix.Tests
             }
         }
 
+        [Fact]
+        public void ARequestArrivingAfterTheTransporterIsDisposedIsDropped()
+        {
+            var clientChannel = new MemoryChannel();
+            var serverChannel = new MemoryChannel { Other = clientChannel };
+            clientChannel.Other = serverChannel;
+            bool handled = false;
+            var server = new TestTransporter(request =>
+            {
+                handled = true;
+                return new ChangeCultureResponse();
+            });
+            server.Listen(serverChannel);
+            server.Dispose();
+
+            // The channel's read thread delivers the request; it must not throw there.
+            clientChannel.SendMessage(new ChangeCultureRequest { CultureName = "de-DE" });
+
+            Assert.False(handled);
+        }
+
         private class TestTransporter : TransporterBase
         {
             private readonly Func<TransporterRequest, TransporterResponse> _handler;
