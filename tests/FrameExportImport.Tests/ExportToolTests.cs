@@ -52,5 +52,37 @@ namespace FrameExportImport.Tests
             Assert.Equal("COM1", channel.Id);
             Assert.Equal(new Guid(positioner.DTMID), channel.ChildDtmNodes.Single().DtmSystemTag);
         }
+
+        [Fact]
+        public void ExportThatCannotBeSavedEndsWithAFailureCode()
+        {
+            IDTMItem network = AddDtm("HART Communication", DtmCategory.Communication);
+            _fdtService.ProjectService.TopologyService.AddDTM(network, null, null, true);
+            _fdtService.SaveFDTProject();
+            _fdtService.ProjectService.DisposeRequest(true);
+
+            string exe = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "FrameExportImport.exe");
+            XDocument config = XDocument.Load(exe + ".config");
+            config.Descendants("add").Single(e => (string)e.Attribute("key") == "ProjectName").SetAttributeValue("value", _projectName);
+            config.Save(exe + ".config");
+
+            // A folder in place of the export file makes saving fail.
+            string exportFile = Path.Combine(Path.GetTempPath(), "ValVue3ProjectXml", "ValVue3ProjectXml_3_60_3.xml");
+            File.Delete(exportFile);
+            Directory.CreateDirectory(exportFile);
+            try
+            {
+                bool mono = Type.GetType("Mono.Runtime") != null;
+                using (Process tool = Process.Start(new ProcessStartInfo(mono ? "mono" : exe, mono ? "\"" + exe + "\" x" : "x") { UseShellExecute = false }))
+                {
+                    Assert.True(tool.WaitForExit(120000));
+                    Assert.NotEqual(0, tool.ExitCode);
+                }
+            }
+            finally
+            {
+                Directory.Delete(exportFile);
+            }
+        }
     }
 }
