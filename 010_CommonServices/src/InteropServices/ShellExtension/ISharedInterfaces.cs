@@ -146,7 +146,7 @@ namespace CommonServices.InteropServices.ShellExtension
         /// PreserveSig keeps failure as a return value; ppv is set only on success.
         /// </summary>
         [PreserveSig]
-        Int64 GetItemObject(UInt32 uItem, ref Guid riid, ref IntPtr ppv);
+        Int32 GetItemObject(UInt32 uItem, ref Guid riid, ref IntPtr ppv);
     }
     /// <summary>
     /// COM Wrapper for IShellBrowser
