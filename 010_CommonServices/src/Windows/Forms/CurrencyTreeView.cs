@@ -565,6 +565,10 @@ namespace CommonServices.Windows.Forms
         /// </summary>
         private void CurrencyTreeView_HandleDestroyed(object sender, EventArgs e)
         {
+            if (RecreatingHandle)
+            {
+                return;
+            }
             // We've received and processed the element, we'll remove ourselves
             // now as a listener to avoid aoutoamtically disposing on future
             // handle distructions.
