@@ -479,6 +479,10 @@ namespace CommonServices.Windows.Forms
 
 		private void ctrlTaskPoolWatcher_HandleDestroyed(object sender, EventArgs e)
         {
+			if(RecreatingHandle)
+            {
+				return;
+            }
 			if(m_TaskPool != null)
             {
 				m_TaskPool.TaskBiandleContainer.ListChanged -= new ListChangedEventHandler(TaskBiandleContainer_ListChanged);
