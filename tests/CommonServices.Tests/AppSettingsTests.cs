@@ -1,6 +1,7 @@
 using System;
 using System.IO;
 using CommonServices;
+using CommonServices.ProjectServices;
 using Xunit;
 
 namespace CommonServices.Tests
@@ -37,6 +38,27 @@ namespace CommonServices.Tests
             Assert.Throws<AppSettingsException>(() => AppSettingsBase.Load(typeof(PortSettings), section + "-missing", AppStorageType.File, UserGroupType.CurrentUser));
             Assert.Throws<AppSettingsException>(() => new PortSettings().Save());
             File.Delete(Path.Combine(Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.LocalApplicationData), "CommonServices.Tests"), section + ".xml"));
+        }
+
+        public class ValveData : PersistentData
+        {
+            public string Tag;
+        }
+
+        [Fact]
+        public void ProjectDataWithCyrillicTextLoadsBackUnchanged()
+        {
+            var saved = new ValveData();
+            saved.Tag = "\u041a\u043b\u0430\u043f\u0430\u043d FV-101";
+            saved.IsDirty = true;
+            var slot = new PersistSlot();
+            slot.PersistentData = saved;
+
+            byte[] stored = slot.BinaryStream;
+            var loaded = (ValveData)PersistentData.Load(typeof(ValveData), new PersistSlot(new MemoryStream(stored)));
+
+            Assert.NotNull(loaded);
+            Assert.Equal("\u041a\u043b\u0430\u043f\u0430\u043d FV-101", loaded.Tag);
         }
     }
 }
