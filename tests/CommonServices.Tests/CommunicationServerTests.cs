@@ -116,5 +116,14 @@ namespace CommonServices.Tests
             Assert.IsType<TimeOutException>(slow.RequestError);
             Assert.False(server.Answered.WaitOne(0));
         }
+
+        [Fact]
+        public void AbortOfARequestWhoseSessionIsUnknownRemovesNothing()
+        {
+            var server = new EchoServer();
+
+            Assert.False(((IServer)server).Abort(new SessionRequest("Ping", "no such session")));
+        }
+
     }
 }
