@@ -125,5 +125,33 @@ namespace CommonServices.Tests
             Assert.False(((IServer)server).Abort(new SessionRequest("Ping", "no such session")));
         }
 
+        private class Unit : CommunicationUnit
+        {
+            public Unit() : base("unit", 1)
+            {
+            }
+        }
+
+        [Fact]
+        public void StateHandlerThatThrowsWhilePreparingLeavesTheUnitUnlocked()
+        {
+            var unit = new Unit();
+            var done = new ManualResetEvent(false);
+            unit.CommunicationStateChanged += (sender, e) =>
+            {
+                if (e.TargetState == CommunicationStatesEnum.OnlinePending)
+                    throw new InvalidOperationException("handler failed");
+                done.Set();
+            };
+
+            CommunicationStatesEnum state = CommunicationStatesEnum.Online;
+            var reader = new Thread(() => { done.WaitOne(); state = ((IController)unit).State; });
+            reader.IsBackground = true;
+            reader.Start();
+
+            Assert.True(((IController)unit).PrepareToWork(null));
+            Assert.True(reader.Join(5000));
+            Assert.Equal(CommunicationStatesEnum.Uncertain, state);
+        }
     }
 }
