@@ -1,5 +1,7 @@
 using System;
 using System.Collections;
+using System.IO;
+using System.Runtime.InteropServices;
 using System.Threading;
 using CommonServices;
 using Fdt.Communication;
@@ -24,6 +26,42 @@ namespace Fdt.Framework.Tests
         public TestDtm() : base(null, typeof(TestBag), 2, true)
         {
         }
+    }
+
+    /// <summary>A DTM that keeps no persistent data, as the type manager's constructor allows.</summary>
+    public class DtmWithoutBag : DTM
+    {
+        public DtmWithoutBag() : base(null, null, 2, true)
+        {
+        }
+    }
+
+    /// <summary>The stream a container hands to IPersistStreamInit, kept in memory.</summary>
+    public class MemoryComStream : UCOMIStream
+    {
+        public readonly MemoryStream Data = new MemoryStream();
+
+        public void Read(byte[] pv, int cb, IntPtr pcbRead)
+        {
+            int read = Data.Read(pv, 0, cb);
+            if (pcbRead != IntPtr.Zero) Marshal.WriteInt32(pcbRead, read);
+        }
+
+        public void Write(byte[] pv, int cb, IntPtr pcbWritten)
+        {
+            Data.Write(pv, 0, cb);
+            if (pcbWritten != IntPtr.Zero) Marshal.WriteInt32(pcbWritten, cb);
+        }
+
+        public void Seek(long dlibMove, int dwOrigin, IntPtr plibNewPosition) { throw new NotSupportedException(); }
+        public void SetSize(long libNewSize) { throw new NotSupportedException(); }
+        public void CopyTo(UCOMIStream pstm, long cb, IntPtr pcbRead, IntPtr pcbWritten) { throw new NotSupportedException(); }
+        public void Commit(int grfCommitFlags) { }
+        public void Revert() { }
+        public void LockRegion(long libOffset, long cb, int dwLockType) { }
+        public void UnlockRegion(long libOffset, long cb, int dwLockType) { }
+        public void Stat(out STATSTG pstatstg, int grfStatFlag) { throw new NotSupportedException(); }
+        public void Clone(out UCOMIStream ppstm) { throw new NotSupportedException(); }
     }
 
     public class Recipient : IFdtCommunicationEvents
@@ -129,6 +167,30 @@ namespace Fdt.Framework.Tests
 
             Assert.False(channel.ConnectRequest(recipient, "c1", "00000000-0000-0000-0000-000000000000", Document(connect)));
             Assert.False(recipient.Answered.WaitOne(500));
+        }
+
+        [Fact]
+        public void ADtmWithoutPersistentDataIsCreated()
+        {
+            DtmWithoutBag dtm = new DtmWithoutBag();
+
+            Assert.Equal("Up", dtm.StateManager.State);
+        }
+
+        [Fact]
+        public void DataSavedToAStreamLoadsBackWithCharactersBeyondLatin1()
+        {
+            TestDtm saved = new TestDtm();
+            ((Jigfdt.COMInterop.UCOMIPersistStreamInit)saved).InitNew();
+            saved.PersistentBag.TraceFilePath = "C:\\Logs\\\u65e5\u5fd7";
+            MemoryComStream stream = new MemoryComStream();
+            ((Jigfdt.COMInterop.UCOMIPersistStreamInit)saved).Save(stream, true);
+
+            stream.Data.Position = 0;
+            TestDtm loaded = new TestDtm();
+            ((Jigfdt.COMInterop.UCOMIPersistStreamInit)loaded).Load(stream);
+
+            Assert.Equal("C:\\Logs\\\u65e5\u5fd7", loaded.PersistentBag.TraceFilePath);
         }
     }
 }
