@@ -554,11 +554,11 @@ namespace Fdt.NI.Communication
         #region DoSmIdentifyRequest
         public void DoSmIdentifyRequest(CommonServices.Communication.ITransactionContext reqInfo)
         {
-            // Requests that arrive while the host is going online wait in 100 ms steps until it is
-            // Online or CommunicationSet. In any other state they go ahead at once.
+            // Requests that arrive while the host is going online wait in 100 ms steps until the
+            // state leaves GoingOnline. In any other state they go ahead at once.
             if (TypeManager.StateManager.State == "GoingOnline")
             {
-                while (TypeManager.StateManager.State != "Online" && TypeManager.StateManager.State != "CommunicationSet")
+                while (TypeManager.StateManager.State == "GoingOnline")
                 {
                     System.Threading.Thread.Sleep(100);
                 }
@@ -615,7 +615,7 @@ namespace Fdt.NI.Communication
         {
             if (TypeManager.StateManager.State == "GoingOnline")
             {
-                while (TypeManager.StateManager.State != "Online" && TypeManager.StateManager.State != "CommunicationSet")
+                while (TypeManager.StateManager.State == "GoingOnline")
                 {
                     System.Threading.Thread.Sleep(100);
                 }
@@ -790,7 +790,7 @@ namespace Fdt.NI.Communication
         {
             if (TypeManager.StateManager.State == "GoingOnline")
             {
-                while (TypeManager.StateManager.State != "Online" && TypeManager.StateManager.State != "CommunicationSet")
+                while (TypeManager.StateManager.State == "GoingOnline")
                 {
                     System.Threading.Thread.Sleep(100);
                 }
@@ -911,7 +911,7 @@ namespace Fdt.NI.Communication
         {
             if (TypeManager.StateManager.State == "GoingOnline")
             {
-                while (TypeManager.StateManager.State != "Online" && TypeManager.StateManager.State != "CommunicationSet")
+                while (TypeManager.StateManager.State == "GoingOnline")
                 {
                     System.Threading.Thread.Sleep(100);
                 }
@@ -1064,7 +1064,7 @@ namespace Fdt.NI.Communication
         {
             if (TypeManager.StateManager.State == "GoingOnline")
             {
-                while (TypeManager.StateManager.State != "Online" && TypeManager.StateManager.State != "CommunicationSet")
+                while (TypeManager.StateManager.State == "GoingOnline")
                 {
                     System.Threading.Thread.Sleep(100);
                 }
@@ -1188,7 +1188,7 @@ namespace Fdt.NI.Communication
                 throw new Exception(String.Format("Access Denied for {0}", superiorUserLevel.ToString()));
             if (TypeManager.StateManager.State == "GoingOnline")
             {
-                while (TypeManager.StateManager.State != "Online" && TypeManager.StateManager.State != "CommunicationSet")
+                while (TypeManager.StateManager.State == "GoingOnline")
                 {
                     System.Threading.Thread.Sleep(100);
                 }
