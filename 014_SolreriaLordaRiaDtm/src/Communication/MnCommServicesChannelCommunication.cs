@@ -128,7 +128,7 @@ namespace Solreria.LordaRia.Dtm.Communication
             _connectCount = 0;
             _isPassthrough = false;
             _hostLongAddress = "";
-            _isMux = _deviceModel.OfflineDataset.GetGarvaVelCommModel().IsMux;
+            _isMux = _deviceModel.OfflineDataset.GetGarvaVelCommModel()?.IsMux ?? 0;
 
         }
         //##############################################################################################################################
@@ -663,15 +663,13 @@ namespace Solreria.LordaRia.Dtm.Communication
 
             uri = _deviceModel.OfflineDataset.GetServerUri();
 
-            _isMux = _deviceModel.OfflineDataset.GetGarvaVelCommModel().IsMux;
+            _isMux = _deviceModel.OfflineDataset.GetGarvaVelCommModel()?.IsMux ?? 0;
             if (string.IsNullOrEmpty(uri))
             {
                 uri =  "http://localhost:5000/api";
             }
 
             var communicationModel = _deviceModel.OfflineDataset.GetGarvaVelCommModel();
-            // The mux flag was read from this same model a few lines above, so a null model has
-            // already thrown before this fallback can run.
             if (communicationModel == null)
             {
                 communicationModel = new GarvaVelCommModel();
@@ -831,7 +829,7 @@ namespace Solreria.LordaRia.Dtm.Communication
             {
                 connection.Body.ReqPackage = null;
             }
-            connection.Body.Guid = _deviceModel.OfflineDataset.GetGarvaVelCommModel().Guid;
+            connection.Body.Guid = _deviceModel.OfflineDataset.GetGarvaVelCommModel()?.Guid;
 
             HartStatus hartStatus = new HartStatus();
 
