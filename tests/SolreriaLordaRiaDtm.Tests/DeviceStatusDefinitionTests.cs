@@ -54,6 +54,42 @@ namespace SolreriaLordaRiaDtm.Tests
         }
 
         [Fact]
+        public void ADeviceTypeBelowSixteenIsLookedUpByItsZeroPaddedExpandedCode()
+        {
+            string folder = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString());
+            string hart = Path.Combine(folder, "DeviceStatusDefinitions", "HART");
+            Directory.CreateDirectory(hart);
+            string current = Directory.GetCurrentDirectory();
+            try
+            {
+                // Manufacturer 38 (0x26) and device type 6 (0x06) expand to 0x2606.
+                File.WriteAllText(Path.Combine(hart, "38_9734.xml"), Definition);
+                Directory.SetCurrentDirectory(folder);
+                var service = new DeviceStatusDefinitionService();
+                service.Initialize("38", "6");
+
+                Assert.NotNull(service.GetDeviceStatusDefinition());
+            }
+            finally
+            {
+                Directory.SetCurrentDirectory(current);
+                Directory.Delete(folder, true);
+            }
+        }
+
+        [Fact]
+        public void AUnitCodeWithoutEnumValuesIsShownAsItsNumber()
+        {
+            var definition = new DeviceStatusDefinition(MnXmlUtil.LoadXmlString(Definition.Replace(
+                "<EnumValues><EnumValue Key=\"32\" Value=\"degC\" /></EnumValues>", ""))).ProcessDefinition;
+
+            byte[] answer = { 0x41, 0x48, 0x00, 0x00, 32, 0x41, 0xC8, 0x00, 0x00, 250 };
+            var values = ProcessVariablesReadAction.ExtractProcessVariables(answer, definition);
+
+            Assert.Equal("PV 25.0 32", values[1].DisplayName + " " + values[1].DisplayValue + " " + values[1].DisplayUnit);
+        }
+
+        [Fact]
         public void WithoutADefinitionFileThereIsNoDefinition()
         {
             var service = new DeviceStatusDefinitionService();
