@@ -754,7 +754,7 @@ namespace Fdt {
             }
 
             if (this.PersistentBag.TraceToFile == true) {
-                this.CreateTraceFileListener(System.IO.Path.Combine(this.PersistentBag.TraceFilePath, this.PersistentBag.TraceFileName), this.generalTraceSwitch.Level, 2 * 1024 * 1024, 10);
+                this.CreateTraceFileListener(System.IO.Path.Combine(this.PersistentBag.TraceFilePath, this.PersistentBag.TraceFileName), this.generalTraceSwitch.Level, this.PersistentBag.MaxFileLenght, this.PersistentBag.MaxFileCount);
             }
         }
 
@@ -774,7 +774,7 @@ namespace Fdt {
             }
 
             if (this.PersistentBag.TraceToFile == true) {
-                this.CreateTraceFileListener(System.IO.Path.Combine(this.PersistentBag.TraceFilePath, this.PersistentBag.TraceFileName), this.generalTraceSwitch.Level, 2 * 1024 * 1024, 10);
+                this.CreateTraceFileListener(System.IO.Path.Combine(this.PersistentBag.TraceFilePath, this.PersistentBag.TraceFileName), this.generalTraceSwitch.Level, this.PersistentBag.MaxFileLenght, this.PersistentBag.MaxFileCount);
             }
         }
 
