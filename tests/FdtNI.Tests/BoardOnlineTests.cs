@@ -2,6 +2,7 @@ using System.Linq;
 using Fdt.Xml.DtmFFSchema;
 using Fdt.Xml.DTMTopologyScanSchema;
 using Fdt.Xml.FdtFFDataTypesSchema;
+using Fdt.Xml.FdtFFFmsSchema;
 using Jigfdt.Fdt100;
 using Xunit;
 using FDT = Fdt.Xml.FdtFFH1CommunicationSchema.FDT;
@@ -64,6 +65,19 @@ namespace FdtNI.Tests
             Assert.Null(answer.FmsReadResponse);
             Assert.Equal(5, answer.FmsServiceError.CommonErrorType.ErrorInfo.errorClass);
             Assert.Equal(1, answer.FmsServiceError.CommonErrorType.ErrorInfo.errorCode);
+        }
+
+        [Fact]
+        public void ObjectDescriptionOfAnIndexTheDeviceDoesNotHoldEndsInAnFmsError()
+        {
+            string fms = frame.InitiateFms(frame.Connect(), 0x14, "FBAP_TT-101");
+            FDT getOd = new FDT { FmsGetOdRequest = new FmsGetOdRequest { communicationReference = fms } };
+            getOd.FmsGetOdRequest.AccessSpecificationOd = new AccessSpecificationOd { Index = new Index { index = 999 } };
+
+            FDT answer = frame.Ask(() => frame.Channel.TransactionRequest("getod-999", NIBoardDtmHost.Frame.Document(getOd)));
+
+            Assert.Null(answer.FmsGetOdResponse);
+            Assert.NotNull(answer.FmsServiceError);
         }
     }
 }
