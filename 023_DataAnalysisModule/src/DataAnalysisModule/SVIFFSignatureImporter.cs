@@ -133,16 +133,16 @@ namespace DataAnalysisModule
                 var temp = new List<string>();
                 for (int i = 0; i < datas.Length; i += 2)
                 {
-                    temp.Add((ToolUtility.FloatCultureParse(datas[i]) / 16384f * 100).ToString());
+                    temp.Add((ToolUtility.FloatCultureParse(datas[i]) / 16384f * 100).ToString(System.Globalization.CultureInfo.InvariantCulture));
                     if (type == hv.ij.Cu())
                     {
                         string pressureUnit = settingsNode.Attributes[hv.ij.EN()].Value;
                         float pressureFullScale = GetHartPressureUnitFullScale(pressureUnit);
-                        temp.Add((ToolUtility.FloatCultureParse(datas[i + 1]) * pressureFullScale).ToString());
+                        temp.Add((ToolUtility.FloatCultureParse(datas[i + 1]) * pressureFullScale).ToString(System.Globalization.CultureInfo.InvariantCulture));
                     }
                     else
                     {
-                        temp.Add((ToolUtility.FloatCultureParse(datas[i + 1]) / 16384f * 100).ToString());
+                        temp.Add((ToolUtility.FloatCultureParse(datas[i + 1]) / 16384f * 100).ToString(System.Globalization.CultureInfo.InvariantCulture));
                     }
                 }
                 stepTestNode.InnerText = string.Join(hv.ij.cw(), temp.ToArray());
@@ -165,8 +165,8 @@ namespace DataAnalysisModule
                     var temp = new List<string>();
                     for (int i = 0; i < datas.Length; i += 2)
                     {
-                        temp.Add(ToolUtility.FloatCultureParse(datas[i + 1]).ToString());
-                        temp.Add(ToolUtility.FloatCultureParse(datas[i]).ToString());
+                        temp.Add(ToolUtility.FloatCultureParse(datas[i + 1]).ToString(System.Globalization.CultureInfo.InvariantCulture));
+                        temp.Add(ToolUtility.FloatCultureParse(datas[i]).ToString(System.Globalization.CultureInfo.InvariantCulture));
                     }
                     stepTestNode.InnerText = string.Join(hv.ij.cw(), temp.ToArray());
                 }
