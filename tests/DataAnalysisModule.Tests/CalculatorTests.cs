@@ -90,5 +90,67 @@ namespace DataAnalysisModule.Tests
 
             Assert.True(Number(results, "fullTravelEdgeApp") > Number(results, "fullTravelEdgeDep"));
         }
+
+        [Fact]
+        public void FieldViewLoggingRampCountsBeyondTheDataAreRescaledInPairs()
+        {
+            string ramps = Line(3, 0, 15, 100, 50) + "," + Line(13, 100, 1, 0, 50);
+            XmlElement claimed = FieldViewLoggingResults(ramps, 100, 100);
+            XmlElement exact = FieldViewLoggingResults(ramps, 51, 51);
+
+            Assert.Equal(exact.GetAttribute("fullTravelEdgeApp"), claimed.GetAttribute("fullTravelEdgeApp"));
+            Assert.Equal(exact.GetAttribute("fullTravelEdgeDep"), claimed.GetAttribute("fullTravelEdgeDep"));
+            Assert.True(Number(claimed, "fullTravelEdgeApp") > Number(claimed, "fullTravelEdgeDep"));
+        }
+
+        private static XmlElement FieldViewLoggingResults(string sigData, int firstRampCount, int secondRampCount)
+        {
+            XmlDocument doc = Load("<Test><GeneralResults/><SignatureSettings/>"
+                + "<Step start=\"0\" end=\"100\" Direction=\"0\" PressureUnit=\"psi\" firstRampCount=\"" + firstRampCount
+                + "\" secondRampCount=\"" + secondRampCount + "\"><SigData>" + sigData + "</SigData></Step></Test>");
+            XmlElement results = Element(doc, "//GeneralResults");
+
+            ExtendedSignatureTestResultCalculator.CalculateTestResult(Element(doc, "//SignatureSettings"), results, Steps(doc), SignatureSource.FIELD_VIEW_LOGGING_33);
+            return results;
+        }
+
+        [Fact]
+        public void PfcTestWithFullScaleAboveZeroGivesTheErrors()
+        {
+            XmlDocument doc = Load("<Test><GeneralResults/><SignatureSettings zero=\"4\" fullScale=\"20\"/>"
+                + "<Step><Points>" + Line(0, 1, 100, 101, 20) + "</Points></Step>"
+                + "<Step><Points>" + Line(100, 101, 0, 1, 20) + "</Points></Step></Test>");
+
+            PFCTestResultCalculator.CalculateTestResult(Element(doc, "//SignatureSettings"), Element(doc, "//GeneralResults"), Steps(doc), SignatureSource.SVI3, string.Empty);
+
+            Assert.Equal(1f, Number(Steps(doc)[0], "MaxError"), 3);
+            Assert.Equal(1f, Number(Steps(doc)[1], "MaxError"), 3);
+        }
+
+        [Fact]
+        public void StepTestFromANonZeroLevelCountsTheTimeFromLeavingIt()
+        {
+            XmlDocument doc = Load("<Test><Step start=\"20\" end=\"70\" sampleRate=\"1000\"><Points>"
+                + "0,20,1,20,2,20,3,40,4,60,5,70,6,70</Points></Step></Test>");
+
+            StepTestResultCalculator.CalculateTestResult(Steps(doc), SignatureSource.FVP, null);
+
+            Assert.Equal(2f, Number(Element(doc, "//Step"), "T63"), 3);
+        }
+
+        [Fact]
+        public void SignResultOfASecondCallHoldsOnlyItsOwnValues()
+        {
+            XmlDocument doc = Load(StandardSignature());
+            StandardSignatureTestResultCalculator.CalculateTestResult(Element(doc, "//SignatureSettings"), Element(doc, "//GeneralResults"), Steps(doc), SignatureSource.AP, null);
+            CalSignResultClass calculation = new CalSignResultClass();
+
+            calculation.GetSignResult(doc.OuterXml, EPressureUnitType.psi);
+            float[] first = calculation.getResultArray();
+            calculation.GetSignResult(doc.OuterXml, EPressureUnitType.psi);
+
+            Assert.Equal(8, first.Length);
+            Assert.Equal(first, calculation.getResultArray());
+        }
     }
 }

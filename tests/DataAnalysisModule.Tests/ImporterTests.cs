@@ -35,6 +35,23 @@ namespace DataAnalysisModule.Tests
         }
 
         [Fact]
+        public void Svi2ApImporterTurnsAPlainTextSignatureIntoATest()
+        {
+            string text = "SVI2AP          TAG1    AP      \n"
+                + "$SIG-S      2020-01-02 03:04\n$1 2 3 4 5 6 7 8\n$10 20 30 40 50 60 70 80\n$1 2 3 4\n$5 6 7 8\n";
+            string file = Path.Combine(Path.GetTempPath(), "svi2ap-signature-test.txt");
+            File.WriteAllText(file, text);
+
+            SignatureData data = Assert.Single(new SVI2APSignatureImporter().ImportSignatureFrom(file));
+
+            Assert.Equal("SIG-S", data.Type);
+            Assert.Equal(new System.DateTime(2020, 1, 2, 3, 4, 0), data.CreateTime);
+            System.Xml.XmlElement header = Element(Load(data.Data), "//Header");
+            Assert.Equal("TAG1", header.GetAttribute("deviceTag"));
+            Assert.Equal("2020-01-02", header.GetAttribute("date"));
+        }
+
+        [Fact]
         public void FvpImporterSplitsAStepTestAtEachPressureChange()
         {
             string document = "<DMGSignature><SignatureType>StepTest</SignatureType>"
