@@ -69,6 +69,27 @@ namespace DorsaRel.Tests
         }
 
         [Fact]
+        public void EmptyDeviceTypeItemDoesNotStopTheMerge()
+        {
+            string store = "test-" + Guid.NewGuid().ToString("N");
+            XmlDataManageHART manager = new XmlDataManageHART();
+            try
+            {
+                string withEmptyDeviceType = "<DevInfo><Item Name=\"DeviceType\" Category=\"3\" Value=\"\"/>";
+                manager.Initialize(ExInfo(store, "3").Replace("<DevInfo>", withEmptyDeviceType));
+
+                string synced = manager.Synchronize(ExInfo(store, "5").Replace("<DevInfo>", withEmptyDeviceType));
+
+                Assert.Equal("5", Parse(synced).ExInfo.CfgInfo.items.Single(i => i.Name == "Pressure Low").Value);
+                Assert.Equal("PV-101", manager.GetCache().DeviceInfo.PositionerInfo.Tag);
+            }
+            finally
+            {
+                DeleteStore(store);
+            }
+        }
+
+        [Fact]
         public void DataManageControlHandsTheInterfaceCallsToTheStore()
         {
             string store = "test-" + Guid.NewGuid().ToString("N");
