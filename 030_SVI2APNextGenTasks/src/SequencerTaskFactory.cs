@@ -788,7 +788,7 @@ namespace SVI2APNextGenTasks
                     ushort min = 1;
                     ushort max = 40;
                     // The sample rate is read here but is not part of the step time check.
-                    ushort sampleRate = Convert.ToUInt16(param.Task.Parameters["SampleRate"].Value);
+                    ushort sampleRate = (ushort)ConvertDecimalValue(param.Task.Parameters["SampleRate"].Value, 0M);
                     ushort stepTime = Convert.ToUInt16(e.Value);
                     // Only the 1 to 40 window is checked here. A non-numeric value makes
                     // Convert.ToUInt16 throw rather than set an error.
