@@ -54,6 +54,20 @@ namespace SVI2APNextGenTasks.Tests
         }
 
         [Fact]
+        public void StepTimeAndSampleRateAreCheckedWhileTheOtherIsEmpty()
+        {
+            var task = Task("RunStepTest");
+
+            task.Parameters["StepTime"].Value = "";
+            task.Parameters["SampleRate"].Value = "5";
+            Assert.Equal("5", task.Parameters["SampleRate"].Value);
+
+            task.Parameters["SampleRate"].Value = "";
+            task.Parameters["StepTime"].Value = "20";
+            Assert.Equal("20", task.Parameters["StepTime"].Value);
+        }
+
+        [Fact]
         public void ExtendedSignatureNeedsTenPercentBetweenStartAndStop()
         {
             var task = Task("ExtSignature");
