@@ -48,21 +48,33 @@ namespace ProcessChecking.Tests
             }
         }
 
+        // With otherModules, the process also loads that many other libraries; the module list
+        // is read in address order, and these land before the DTM module.
         [Theory]
-        [InlineData("valvue3", null)]
-        [InlineData("sleep", "testdtm.dll")]
-        public void FlagsProcessByNameOrDtmModuleAndAsksRetryCancel(string name, string module)
+        [InlineData("valvue3", null, 0)]
+        [InlineData("sleep", "testdtm.dll", 0)]
+        [InlineData("sleep", "testdtm.dll", 1100)]
+        public void FlagsProcessByNameOrDtmModuleAndAsksRetryCancel(string name, string module, int otherModules)
         {
             string dir = Path.Combine(Path.GetTempPath(), "precheck-" + Guid.NewGuid().ToString("N"));
             Directory.CreateDirectory(dir);
             File.Copy("/bin/sleep", Path.Combine(dir, name));
             string preload = null;
             if (module != null) File.Copy(Path.Combine(Bin, "libwin32process.so"), preload = Path.Combine(dir, module));
+            for (int i = 0; i < otherModules; i++)
+            {
+                string other = Path.Combine(dir, "m" + i + ".so");
+                File.Copy(Path.Combine(Bin, "libwin32process.so"), other);
+                preload += ":" + other;
+            }
             using (var blocker = Start(Path.Combine(dir, name), "60", preload))
             {
                 try
                 {
                     Thread.Sleep(300);
+                    // The scan starts once the last of the other libraries is mapped.
+                    string last = "m" + (otherModules - 1) + ".so";
+                    for (int wait = 0; otherModules > 0 && wait < 100 && !File.ReadAllText("/proc/" + blocker.Id + "/maps").Contains(last); wait++) Thread.Sleep(100);
                     string stdout;
                     using (var check = StartCheck(out stdout))
                     {
