@@ -427,7 +427,7 @@ namespace ValveReportLibs.ReportTemplates
                 // No aggregation, so points that fall in the same time unit are each drawn rather
                 // than combined.
                 view.AggregateFunction = DevExpress.XtraCharts.SeriesAggregateFunction.None;
-                if (_chartSeriesCfgs[si].AxisX == 2)
+                if (_chartSeriesCfgs[si].AxisX == 2 && !string.IsNullOrEmpty(_chartAxisNames.AxisX2Name))
                 {
                     //使用次X坐标轴
                     view.AxisXName = "Secondary AxisX 1";
@@ -440,7 +440,7 @@ namespace ValveReportLibs.ReportTemplates
                     }
                 }
 
-                if (_chartSeriesCfgs[si].AxisY == 2)
+                if (_chartSeriesCfgs[si].AxisY == 2 && !string.IsNullOrEmpty(_chartAxisNames.AxisY2Name))
                 {
                     //使用次Y坐标轴
                     view.AxisYName = "Secondary AxisY 1";

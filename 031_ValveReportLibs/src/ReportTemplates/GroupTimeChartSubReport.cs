@@ -437,7 +437,7 @@ namespace ValveReportLibs.ReportTemplates
                             seriesView.AxisX = xyDiagram.SecondaryAxesX[0];
                         }
                     }
-                    if (_chartSeriesCfgs[i].AxisY == 2)
+                    if (_chartSeriesCfgs[i].AxisY == 2 && !string.IsNullOrEmpty(_chartAxisNames.AxisY2Name))
                     {
                         seriesView.AxisYName = "Secondary AxisY 1";
                         xyDiagram = xrChart2.Diagram as XYDiagram;
