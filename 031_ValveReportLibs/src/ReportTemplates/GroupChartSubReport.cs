@@ -99,6 +99,7 @@ public class GroupChartSubReport : DevExpress.XtraReports.UI.XtraReport {
         _chartSeriesCfgs.Clear();
         _chartSeriesPointsList.Clear();
 
+        _seriesCount = 0;
         if (_chartSeriesDatas != null && _chartSeriesDatas.Count > 0) {
             _seriesCount = _chartSeriesDatas.Count;
 

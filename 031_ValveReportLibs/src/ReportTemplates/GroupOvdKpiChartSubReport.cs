@@ -112,10 +112,10 @@ namespace ValveReportLibs.ReportTemplates
             // points.
             _chartSeriesCfgs.Clear();
             _chartSeriesPointsList.Clear();
+            // With an empty or null list the count is 0.
+            _seriesCount = 0;
             if (_chartSeriesDatas?.Count > 0)
             {
-                // Set only when there is data. With an empty or null list the previous value is
-                // kept, which is 0 from the constructor.
                 _seriesCount = _chartSeriesDatas.Count;
                 foreach (ChartSeriesData chartSeriesData in _chartSeriesDatas)
                 {
