@@ -211,8 +211,7 @@ namespace ValveReportLibs.ReportTemplates
             else
             {
                 // The first series reuses the designer series, which is already bound to members
-                // "x" and "y". It always stays on the primary axes, and its configured AxisX and
-                // AxisY are not read.
+                // "x" and "y".
                 Series series1 = xrChart2.Series[0];
                 series1.Name = _chartSeriesCfgs[0].SeriesName;
                 // Specify the sorting mode for the series point data.
@@ -283,6 +282,24 @@ namespace ValveReportLibs.ReportTemplates
                         secondaryAxisY.MinorCount = 4;
                         xyDiagram.SecondaryAxesY.AddRange(new DevExpress.XtraCharts.SecondaryAxisY[] { secondaryAxisY });
                         xyDiagram.SecondaryAxesY[0].Title.Text = _chartAxisNames.AxisY2Name;
+                    }
+
+                    // The first series follows its configured axes when that secondary axis exists.
+                    if (_chartSeriesCfgs[0].AxisX == 2 && xyDiagram.SecondaryAxesX.Count > 0)
+                    {
+                        ((ScatterLineSeriesView)series1.View).AxisX = xyDiagram.SecondaryAxesX[0];
+                    }
+                    else
+                    {
+                        ((ScatterLineSeriesView)series1.View).AxisX = xyDiagram.AxisX;
+                    }
+                    if (_chartSeriesCfgs[0].AxisY == 2 && xyDiagram.SecondaryAxesY.Count > 0)
+                    {
+                        ((ScatterLineSeriesView)series1.View).AxisY = xyDiagram.SecondaryAxesY[0];
+                    }
+                    else
+                    {
+                        ((ScatterLineSeriesView)series1.View).AxisY = xyDiagram.AxisY;
                     }
 
                     // 设置轴坐标范围有效数据
