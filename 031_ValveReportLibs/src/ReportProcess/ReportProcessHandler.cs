@@ -18,8 +18,7 @@ namespace ValveReportLibs.ReportProcess
         readonly IMemoryCache _memoryCache;
         readonly ILogger<ReportProcessHandler> _logger;
         /// <summary>
-        /// Static so every instance shares it; SetStatus and Remove take it, RemoveExpira
-        /// touches the same list and file without it.
+        /// Static so every instance shares it; SetStatus, Remove and RemoveExpira take it.
         /// </summary>
         private static readonly object _locker = new object();
         private readonly string _cacheName = "ReportCache";
@@ -191,6 +190,7 @@ namespace ValveReportLibs.ReportProcess
         {
             try
             {
+                lock (_locker)
                 if (_memoryCache.TryGetValue(_cacheName, out IList<ReportProcessModel>? list) && list != null)
                 {
                     //直接改缓存
