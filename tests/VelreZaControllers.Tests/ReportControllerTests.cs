@@ -113,6 +113,42 @@ namespace VelreZaControllers.Tests
         }
 
         [Fact]
+        public async Task ChartWithASecondSeriesOnX2AndNoX2AxisName_Completes()
+        {
+            var request = new
+            {
+                ReportId = Guid.NewGuid().ToString(),
+                PageFooter = "Footer 1.0",
+                MultiRequests = new[]
+                {
+                    new
+                    {
+                        ReportType = "general",
+                        LanguageId = 1033,
+                        ReportTitles = new[] { new { Title = "Valve 33 Signature" } },
+                        GroupData = new object[]
+                        {
+                            new
+                            {
+                                GroupId = 1, GroupType = "Chart", GroupName = "Signature",
+                                Axis = new { AxisX1Name = "Pressure(psi)", AxisY1Name = "Position(%)", AxisX2Name = "", AxisY2Name = "" },
+                                SeriesData = new[]
+                                {
+                                    new { AxisX = "X1", AxisY = "Y1", SeriesName = "Up", Points = "10|20|30|40" },
+                                    new { AxisX = "X2", AxisY = "Y1", SeriesName = "Down", Points = "12|22|32|42" }
+                                }
+                            }
+                        }
+                    }
+                }
+            };
+            var reportId = (string)(await PostAsync(request))["reportId"];
+
+            Assert.Equal(HttpStatusCode.OK, await WaitForReportAsync(reportId));
+            Assert.Contains("Valve 33 Signature", await DownloadPdfTextAsync(reportId));
+        }
+
+        [Fact]
         public async Task UnknownReportType_AnswersWrongReportType()
         {
             var answer = await PostAsync(TwoGroupRequest("monthly", 1033, "Valve 1 Report"));
