@@ -261,13 +261,13 @@ namespace Fdt
 		/// </summary>
 		public void GetSizeMax(out long pCbSize)
 		{
-			string xml = EscapeAboveLatin1(GetXML(null)); 
+			string xml = ToSingleByteXml(GetXML(null)); 
             pCbSize = xml.Length;
 		}
 
         public bool Save(UCOMIStream pstm, bool fClearDirty)
         {
-            var xml = EscapeAboveLatin1(GetXML(null));
+            var xml = ToSingleByteXml(GetXML(null));
 
             var chBuf = xml.ToCharArray();
             var bufFin = new byte[xml.Length];
@@ -283,31 +283,6 @@ namespace Fdt
             if (fClearDirty) IsDirty = false;
 
             return true;
-        }
-
-        /// <summary>
-        /// Writes characters above code point 255 as XML character references so each char fits in one byte.
-        /// </summary>
-        private static string EscapeAboveLatin1(string xml)
-        {
-            var sb = new StringBuilder(xml.Length);
-            for (var i = 0; i < xml.Length; i++)
-            {
-                var ch = xml[i];
-                if (ch <= 255)
-                {
-                    sb.Append(ch);
-                    continue;
-                }
-                int codePoint = ch;
-                if (char.IsSurrogatePair(xml, i))
-                {
-                    codePoint = char.ConvertToUtf32(xml, i);
-                    i++;
-                }
-                sb.Append("&#").Append(codePoint).Append(';');
-            }
-            return sb.ToString();
         }
 
         private EventHandler m_Changed;

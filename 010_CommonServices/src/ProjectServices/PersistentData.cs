@@ -112,25 +112,6 @@ namespace CommonServices.ProjectServices
 			return true;
 		}
 
-		private static string ToSingleByteXml(string str)
-		{
-			StringBuilder sb = new StringBuilder(str.Length);
-			for (int i = 0; i < str.Length; i++)
-			{
-				char c = str[i];
-				if (c <= 0xFF)
-					sb.Append(c);
-				else if (char.IsHighSurrogate(c) && i + 1 < str.Length && char.IsLowSurrogate(str[i + 1]))
-				{
-					sb.Append("&#").Append(char.ConvertToUtf32(c, str[i + 1])).Append(';');
-					i++;
-				}
-				else
-					sb.Append("&#").Append((int)c).Append(';');
-			}
-			return sb.ToString();
-		}
-
 		#region IPersistentData Members
 
 		[XmlIgnore, Browsable(false)]

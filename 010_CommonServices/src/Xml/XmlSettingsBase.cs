@@ -131,6 +131,28 @@ namespace CommonServices.Xml
             return v_res;
         }
         /// <summary>
+        /// Writes characters above code point 255 as XML character references so each char fits in one byte.
+        /// </summary>
+        protected static string ToSingleByteXml(string str)
+        {
+            StringBuilder sb = new StringBuilder(str.Length);
+            for (int i = 0; i < str.Length; i++)
+            {
+                char c = str[i];
+                if (c <= 0xFF)
+                    sb.Append(c);
+                else if (char.IsHighSurrogate(c) && i + 1 < str.Length && char.IsLowSurrogate(str[i + 1]))
+                {
+                    sb.Append("&#").Append(char.ConvertToUtf32(c, str[i + 1])).Append(';');
+                    i++;
+                }
+                else
+                    sb.Append("&#").Append((int)c).Append(';');
+            }
+            return sb.ToString();
+        }
+
+        /// <summary>
         /// XDR validation, resolving schemas relative to v_SchemasPath with a trailing backslash
         /// added. Any failure throws, so the method never returns false.
         /// </summary>
