@@ -29,20 +29,9 @@ namespace FrameExportImport.Tests
             _fdtService.SaveFDTProject();
             _fdtService.ProjectService.DisposeRequest(true);
 
-            // The tool opens the project its configuration names.
-            string exe = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "FrameExportImport.exe");
-            XDocument config = XDocument.Load(exe + ".config");
-            config.Descendants("add").Single(e => (string)e.Attribute("key") == "ProjectName").SetAttributeValue("value", _projectName);
-            config.Save(exe + ".config");
             string exportFile = Path.Combine(Path.GetTempPath(), "ValVue3ProjectXml", "ValVue3ProjectXml_3_60_3.xml");
             File.Delete(exportFile);
-
-            bool mono = Type.GetType("Mono.Runtime") != null;
-            using (Process tool = Process.Start(new ProcessStartInfo(mono ? "mono" : exe, mono ? "\"" + exe + "\" x" : "x") { UseShellExecute = false }))
-            {
-                Assert.True(tool.WaitForExit(120000));
-                Assert.Equal(0, tool.ExitCode);
-            }
+            Assert.Equal(0, RunExportTool());
 
             TopologyImportExport exported = ImportExportSerializer.LoadImportData(exportFile);
             Assert.Equal(_projectName, exported.SourceInfo.Id);
@@ -61,27 +50,34 @@ namespace FrameExportImport.Tests
             _fdtService.SaveFDTProject();
             _fdtService.ProjectService.DisposeRequest(true);
 
-            string exe = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "FrameExportImport.exe");
-            XDocument config = XDocument.Load(exe + ".config");
-            config.Descendants("add").Single(e => (string)e.Attribute("key") == "ProjectName").SetAttributeValue("value", _projectName);
-            config.Save(exe + ".config");
-
             // A folder in place of the export file makes saving fail.
             string exportFile = Path.Combine(Path.GetTempPath(), "ValVue3ProjectXml", "ValVue3ProjectXml_3_60_3.xml");
             File.Delete(exportFile);
             Directory.CreateDirectory(exportFile);
             try
             {
-                bool mono = Type.GetType("Mono.Runtime") != null;
-                using (Process tool = Process.Start(new ProcessStartInfo(mono ? "mono" : exe, mono ? "\"" + exe + "\" x" : "x") { UseShellExecute = false }))
-                {
-                    Assert.True(tool.WaitForExit(120000));
-                    Assert.NotEqual(0, tool.ExitCode);
-                }
+                Assert.NotEqual(0, RunExportTool());
             }
             finally
             {
                 Directory.Delete(exportFile);
+            }
+        }
+
+        /// <summary>Runs the tool with an argument on this test's project and returns its exit code.</summary>
+        private int RunExportTool()
+        {
+            // The tool opens the project its configuration names.
+            string exe = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "FrameExportImport.exe");
+            XDocument config = XDocument.Load(exe + ".config");
+            config.Descendants("add").Single(e => (string)e.Attribute("key") == "ProjectName").SetAttributeValue("value", _projectName);
+            config.Save(exe + ".config");
+
+            bool mono = Type.GetType("Mono.Runtime") != null;
+            using (Process tool = Process.Start(new ProcessStartInfo(mono ? "mono" : exe, mono ? "\"" + exe + "\" x" : "x") { UseShellExecute = false }))
+            {
+                Assert.True(tool.WaitForExit(120000));
+                return tool.ExitCode;
             }
         }
     }
