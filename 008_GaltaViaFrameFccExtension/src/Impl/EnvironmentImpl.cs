@@ -242,7 +242,7 @@ namespace GaltaVia.FrameFccExtension.Impl
                 // Maps the FDT icon onto the closest WinForms icon; any other value leaves no
                 // icon.
                 case MessageTypeEnum.mtErrorIcon:
-                    netIcon = NetFrameworkMessageBoxIcon.Exclamation;
+                    netIcon = NetFrameworkMessageBoxIcon.Hand;
                     break;
                 
                 case MessageTypeEnum.mtInformationIcon:
@@ -254,7 +254,7 @@ namespace GaltaVia.FrameFccExtension.Impl
                     break;
                 
                 case MessageTypeEnum.mtWarningIcon:
-                    netIcon = NetFrameworkMessageBoxIcon.Hand;
+                    netIcon = NetFrameworkMessageBoxIcon.Exclamation;
                     break;
             }
 
