@@ -54,5 +54,15 @@ namespace GaltaViaFrameFccExtension.Tests
             Show(DTMDialog.MessageButtonsEnum.btOk, DTMDialog.MessageTypeEnum.mtWarningIcon, DTMDialog.DefaultMessageButtonsEnum.dmbButton1, out shown);
             Assert.Same(SystemIcons.Warning, shown);
         }
+
+        [Fact]
+        public void EnterTakesTheRequestedDefaultButton()
+        {
+            Icon shown;
+            Assert.Equal(DTMDialog.ResultMessageEnum.rmIgnore, Show(DTMDialog.MessageButtonsEnum.btAbortRetryIgnore,
+                DTMDialog.MessageTypeEnum.mtQuestionIcon, DTMDialog.DefaultMessageButtonsEnum.dmbIgnore, out shown));
+            Assert.Equal(DTMDialog.ResultMessageEnum.rmRetry, Show(DTMDialog.MessageButtonsEnum.btAbortRetryIgnore,
+                DTMDialog.MessageTypeEnum.mtQuestionIcon, DTMDialog.DefaultMessageButtonsEnum.dmbRetry, out shown));
+        }
     }
 }

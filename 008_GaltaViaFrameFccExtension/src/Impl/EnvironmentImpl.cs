@@ -310,7 +310,7 @@ namespace GaltaVia.FrameFccExtension.Impl
                     netDefaultButton = NetFrameworkMessageBoxDefaultButton.Button2;
                     break;
                 case DefaultMessageButtonsEnum.dmbIgnore:
-                    netDefaultButton = NetFrameworkMessageBoxDefaultButton.Button1;
+                    netDefaultButton = NetFrameworkMessageBoxDefaultButton.Button3;
                     break;
                 case DefaultMessageButtonsEnum.dmbRetry:
                     // Only Retry/Cancel gives Button1; every other set, Abort/Retry/Ignore
