@@ -15,10 +15,10 @@ namespace GaltaVia.FrameFccExtension.Impl
         {}
         public void Lock()
         {
-            // The flag is set before Enter, so IsLocked reports true while a caller is still
-            // waiting to get the monitor.
-            _mSyncLocked = true;
+            // The flag is set once the monitor is held, so a waiter's Lock cannot be undone by the
+            // holder's Unlock.
             Monitor.Enter(m_syncRoot);
+            _mSyncLocked = true;
         }
 
         public void Unlock()
@@ -27,8 +27,8 @@ namespace GaltaVia.FrameFccExtension.Impl
             // instead of throwing.
             if (_mSyncLocked)
             {
-                Monitor.Exit(m_syncRoot);
                 _mSyncLocked = false;
+                Monitor.Exit(m_syncRoot);
             }
         }
 
