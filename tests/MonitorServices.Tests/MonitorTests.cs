@@ -33,5 +33,25 @@ namespace MonitorServices.Tests
             Assert.Contains("Checking VALVUEDB_PostgreSQL status: Running", second);
             Assert.DoesNotContain("Attempting to start", second);
         }
+
+        [Fact]
+        public void FailureToStartOneServiceDoesNotSkipTheOthers()
+        {
+            // The stand-in's service table (all services Stopped until started); a paused service
+            // (7, Paused in the framework's enum) cannot be started.
+            var table = (System.Collections.IDictionary)typeof(System.ServiceProcess.ServiceController).GetField("services", BindingFlags.NonPublic | BindingFlags.Static).GetValue(null);
+            lock (table) { table.Clear(); table["GarvaVelCommServer"] = (System.ServiceProcess.ServiceControllerStatus)7; }
+            try
+            {
+                string pass = Tick();
+                Assert.Contains("Error: Cannot start service GarvaVelCommServer", pass);
+                Assert.Contains("MnReportServer started successfully.", pass);
+                Assert.Contains("VALVUEDB_PostgreSQL started successfully.", pass);
+            }
+            finally
+            {
+                lock (table) table.Clear();
+            }
+        }
     }
 }
