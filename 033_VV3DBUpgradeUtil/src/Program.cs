@@ -206,6 +206,7 @@ namespace VV3DBUpgradeUtil
                         SqlDataReader sdr2014;
                         SqlParameter[] spXtable = new SqlParameter[] { new SqlParameter("@XType", (object)"U") };
                         DataTable dt = new DataTable();
+                        bool isAllTransfered = true;
                         System.Console.WriteLine("----------------Check MS SQL 2008 Database Start-----------------------------");
                         if (existDB2014)
                         {
@@ -299,6 +300,7 @@ namespace VV3DBUpgradeUtil
                                         catch (Exception ex)
                                         {
                                             System.Console.WriteLine("Table:[" + dt.TableName + "] transfer failed..." + ex.Message);
+                                            isAllTransfered = false;
                                         }
                                         try {
                                             // CheckFkey runs whether the insert worked or not. Any
@@ -348,9 +350,11 @@ namespace VV3DBUpgradeUtil
                                 }
                             }
                         }
-                        // Both databases are marked as transferred even when some tables failed
-                        // above. A later run with /T then stops at the transferred check.
-                        SH2008.SetTransfered();
+                        // The 2008 database is marked as transferred only when every table copy
+                        // above worked, so a later run with /T repeats an incomplete migration.
+                        // The 2014 mark is the version the wrapper below upgrades from.
+                        if (isAllTransfered)
+                            SH2008.SetTransfered();
                         SH2014.SetTransfered();
                         // The wrapper is installed on 2014 only after the copy and the marking.
                         SH2014.InstallDBWrapper();
