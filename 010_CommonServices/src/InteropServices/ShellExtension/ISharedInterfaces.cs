@@ -18,12 +18,13 @@ namespace CommonServices.InteropServices.ShellExtension
     public struct STRRET
     {
         /// <summary>
-        /// sString is only meaningful when uType says the value is a wide string; the other STRRET
-        /// kinds are not mapped here.
+        /// pOleStr and cStrRest span the native 260-byte union: pOleStr is the wide string only when
+        /// uType is STRRET_WSTR; otherwise the same bytes hold the offset or the ANSI characters.
         /// </summary>
         public UInt32 uType;	// from the STRRET_TYPE enumeration
-        [MarshalAs(UnmanagedType.LPWStr)]
-        public String sString;
+        public IntPtr pOleStr;
+        [MarshalAs(UnmanagedType.ByValArray, SizeConst = 256)]
+        public byte[] cStrRest;
     }
 
     /// <summary>
