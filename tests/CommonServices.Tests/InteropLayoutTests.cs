@@ -9,6 +9,7 @@ namespace CommonServices.Tests
     {
         [Theory]
         [InlineData("STRRET", 264, 272)]
+        [InlineData("MSG", 28, 48)]
         public void ShellStructHasTheNativeSize(string name, int size32, int size64)
         {
             Type type = typeof(STRRET).Assembly.GetType("CommonServices.InteropServices.ShellExtension." + name, true);

@@ -15,16 +15,16 @@ namespace CommonServices.InteropServices.ShellExtension
 		// message identifier
 		internal uint message;
 		// first message parameter
-		internal uint wParam;
+		internal IntPtr wParam;
 		// second message parameter
-		internal long lParam;
+		internal IntPtr lParam;
 		// time message was posted
 		internal uint time;
 		// x-coordinate of cursor when message was posted
 		internal int x;
 		// y-coordinate of cursor when message was posted
 		internal int y;
-		internal MSG(IntPtr hwnd,uint message,uint wParam, long lParam, uint time, int x, int y)
+		internal MSG(IntPtr hwnd,uint message,IntPtr wParam, IntPtr lParam, uint time, int x, int y)
 		{
 			this.hwnd = hwnd;
 			this.message = message;
