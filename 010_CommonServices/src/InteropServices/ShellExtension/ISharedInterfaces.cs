@@ -45,17 +45,17 @@ namespace CommonServices.InteropServices.ShellExtension
     [StructLayout(LayoutKind.Sequential)]
     internal struct CWPRETSTRUCT
     {
-        internal int lResult;
-        internal int lParam;
-        internal uint wParam;
+        internal IntPtr lResult;
+        internal IntPtr lParam;
+        internal IntPtr wParam;
         internal uint message;
         internal IntPtr hwnd;
     }
     [StructLayout(LayoutKind.Sequential)]
     internal struct CWPSTRUCT
     {
-        internal int lParam;
-        internal uint wParam;
+        internal IntPtr lParam;
+        internal IntPtr wParam;
         internal uint message;
         internal IntPtr hwnd;
     }
@@ -63,11 +63,11 @@ namespace CommonServices.InteropServices.ShellExtension
     internal struct NMHDR
     {
         /// <summary>
-        /// Three 32-bit fields, 12 bytes in all; the window handle is held as uint, so it only fits
-        /// a 32-bit process.
+        /// The window handle and id are pointer-sized and the code 32 bits: 12 bytes in a 32-bit
+        /// process, 24 in a 64-bit one.
         /// </summary>
-        internal uint hwndFrom;
-        internal uint idFrom;
+        internal IntPtr hwndFrom;
+        internal UIntPtr idFrom;
         internal uint code;
     }
     #endregion
@@ -140,7 +140,7 @@ namespace CommonServices.InteropServices.ShellExtension
         void CreateViewWindow(IntPtr psvPrevious, ref FOLDERSETTINGS pfs, IShellBrowser psb, ref RECT prcView, ref IntPtr phWnd);
         void DestroyViewWindow();
         void GetCurrentInfo(ref FOLDERSETTINGS pfs);
-        void AddPropertySheetPages(long dwReserved, ref IntPtr pfnPtr, int lparam);
+        void AddPropertySheetPages(UInt32 dwReserved, IntPtr pfnPtr, IntPtr lparam);
         void SaveViewState();
         void SelectItem(IntPtr pidlItem, UInt32 uFlags);
         /// <summary>
