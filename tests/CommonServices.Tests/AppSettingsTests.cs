@@ -60,5 +60,16 @@ namespace CommonServices.Tests
             Assert.NotNull(loaded);
             Assert.Equal("\u041a\u043b\u0430\u043f\u0430\u043d FV-101", loaded.Tag);
         }
+
+        [Fact]
+        public void SlotDataSetAgainHoldsOnlyTheNewBytes()
+        {
+            var slot = new PersistSlot();
+            slot.BinaryStream = new byte[] { 1, 2, 3, 4 };
+
+            slot.BinaryStream = new byte[] { 9 };
+
+            Assert.Equal(new byte[] { 9 }, slot.BinaryStream);
+        }
     }
 }

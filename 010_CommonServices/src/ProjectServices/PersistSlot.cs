@@ -130,11 +130,11 @@ namespace CommonServices.ProjectServices
                 // Return the entire array of bytes as an unsigned byte masked array.
                 return m_dataStream.ToArray();
             }
-            // Writes over the start of the buffer without truncating, so a shorter array leaves
-            // older trailing bytes in place.
+            // Replaces the whole buffer: the old bytes are dropped before the array is written.
             set
             {
                 m_dataStream.Seek(0, System.IO.SeekOrigin.Begin);
+                m_dataStream.SetLength(0);
 
                 // Save the array byte by byte:
                 foreach (byte b in value)
