@@ -52,6 +52,18 @@ namespace DataAnalysisModule.Tests
         }
 
         [Fact]
+        public void Svi1kImporterTypesACalibrationAsAStandardSignature()
+        {
+            string document = "<SVI1K><DeviceID>D1</DeviceID><DevTag>TAG1</DevTag><LogTime>1600000000</LogTime>"
+                + "<Calibration><DevID Model=\"SVI1K\"/><TestPoint SPCVAL=\"4\" IRANGE=\"20\"/></Calibration></SVI1K>";
+
+            SignatureData data = Assert.Single(new SVI1KSignatureImporter().ImportSignatureFrom("svi1k.xml", document));
+
+            Assert.Equal("SIG-S", data.Type);
+            Assert.Equal("200", Element(Load(data.Data), "//TestPoint").GetAttribute("Count"));
+        }
+
+        [Fact]
         public void FvpImporterSplitsAStepTestAtEachPressureChange()
         {
             string document = "<DMGSignature><SignatureType>StepTest</SignatureType>"

@@ -134,12 +134,12 @@ namespace DataAnalysisModule
         }
 
         /// <summary>
-        /// Only a Calibration node named Configuration counts as a standard signature; every other
-        /// name becomes a ramp test.
+        /// Only a node named Calibration counts as a standard signature; every other name becomes a
+        /// ramp test.
         /// </summary>
         private string SVI1KLoadType(string type)
         {
-            if (type == "Configuration")
+            if (type == "Calibration")
             {
                 return StandardSignature;
             }
