@@ -77,10 +77,12 @@ namespace DataAnalysisModule.Tests
 
             Assert.Equal("FV1", data.Tag);
             var segments = Load(data.Data).SelectNodes("//PressureFlow");
-            Assert.Equal(2, segments.Count);
-            Assert.Equal("30", ((System.Xml.XmlElement)segments[1]).GetAttribute("PressureTo"));
-            Assert.Equal("1", ((System.Xml.XmlElement)segments[1]).GetAttribute("Rate"));
-            Assert.Equal("30,5", segments[1].InnerText);
+            Assert.Equal(3, segments.Count);
+            Assert.Equal("10,1,10,2", segments[0].InnerText);
+            Assert.Equal("20,3,20,4", segments[1].InnerText);
+            Assert.Equal("30", ((System.Xml.XmlElement)segments[2]).GetAttribute("PressureTo"));
+            Assert.Equal("1", ((System.Xml.XmlElement)segments[2]).GetAttribute("Rate"));
+            Assert.Equal("30,5", segments[2].InnerText);
         }
     }
 }

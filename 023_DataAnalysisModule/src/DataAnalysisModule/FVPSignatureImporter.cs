@@ -157,7 +157,6 @@ namespace DataAnalysisModule
             XmlElement pressureFlowNode = dataDocument.CreateElement("PressureFlow");
             XmlElement valuesNode = dataDocument.CreateElement("Values");
             List<string> stepValues = new List<string>();
-            bool isFirstStep = true;
             // Pairs are read two at a time; a trailing unpaired value is ignored.
             for (int i = 0; i < values.Length && i + 1 < values.Length; i += 2)
             {
@@ -172,13 +171,10 @@ namespace DataAnalysisModule
                 // with PressureFrom 10 and PressureTo 20.
                 if (pressure != currentPressure)
                 {
-                    if (!isFirstStep)
-                    {
-                        valuesNode.InnerText = string.Join(",", stepValues.ToArray());
-                        resultsNode.AppendChild(pressureFlowNode);
-                        pressureFlowNode.AppendChild(valuesNode);
-                        stepValues.Clear();
-                    }
+                    valuesNode.InnerText = string.Join(",", stepValues.ToArray());
+                    resultsNode.AppendChild(pressureFlowNode);
+                    pressureFlowNode.AppendChild(valuesNode);
+                    stepValues.Clear();
                     pressureFlowNode = dataDocument.CreateElement("PressureFlow");
                     pressureFlowNode.SetAttribute("PressureFrom", currentPressure.ToString());
                     pressureFlowNode.SetAttribute("PressureTo", pressureStr);
@@ -190,7 +186,6 @@ namespace DataAnalysisModule
                     }
                     valuesNode = dataDocument.CreateElement("Values");
                     currentPressure = pressure;
-                    isFirstStep = false;
                 }
                 stepValues.Add(pressureStr);
                 stepValues.Add(flowStr);
