@@ -1698,11 +1698,11 @@ namespace DataAnalysisModule
                     float spArg = 1 * coefficient;
                     if (string.Compare(devicetypeNode.Value, StringConstants.Pa, true) == 0)
                     {
-                        spArg = coefficient * 0.06895f;
+                        spArg = coefficient * 6.895f;
                     }
                     else if (string.Compare(devicetypeNode.Value, StringConstants.PBar, true) == 0)
                     {
-                        spArg = coefficient * 6.895f;
+                        spArg = coefficient * 0.06895f;
                     }
                     if (offsetAndSpfmap == null || (offsetAndSpfmap != null && offsetAndSpfmap.Attributes.Count < 2))
                     {
