@@ -92,6 +92,18 @@ namespace DataAnalysisModule.Tests
         }
 
         [Fact]
+        public void ABendBetweenTheLastSegmentsIsOneInflection()
+        {
+            // Slopes 0.5, 0.8, 2, 4, 1.5: the slope change turns sign only after the steep fourth
+            // segment, so that is the one inflection, and the steep run reaches from 1.3 to 8.8.
+            var points = new System.Collections.Generic.List<float> { 0, 0, 1, 0.5f, 2, 1.3f, 3, 3.3f, 4, 7.3f, 5, 8.8f };
+
+            var result = SignatureInformationExtractUtil.GetInflectionPointArray(points, 0, 100, EPressureUnitType.psi, false);
+
+            Assert.Equal(new[] { 8.8f, 1.3f }, result);
+        }
+
+        [Fact]
         public void FieldViewLoggingRampCountsBeyondTheDataAreRescaledInPairs()
         {
             string ramps = Line(3, 0, 15, 100, 50) + "," + Line(13, 100, 1, 0, 50);

@@ -2084,14 +2084,6 @@ namespace DataAnalysisModule
                             ylpoints.Add(currentInflectionPoint);
                         }
                     }
-                    else if ((positionVSSlopeReal.Count - 2) > 0)
-                    {
-                        if (positionVSSlopeReal[positionVSSlopeReal.Count - 1].Y * positionVSSlopeReal[positionVSSlopeReal.Count - 2].Y < 0)
-                        {
-                            PointF currentInflectionPoint = new PointF(positionVSSlopeReal[positionVSSlopeReal.Count - 1].X, positionVSSlopeReal[positionVSSlopeReal.Count - 1].Y);
-                            ylpoints.Add(currentInflectionPoint);
-                        }
-                    }
                 }
 
                 for (int i = 0; i < ylpoints.Count; i++)
