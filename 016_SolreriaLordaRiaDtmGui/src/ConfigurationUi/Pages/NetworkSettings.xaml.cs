@@ -16,18 +16,18 @@ namespace Solreria.LordaRia.Dtm.Gui.ConfigurationUi.Pages
 
         private void ComboBoxEndAddress_SelectionChanged(object sender, SelectionChangedEventArgs e)
         {
-            // 'as' gives null for a sender of any other type, and such events are ignored.
-            ComboBoxSelection selection = (sender as ComboBoxSelection);
+            // A cleared selection, or an item of another type, is ignored.
+            ComboBoxSelection selection = (sender as ComboBox).SelectedItem as ComboBoxSelection;
             if (selection == null)
                 return;
-            if (selection.IsSelected)
-            {
-                var obj = new ComboBoxItemViewModel();
-                obj.Caption = selection.Capture;
-                // int.Parse throws if Value is not a plain integer string.
-                obj.Value = int.Parse(selection.Value);
-                obj.IsSelected = true;
-            }
+
+            var obj = new ComboBoxItemViewModel();
+            obj.Caption = selection.Capture;
+            // int.Parse throws if Value is not a plain integer string.
+            obj.Value = int.Parse(selection.Value);
+            obj.IsSelected = true;
+            // The page viewer makes the page's view model its DataContext.
+            ((NetworkSettingsViewModel)DataContext).EndAddress.UpdateValue(obj);
         }
     }
 }
