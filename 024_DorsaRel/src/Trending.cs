@@ -4,9 +4,9 @@ using System.Xml.Serialization;
 namespace DorsaRel
 {
     /// <summary>
-    /// Not public, so XmlSerializer cannot serialize this type.
+    /// Holds trending data sets. Each inner list is written as one Record element under Records.
     /// </summary>
-    class Trending
+    public class Trending
     {
         public void AddDataset(List<Variable> dataSet)
         {

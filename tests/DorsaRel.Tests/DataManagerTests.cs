@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using System.Xml.Serialization;
@@ -163,6 +164,17 @@ namespace DorsaRel.Tests
             {
                 DeleteStore(store);
             }
+        }
+
+        [Fact]
+        public void TrendingDataSetsAreWrittenAndReadBackAsXml()
+        {
+            var trending = new Trending();
+            trending.AddDataset(new List<Variable> { new Variable("c1", "1"), new Variable("c2", "2") });
+
+            var read = (Trending)XmlUtil.XmlTo(XmlUtil.ToXml(trending, false), typeof(Trending));
+
+            Assert.Equal(new[] { "c1", "c2" }, read.dataSets.Single().Select(v => v.Name).ToArray());
         }
     }
 }
