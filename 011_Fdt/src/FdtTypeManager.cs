@@ -542,7 +542,7 @@ namespace Fdt {
                     }
                 }
 
-                foreach (Xml.DTMFunctionsSchema.Functions f in this.SupportedFunctions.Functions.Functionss) {
+                foreach (Xml.DTMFunctionsSchema.StandardFunction f in this.SupportedFunctions.Functions.StandardFunction) {
                     if (f.name == functionName) {
                         return f;
                     }

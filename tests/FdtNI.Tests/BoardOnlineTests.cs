@@ -30,6 +30,14 @@ namespace FdtNI.Tests
         }
 
         [Fact]
+        public void TheStandardConfigurationFunctionIsFoundByItsName()
+        {
+            ((IDtm)frame.Board).GetFunctions("online");
+
+            Assert.IsType<Fdt.Xml.DTMFunctionsSchema.StandardFunction>(frame.Board.GetFunctionByName(Fdt.NI.CommunicationBoard.c_ScreenConfiguration));
+        }
+
+        [Fact]
         public void ScanFindsBothDevicesOfTheLinkWithTheirIdentity()
         {
             Assert.True(((IFdtChannelSubTopology)frame.Channel).ScanRequest("scan"));
