@@ -209,9 +209,13 @@ namespace Cynorix.ClrExtension.Common.Proxy
                 // would go unnoticed.
                 p.EnableRaisingEvents = true;
                 p.Exited += HandleSurrogateProcessExitedEvent;
-                // Blocks until the helper signals that it has started; there is no timeout, so a
-                // helper that never signals blocks this call.
-                waitForProcessStartingSignal.WaitOne();
+                // Blocks until the helper signals that it has started; a helper that exits before
+                // signalling ends the wait with an exception instead of blocking this call.
+                while (!waitForProcessStartingSignal.WaitOne(1000))
+                {
+                    if (p.HasExited)
+                        throw new InvalidOperationException("The surrogate process exited before signalling its start.");
+                }
                 waitForProcessStartingSignal.Close();
             }
 
